@@ -1,0 +1,13 @@
+namespace MILELOR.SvrMgr.Core.SQLite
+{
+    /// <summary>
+    /// Blue is 0, so it is the default value of this enum.
+    /// </summary>
+    public enum BackColors
+    {
+        Red = -1,
+        Blue = 0,
+        Black = 1
+    }
+
+}
