@@ -223,6 +223,7 @@ namespace RealICQ.Server.Services
             // 
             this.Installers.AddRange(new System.Configuration.Install.Installer[] {
             this.serviceProcessInstaller1,
+            this.realICQManageServerServiceInstaller,
             this.realICQServerServiceInstaller});
 
         }
