@@ -17,6 +17,7 @@ using System.Collections.Specialized;
 using System.Management;
 using System.Threading.Tasks;
 using MILELOR.SvrMgr.Model;
+using DataUtility;
 
 
 namespace MILELOR.SvrMgr.DataUtility

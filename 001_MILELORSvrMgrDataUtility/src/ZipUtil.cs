@@ -9,7 +9,7 @@ namespace MILELOR.SvrMgr.DataUtility
         /// </summary>
         public static bool UnpackFiles(string file, string dir)
         {
-            return ClassZip.UnZip(file, dir);
+            return ZipClass.UnZip(file, dir, string.Empty);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Linq;
 using MILELOR.POSService.DataUtility;
+using DEncrypt = DataUtility.DEncrypt;
 
 namespace MILELOR.POSService.DBUtility
 {

@@ -1,7 +1,7 @@
 namespace MILELOR.PosTransfer.Model
 {
     /// <summary>
-    /// Values run from 0 in declaration order; add new members at the end to keep existing numbers.
+    /// Numbers are those of the server's copy (MILELOR.PB.Model.EnumModel.EnumBizType): some are sent as integers.
     /// </summary>
     public enum EnumBizType
     {
@@ -9,15 +9,15 @@ namespace MILELOR.PosTransfer.Model
 		Update,
 		Delete,
 		Select,
-		IsSqlanywhere,
-		GetChangeData,
-		GetColListAllSql,
-		VipSaleSheet,
-		GetTableName,
+		IsSqlanywhere = 67,
+		GetChangeData = 68,
+		GetColListAllSql = 69,
+		VipSaleSheet = 10,
+		GetTableName = 70,
 		
 		/// <summary>
 		/// 执行Sql语句的实现。
 		/// </summary>
-		SqlImplement
+		SqlImplement = 5
     };
 }

@@ -8,6 +8,10 @@ namespace MILELOR.PosTransfer.Model
 	{
 		CopyToBak,
 		Delete,
-		Increment
+		Increment,
+
+		Move = CopyToBak,
+		Del = Delete,
+		Nothing = Increment
 	};
 }

@@ -20,6 +20,10 @@ namespace MILELOR.PosTransfer.Model
 		/// <summary>
 		/// 事务提交成功
 		/// </summary>
-		End
+		End,
+
+		// Button states of the transfer windows (FrmMenu, FrmNewMenu).
+		UnStart, Starting, Stoping, Stoped,
+		Start, Run, Pause, Stop
 	};
 }

@@ -7,6 +7,19 @@ namespace MILELOR.PosTransfer.Model
     {
 	SvrDown,
 	
-	VipDown
+	VipDown,
+
+	// The transfer code names the same POS/VIP axis in several ways: 0 = POS data, 1 = VIP data.
+	PosData = SvrDown,
+	Down = SvrDown,
+	PosUp = SvrDown,
+	POS = SvrDown,
+	LocaleToRemoteHt = SvrDown,
+	VIPData = VipDown,
+	DownVip = VipDown,
+	VipUp = VipDown,
+	RemoteToLocaleHt = VipDown,
+	// Plain count of a table, no change filter.
+	Basic = 2
 	};
 }

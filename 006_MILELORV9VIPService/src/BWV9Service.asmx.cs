@@ -592,7 +592,7 @@ namespace MILELOR.V9VIP.Service
             sysVer = "V10";
             sOperName = string.Empty;
             errMsg = string.Empty;
-            return VIPCommand.Login(sOperId, sBranchNo, sPassword, sKey, ref sOperName, ref errMsg);
+            return VIPCommand.Login(sOperId, sBranchNo, sPassword, sKey, out sOperName, out errMsg);
         }
 
         [WebMethod(Description = "执行查询SQL语句")]
@@ -645,7 +645,7 @@ namespace MILELOR.V9VIP.Service
         string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, ref string errMsg)
         {
             return GalteVoCommand.VipCancelSheetForDelphi(flow_type, flow_settle, flow_response, terminal_no, shop_id, other1,
-                 branch_no, oper_id, sheet_no, vip_no, vip_refund, sale_integral, oper_date, ref errMsg);
+                 branch_no, oper_id, sheet_no, vip_no, sale_integral, vip_refund, oper_date, ref errMsg);
         }
         [WebMethod(Description = "判断会员是否存在之后增加会员")]
         public bool AddVipInfo(string sKey, string sCardId, string sCardType, double dViptax, string sOperId, string sIsSaving, double dSpareCash, string sIsIntegral, double dVipIntegral, double dVipSave, string sPublishBranch, ref string errMsg)
@@ -882,7 +882,7 @@ namespace MILELOR.V9VIP.Service
             {
                 return false;
             }
-            return VIPVariantCommand.GetPOSPauseItemMaxSheet(sheetNo, out posSheetNo, ref errMsg);
+            return VIPVariantCommand.GetPOSPauseItemMaxSheet(sheetNo, ref posSheetNo, ref errMsg);
         }
 
         [WebMethod]
@@ -903,7 +903,7 @@ namespace MILELOR.V9VIP.Service
             {
                 return false;
             }
-            return VIPVariantCommand.GetPOSPauseItemAmt(sheetNo, itemNo, out oper_qty, operDate, ref errMsg);
+            return VIPVariantCommand.GetPOSPauseItemAmt(sheetNo, itemNo, ref oper_qty, operDate, ref errMsg);
         }
         #endregion
         [WebMethod]
@@ -1043,7 +1043,7 @@ namespace MILELOR.V9VIP.Service
             {
                 return false;
             }
-            return VIPCommand.rpTSupcustFy(sheet_no, pay_type, pay_date, old_no, oper_id, oper_date, branch_no, kk_cash, out errMsg);
+            return VIPCommand.rpTSupcustFy(sheet_no, pay_type, pay_date, old_no, oper_id, oper_date, branch_no, kk_cash, ref errMsg);
         }
 
         [WebMethod]
@@ -1053,7 +1053,7 @@ namespace MILELOR.V9VIP.Service
             {
                 return false;
             }
-            return VIPCommand.SetwshopTOrder(real_amount, orderNo, out errMsg);
+            return VIPCommand.SetwshopTOrder(real_amount, orderNo, ref errMsg);
         }
         #endregion
         [WebMethod]
@@ -1063,7 +1063,7 @@ namespace MILELOR.V9VIP.Service
             {
                 return false;
             }
-            return VIPCommand.ExecuteSqls(sqlstrs, out errMsg);
+            return VIPCommand.ExecuteSqls(sqlstrs, ref errMsg);
         }
 
         [WebMethod]
@@ -1112,7 +1112,7 @@ namespace MILELOR.V9VIP.Service
         }
 
         [WebMethod]
-        public BizResult TransDataDown(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)
+        public MILELOR.V9VIP.DAL.Model.BizResult TransDataDown(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)
         {
             return vipDataDown.GetSvrDBData(out buffers, jh, isFirstDown, iPageIndex, iPageSize, tablDesc);
         }

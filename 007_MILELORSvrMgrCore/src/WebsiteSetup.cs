@@ -349,7 +349,7 @@ namespace MILELOR.SvrMgr.Core
                     //安装服务
                     if (!SvrManager.ServiceIsExisted(Utils.ConfigInstance.NewPosWinServiceName))
                     {
-                        SvrManager.CallBATPOS(Path.Combine(Tl.GetBaseDirectory, "BWNewPOSWinService"), "服务安装.bat", ref strError);
+                        SvrManager.CallBATPOS(Path.Combine(Tl.GetBaseDirectory, "BWNewPOSWinService"), "服务安装.bat", out strError);
                         // Any text left in strError counts as an install failure. This includes
                         // anything left over from the stop step, which can only be a message from
                         // a successful Stop call.

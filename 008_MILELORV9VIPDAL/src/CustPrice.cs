@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using DBUtility;
 
 namespace MILELOR.V9VIP.DAL
 {

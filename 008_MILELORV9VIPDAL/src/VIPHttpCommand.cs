@@ -2177,15 +2177,8 @@ namespace MILELOR.V9VIP.DAL
         public void GetVipInfoForDelphi(System.Web.HttpContext context)
         {
             string strErrMsg = string.Empty;
-            string card_id = string.Empty;
-            string vip_no = string.Empty;
-            string card_type = string.Empty;
-            string name = string.Empty;
-            string touch = string.Empty;
-            string birthday = string.Empty;
-            string vip_status = string.Empty;
-            string oper_date = string.Empty;
-            string vip_psd = string.Empty;
+            string vipType = string.Empty, isIntegral = string.Empty, isSaving = string.Empty, isDiscount = string.Empty;
+            string phone = string.Empty, spareAmt = string.Empty, spareCash = string.Empty, integral = string.Empty;
             string sKey = context.Request.Form["sKey"];
             string sVipNo = context.Request.Form["vipNo"];
 
@@ -2195,22 +2188,21 @@ namespace MILELOR.V9VIP.DAL
                 return;
             }
 
-            bool bResult = GalteVoCommand.GetVipInfoForDelphi(sVipNo, ref card_id,ref vip_no, ref card_type, ref name,
-                ref touch, ref birthday, ref vip_status, ref oper_date, ref vip_psd, ref strErrMsg);
+            bool bResult = GalteVoCommand.GetVipInfoForDelphi(sVipNo, ref vipType, ref isIntegral, ref isSaving, ref isDiscount,
+                ref phone, ref spareAmt, ref spareCash, ref integral, ref strErrMsg);
 
             context.Response.Write(
                 DataUtility.JSON.ToString(new
                 {
                     result = bResult,
-                    card_id = card_id,
-                    vip_no = vip_no,
-                    card_type = card_type,
-                    name = name,
-                    touch = touch,
-                    birthday = birthday,
-                    vip_status = vip_status,
-                    oper_date = oper_date,
-                    vip_psd = vip_psd,
+                    vipType = vipType,
+                    isIntegral = isIntegral,
+                    isSaving = isSaving,
+                    isDiscount = isDiscount,
+                    phone = phone,
+                    spareAmt = spareAmt,
+                    spareCash = spareCash,
+                    integral = integral,
                     errInfo = strErrMsg
                 })
             );

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DBUtility;
 
 namespace MILELOR.V9VIP.DAL
 {

@@ -44,8 +44,8 @@ namespace MILELOR.V9VIP.DAL
                     return "";
                 }
                 textsql = string.Format("SET TRANSACTION ISOLATION LEVEL  READ UNCOMMITTED {0}", sSql);
-                tempDs = DbHelperSQL.Query(textsql, out Error);
-                textData = VIPCommand.ConvertToStr(tempDs, out Error);
+                tempDs = DbHelperSQL.Query(textsql, ref Error);
+                textData = VIPCommand.ConvertToStr(tempDs, ref Error);
 
                 //检查是否有日志记录表 ，有则写入
                 if (MILELOR.V9VIP.DataUtility.Log.WriteDBLog == "1")
@@ -101,7 +101,7 @@ namespace MILELOR.V9VIP.DAL
                 sData = GetData(sqlData, out sMsg, sKey);
                 if (!string.IsNullOrEmpty(sSqlRow))
                 {
-                    Row = DbHelperSQL.GetSingle(sSqlRow).ToInt(out sMsg);
+                    Row = Tl.ToInt(DbHelperSQL.GetSingle(sSqlRow), ref sMsg);
                 }
             }
             catch (Exception ex)
@@ -279,7 +279,7 @@ namespace MILELOR.V9VIP.DAL
 
                         for (int j = 0; j < ds.Columns.Count; j++)
                         {
-                            if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], out msg)))
+                            if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                             {
                                 sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, ds.Rows[i][j].ToString());
                             }
@@ -327,15 +327,15 @@ namespace MILELOR.V9VIP.DAL
                             string sColumnType = schemaData.Tables[0].Columns[ds.Columns[j].ToString()].DataType.Name;
                             if (sColumnType == "DateTime")
                             {
-                                if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], out msg)))
+                                if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                                 {
-                                    DateTime dt = Tl.ToDateTime(ds.Rows[i][j], out msg);
+                                    DateTime dt = Tl.ToDateTime(ds.Rows[i][j], ref msg);
                                     sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, dt.ToString("yyyyMMddTHH:mm:ss"));
                                 }
                             }
                             else
                             {
-                                if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], out msg)))
+                                if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                                 {
                                     sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, ds.Rows[i][j].ToString());
                                 }
@@ -379,7 +379,7 @@ namespace MILELOR.V9VIP.DAL
 
                         for (int j = 0; j < ds.Columns.Count; j++)
                         {
-                            if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], out msg)))
+                            if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                             {
                                 sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, ds.Rows[i][j].ToString());
                             }
@@ -447,8 +447,8 @@ namespace MILELOR.V9VIP.DAL
                     return false;
                 }
                 sb.Append(strWhere);
-                ds = DbHelperSQL.Query(sb.ToString(), out errMsg);
-                strData = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
+                strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = true;                
 
             }
@@ -489,8 +489,8 @@ namespace MILELOR.V9VIP.DAL
                     return false;
                 }
                 sb.Append(strWhere);
-                ds = DbHelperSQL.Query(sb.ToString(), out errMsg);
-                strData = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
+                strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = true;
 
             }
@@ -546,8 +546,8 @@ namespace MILELOR.V9VIP.DAL
                     return false;
                 }
                 sb.Append(strWhere);
-                ds = DbHelperSQL.Query(sb.ToString(), out errMsg);
-                strData = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
+                strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = true;
 
             }
@@ -599,8 +599,8 @@ namespace MILELOR.V9VIP.DAL
             {
                 sb.Append(" SET TRANSACTION ISOLATION LEVEL  READ UNCOMMITTED ");
                 sb.AppendFormat("select item_no, sum(oper_qty)as oper_qty from pos_t_pauseitem_detail where sheet_no ='{0}' and oper_type = 'S' group by item_no ", SafeSql(sheetNo));
-                ds = DbHelperSQL.Query(sb.ToString(), out errMsg);
-                strData = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
+                strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = true;
 
             }
@@ -628,7 +628,7 @@ namespace MILELOR.V9VIP.DAL
                     sb.AppendFormat("  and oper_date < '{0}'", SafeSql(operDate));
                 }
 
-                oper_qty = Tl.Todouble(DbHelperSQL.GetSingle(sb.ToString()),out errMsg);
+                oper_qty = Tl.Todouble(DbHelperSQL.GetSingle(sb.ToString()), ref errMsg);
                 isok = true;
 
             }
@@ -698,8 +698,8 @@ namespace MILELOR.V9VIP.DAL
                 }
 
 
-                ds = DbHelperSQL.Query(sb.ToString(),out errMsg);
-                vipInfos = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
+                vipInfos = VIPCommand.ConvertToStr(ds, ref errMsg);
                 result = true;
 
             }
@@ -723,8 +723,8 @@ namespace MILELOR.V9VIP.DAL
             try
             {
                 sqlTrans = string.Format("select * from pos_t_vip_cust where is_stop='1' and convert(char(8),getdate(),112) <=  convert(char(8),valid_date,112) and  vip_no='{0}'", SafeSql(vipId));
-                ds = DbHelperSQL.Query(sqlTrans, out errMsg); 
-                custInfos = VIPCommand.ConvertToStr(ds, out errMsg);
+                ds = DbHelperSQL.Query(sqlTrans, ref errMsg); 
+                custInfos = VIPCommand.ConvertToStr(ds, ref errMsg);
                 result = true;
             }
             catch (Exception ex)
@@ -768,7 +768,7 @@ namespace MILELOR.V9VIP.DAL
                                                     union 
                                                     SELECT * FROM pos_v_vip_info_group   where group_no='{0}' and branch_no='*'
                                                     )a", SafeSql(groupNo), SafeSql(branchNo));
-                klRate = DbHelperSQL.GetSingle(sqlStr).ToDecimal(out errMsg);
+                klRate = Tl.ToDecimal(DbHelperSQL.GetSingle(sqlStr), ref errMsg);
                 result = true;
             }
             catch (Exception ex)
@@ -791,7 +791,7 @@ namespace MILELOR.V9VIP.DAL
                                                                     union 
                                                                     SELECT * FROM pos_v_vip_info_child  where card_id='{0}' and branch_no='*'
                                                                     )a", SafeSql(cardId), SafeSql(branchNo));
-                integralRate = DbHelperSQL.GetSingle(sqlStr).ToDecimal(out errMsg);
+                integralRate = Tl.ToDecimal(DbHelperSQL.GetSingle(sqlStr), ref errMsg);
                 result = true;
             }
             catch (Exception ex)

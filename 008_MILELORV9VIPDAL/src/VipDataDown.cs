@@ -86,9 +86,9 @@ namespace MILELOR.V9VIP.DAL
         /// <param name="iPageSize"></param>
         /// <param name="tablDesc"></param>
         /// <returns></returns>
-        public BizResult GetSvrDBData(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)
+        public Model.BizResult GetSvrDBData(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)
         {
-            BizResult result = new BizResult();
+            Model.BizResult result = new Model.BizResult();
             DataSet ds = new DataSet();
             string strError = string.Empty;
             string strsql = string.Empty;

@@ -6,6 +6,7 @@ using MILELOR.POSService.Dal;
 using MILELOR.POSService.Model;
 using MILELOR.PosTransfer.DAL.MSSQL;
 using MILELOR.POSService.DataUtility;
+using DEncrypt = DataUtility.DEncrypt;
 
 namespace MILELOR.POSService.WebService
 {
@@ -433,6 +434,24 @@ namespace MILELOR.POSService.WebService
 
 
         /// <summary>
+        /// 客户端测试POS服务连接
+        /// </summary>
+        [WebMethod]
+        public string Test33()
+        {
+            return "OK";
+        }
+
+        /// <summary>
+        /// 获取门店未处理的微商城订单号
+        /// </summary>
+        [WebMethod]
+        public string GetUntreadtedShopOrder(string branchNo)
+        {
+            return DalCommand.GetUntreadtedShopOrder(branchNo);
+        }
+
+        /// <summary>
         /// 记录服务器日志
         /// </summary>
         /// <param name="strSay"></param>
@@ -504,7 +523,7 @@ namespace MILELOR.POSService.WebService
         public BizResult TransDataDown(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)//门店发起下载
         {
             buffers = null;
-            return transferDown.GetSvrDBData(ref buffers, jh, isFirstDown, iPageIndex, iPageSize, tablDesc);
+            return transferDown.GetSvrDBData(out buffers, jh, isFirstDown, iPageIndex, iPageSize, tablDesc);
         }
 
         /// <summary>

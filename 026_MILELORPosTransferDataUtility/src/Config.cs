@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
 
-using MILELOR.PosTransfer.Model;
+using MILELOR.PosTransfer.DataUtility;
 
-namespace MILELOR.PosTransfer.DataUtility
+namespace MILELOR.PosTransfer.Model
 {
     /// <summary>
     /// Transfer settings; only properties marked Column(true), the database connection fields, are
@@ -95,11 +95,14 @@ namespace MILELOR.PosTransfer.DataUtility
         /// Null until assigned; callers must check before iterating.
         /// </summary>
         [Column(false)]
-        public List<LocalDB> LocalCon { get; set; }
+        public List<global::MILELOR.PosTransfer.DataUtility.Config.LocalDB> LocalCon { get; set; }
+    }
+}
 
-        public class LocalDB
-        {
-            public string LocalPathStr { get; set; }
-        }
+namespace MILELOR.PosTransfer.DataUtility.Config
+{
+    public class LocalDB
+    {
+        public string LocalPathStr { get; set; }
     }
 }

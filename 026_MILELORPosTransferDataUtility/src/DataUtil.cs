@@ -47,6 +47,8 @@ namespace MILELOR.PosTransfer.DataUtility
                 // "C:\\App\\X.exe" gives "C:\\App". It is recomputed on every read, so callers
                 // that use it in loops pay for a process query each time.
                 string appPath = Process.GetCurrentProcess().MainModule.FileName;
+                // Under Mono the main module is mono itself: take the program's own folder.
+                if (Type.GetType("Mono.Runtime") != null) return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
                 string path = appPath.Substring(0, appPath.LastIndexOf("\\"));
                 return path;
             }

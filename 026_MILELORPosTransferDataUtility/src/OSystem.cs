@@ -108,3 +108,21 @@ namespace MILELOR.PosTransfer.DataUtility
         #endregion End Win32API
     }
 }
+
+namespace MILELOR.PosTransfer.DataUtility
+{
+    /// <summary>
+    /// Win32 OSVERSIONINFO, filled by GetVersionEx.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public struct OSVERSIONINFO
+    {
+        public uint dwOSVersionInfoSize;
+        public uint dwMajorVersion;
+        public uint dwMinorVersion;
+        public uint dwBuildNumber;
+        public uint dwPlatformId;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
+        public string szCSDVersion;
+    }
+}

@@ -63,7 +63,12 @@ namespace MILELOR.PosTransfer.DataUtility
     {
         UNKNOWN,
         BWERP,
-        BWV10
+        BWV10,
+        // sys_t_system columns var_id/var_value (V1, front-end POS) or sys_var_id/sys_var_value (V2, head office)
+        V1 = BWERP,
+        POS = BWERP,
+        V2 = BWV10,
+        POSHQ = BWV10
     }
 
     /// <summary>
@@ -75,7 +80,12 @@ namespace MILELOR.PosTransfer.DataUtility
         DIRECT,
 
         /// <summary>POS机连接</summary>
-        POS
+        POS,
+
+        // Through the POS web service (POS服务器方式)
+        Kernel = POS,
+        WinSvr = POS,
+        InCenter = POS
     }
 
     /// <summary>
@@ -83,7 +93,10 @@ namespace MILELOR.PosTransfer.DataUtility
     /// </summary>
     public enum StartType
     {
-        Unknown, Up, Down, DownAll, Auto
+        Unknown, Up, Down, DownAll, Auto,
+        Test,
+        AutoStart = Auto,
+        NetAutoStart = Auto
     }
 
 

@@ -396,12 +396,15 @@ namespace MILELOR.DataSync.DBUtility
         #region 获取数据库连接字符串
 
         /// <summary>
-        /// The key is used as the ODBC DSN name, and the user and credentials are fixed in this
+        /// The key is the ODBC DSN name, or a database file, whose DSN is registered first
+        /// (RegistryManager.AddSvrCon); the user and credentials are fixed in this
         /// string. SQL_DRIVER_NOPROMPT means a bad or missing DSN fails instead of showing a driver
         /// dialog.
         /// </summary>
         public static string GetOdbcConStr(string strConKey)
         {
+            if (strConKey != null && (System.IO.Path.HasExtension(strConKey) || strConKey.IndexOfAny(new[] { '\\', '/' }) >= 0))
+                MILELOR.PosTransfer.DataUtility.RegistryManager.AddSvrCon(strConKey, ref strConKey);
             return string.Format("DSN={0};UID=dba;PWD=<password>;DBKEY=<dbkey>;ConnectOption='SQL_DRIVER_CONNECT,SQL_DRIVER_NOPROMPT',CommitOnDisconnect='No'", strConKey);
         }
 

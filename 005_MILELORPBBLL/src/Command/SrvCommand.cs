@@ -27,25 +27,25 @@ namespace MILELOR.PB.BLL.Command
                 //公共用部分
                 switch (s)
                 {
-                    case Model.EnumModel.EnumAction.CustomSql: //自定义sql
+                    case Model.EnumModel.EnumAction._A_CustomSql: //自定义sql
                         _Iobj = new MILELOR.PB.BLL.PBCustomSql.CustomSqlBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_vipInfo: //会员
+                    case Model.EnumModel.EnumAction._A_VipInfo: //会员
                         _Iobj = new MILELOR.PB.BLL.VipInfo.VipInfoBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_membershipCard: //会员卡
+                    case Model.EnumModel.EnumAction._A_MembershipCard: //会员卡
                         _Iobj = new MILELOR.PB.BLL.VipInfo.MembershipCardBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_sheetNo: //最大单号
+                    case Model.EnumModel.EnumAction._A_SheetNo: //最大单号
                         _Iobj = new MILELOR.PB.BLL.SheetNo.SheetNoBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_Stamp: //旺号盖章
+                    case Model.EnumModel.EnumAction._A_Stamp: //旺号盖章
                         _Iobj = new MILELOR.PB.BLL.Stamp.StampBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_System: //基础参数
+                    case Model.EnumModel.EnumAction._A_System: //基础参数
                         _Iobj = new MILELOR.PB.BLL.System.SystemBLL();
                         break;
-                    case Model.EnumModel.EnumAction.ME_Image: //图片
+                    case Model.EnumModel.EnumAction._A_Image: //图片
                         _Iobj = new MILELOR.PB.BLL.System.SysImageBLL();
                         break;
                     default:
@@ -63,10 +63,10 @@ namespace MILELOR.PB.BLL.Command
                 {
                     // Transfer actions are matched only under the "_B_" prefix; the same enum
                     // value reached through "_A_" falls to the default.
-                    case Model.EnumModel.EnumAction.Transfer_Down: //稀疏文件下载
+                    case Model.EnumModel.EnumAction._B_Down: //稀疏文件下载
                         _Iobj = new MILELOR.PB.BLL.Transfer.DownBLL();
                         break;
-                    case Model.EnumModel.EnumAction.Transfer_Up: //稀疏文件上传
+                    case Model.EnumModel.EnumAction._B_Up: //稀疏文件上传
                         _Iobj = new MILELOR.PB.BLL.Transfer.UpBLL();
                         break;
                     default:

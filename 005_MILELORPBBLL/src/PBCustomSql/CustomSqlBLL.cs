@@ -1,7 +1,6 @@
 using System;
 using MILELOR.PB.Model.Interface;
 using MILELOR.PB.Model.CustomSql;
-using MILELOR.PB.Model.BaseInfo;
 using MILELOR.PB.Model;
 using MILELOR.PB.Model.EnumModel;
 using MILELOR.PB.DAL.PBCustomSql;
@@ -15,6 +14,26 @@ namespace MILELOR.PB.BLL.PBCustomSql
     public class CustomSqlBLL : IBase<CustomSqlModel, BizResult>
     {
         private CustomSqlDAL CSADL = new CustomSqlDAL();
+
+        public override BizResult Insert(CustomSqlModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Delete(CustomSqlModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Update(CustomSqlModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Select(CustomSqlModel condition)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <summary>
         /// SQL执行统一方法
@@ -57,7 +76,7 @@ namespace MILELOR.PB.BLL.PBCustomSql
 
             switch (eBizType)
             {
-                case EnumBizType.SQL:
+                case EnumBizType.SqlImplement:
                     return SqlImplement(condition);
                 default:
                     return base.Comand(condition);

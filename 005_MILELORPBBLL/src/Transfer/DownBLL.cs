@@ -185,17 +185,17 @@ namespace MILELOR.PB.BLL.Transfer
         /// <returns></returns>
         public override object Comand(DownModel condition)
         {
-            // bizType picks the operation: BIS001 to BIS004 go to the methods above, and any other
+            // bizType picks the operation: IsSqlanywhere, GetChangeData, GetColListAllSql and GetTableName go to the methods above, and any other
             // value is passed to the base Comand.
             switch (condition.bizType)
             {
-                case EnumBizType.BIS001: //获取数据库连接状态
+                case EnumBizType.IsSqlanywhere: //获取数据库连接状态
                     return IsSqlanywhere(condition);
-                case EnumBizType.BIS002: //获取变更数据
+                case EnumBizType.GetChangeData: //获取变更数据
                     return GetChangeData(condition);
-                case EnumBizType.BIS003: //获取列清单
+                case EnumBizType.GetColListAllSql: //获取列清单
                     return GetColListAllSql(condition);
-                case EnumBizType.BIS004: //获取表名
+                case EnumBizType.GetTableName: //获取表名
                     return GetTableName(condition);
                 default: //下载稀疏文件
                     // The base handles every bizType not listed, including Select for the update

@@ -19,6 +19,26 @@ namespace MILELOR.PB.BLL.VipInfo
         /// </summary>
         VipInfoDAL VipDal = new VipInfoDAL();
 
+        public override BizResult Insert(VipInfoModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Delete(VipInfoModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Update(VipInfoModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override BizResult Select(VipInfoModel condition)
+        {
+            throw new NotImplementedException();
+        }
+
         /// <summary>
         /// 获取会员信息
         /// </summary>

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Net;
 using System.Threading;
 using MILELOR.SvrMgr.DataUtility;
+using DataUtility;
 using MILELOR.SvrMgr.Core.SQLite;
 
 namespace MILELOR.SvrMgr.Core.Chat

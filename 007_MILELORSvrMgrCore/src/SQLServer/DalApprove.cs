@@ -48,7 +48,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 parameters[3].Value = localBranch;
                 parameters[4].Value = remoteAppr;
                 parameters[5].Value = tipError;
-                if (DbHelperSQL.RunProcedureNoTrans(sStoreProName, parameters, out strMsg, 3600))
+                if (DbHelperSQL.RunProcedureNoTrans(sStoreProName, parameters, ref strMsg, 3600))
                 {
                     //审核后检查有没有未对应合同的货品
                     strSQL = "select count(*) from jxc_sheetdata_nopact where sheet_no='{0}' and trans_no='{1}'";

@@ -205,7 +205,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                         }
                     }
 
-                    sKey = MILELOR.SvrMgr.DataUtility.DEncrypt.Encrypt(ConfigEx_Common.FileKey);
+                    sKey = global::DataUtility.DEncrypt.Encrypt(ConfigEx_Common.FileKey);
                     Url = string.Format("http://{0}:{2}{1}/FileService.asmx?wsdl", ConfigEx_Common.FileAddr, IISVirFile, ConfigEx_Common.FilePort);
                     ret = true;
                 }

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using MILELOR.SvrMgr.DataUtility;
+using DataUtility;
 using MILELOR.SvrMgr.DBUtility;
 using MILELOR.SvrMgr.Model;
 using MILELOR.SvrMgr.Core.SQLServer;

@@ -4,8 +4,6 @@ using System.Text;
 using System.Collections.Generic;
 using MILELOR.SvrMgr.DBUtility;
 using MILELOR.SvrMgr.DataUtility;
-using MILELOR.SvrMgr.Core.OperateRecord;
-using MILELOR.SvrMgr.Model.Business;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -7,7 +7,9 @@ namespace MILELOR.SvrMgr.Core.SQLite
     {
         Red = -1,
         Blue = 0,
-        Black = 1
+        Black = 1,
+        Error = 2,
+        WaitStart = 3
     }
 
 }

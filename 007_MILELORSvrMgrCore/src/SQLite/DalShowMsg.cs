@@ -26,6 +26,7 @@ namespace MILELOR.SvrMgr.Core.SQLite
             switch (state)
             {
                 case BackColors.Red:
+                case BackColors.Error:
                     state1 = -1;//失败消息
                     break;
 

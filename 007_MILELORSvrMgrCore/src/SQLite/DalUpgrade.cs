@@ -7,10 +7,7 @@ using System.Text;
 using MILELOR.SvrMgr.DataUtility;
 using MILELOR.SvrMgr.DBUtility;
 using MILELOR.SvrMgr.Model;
-using MILELOR.SvrMgr.Model.UpDatabaseModel;
 using System.Data.SqlClient;
-using MILELOR.SvrMgr.SQLite;
-using MILELOR.SvrMgr.WindowsSvc;
 using MILELOR.SvrMgr.Core.SQLServer;
 
 namespace MILELOR.SvrMgr.Core.SQLite

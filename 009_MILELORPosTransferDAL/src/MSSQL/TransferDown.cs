@@ -140,7 +140,8 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                     count = Tl.ToInt(DbHelperSQL.GetSingle(strSql));
                     if (count > 0)
                     {
-                        newTables.Add(new TableDesc() { Count = count, Fields = tableDescs[i].Fields, LocalChange = tableDescs[i].LocalChange, TableName = tableName });
+                        strSql = string.Format("select max(local_change) from {0} where 1=1 {1} {2}", tableName, DalCommand.GetWhere(tranType, false, tableDescs[i].LocalChange), tableDescs[i].sWhere);
+                        newTables.Add(new TableDesc() { Count = count, Fields = tableDescs[i].Fields, LocalChange = tableDescs[i].LocalChange, TableName = tableName, maxChange = Tl.ToInt(DbHelperSQL.GetSingle(strSql)) });
                     }
                 }
                 tableDescs = newTables.ToArray();

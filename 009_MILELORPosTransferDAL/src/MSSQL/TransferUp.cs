@@ -543,7 +543,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                             {
                                 
                                 string maxKQ= Tl.ToString(AnywhereDbHelper.GetSingle(strConKey, "select isnull(max(sheet_no),0) from pos_t_needupsheet"));
-                                TransferCommand.SetPosParmValue(strConKey, "KQ_UpFlag", maxKQ);
+                                Anywhere.TransferCommand.SetPosParmValue(strConKey, "KQ_UpFlag", maxKQ);
                             }
                             lsSql.Add(sql);
                             break;

@@ -5,7 +5,7 @@ namespace MILELOR.PB.Model.Transfer
 	/// <summary>
 	/// 订单流水数据结构
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.SuppressMessage("StyleCop.CSharp.NamingRules", "SA1300:ElementMustBeginWithUpperCaseLetter", Justification = "Reviewed. Suppression is OK here.")]
+	[global::System.Diagnostics.CodeAnalysis.SuppressMessage("StyleCop.CSharp.NamingRules", "SA1300:ElementMustBeginWithUpperCaseLetter", Justification = "Reviewed. Suppression is OK here.")]
 	public class OrderModel
     {       
         /// <summary>

@@ -1,6 +1,6 @@
 namespace MILELOR.PB.Model.Transfer
 {
-    using System;
+    using global::System;
 
 
 

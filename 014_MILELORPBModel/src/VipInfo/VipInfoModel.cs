@@ -84,7 +84,7 @@ namespace MILELOR.PB.Model.VipInfo
 
         public pos_t_vip_motherhood_identityModel BabyInfoJosn { get; set; }
 
-        public MemberShip.MembershipCardModel VipInfoJosn { get; set; }
+        public MembershipCardModel VipInfoJosn { get; set; }
         /// <summary>
         /// 额度
         /// </summary>

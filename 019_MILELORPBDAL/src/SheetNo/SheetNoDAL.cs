@@ -2,14 +2,12 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using MILELOR.PB.Model.CommonTable;
 using MILELOR.Utility;
 using MILELOR.DBUtility;
 
 
 using System.Data.SqlClient;
 using MILELOR.PB.Model.Transfer;
-using MILELOR.PB.Model.Useful;
 using MILELOR.PB.Model.SheetNo;
 
 namespace MILELOR.PB.DAL.SheetNo

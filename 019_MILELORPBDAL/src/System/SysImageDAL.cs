@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using MILELOR.Utility;
-using MILELOR.PB.Model.Base;
-using MILELOR.PB.Model.Useful;
 
 namespace MILELOR.PB.DAL.System
 {

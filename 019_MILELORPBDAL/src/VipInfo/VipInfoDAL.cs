@@ -1405,7 +1405,7 @@ namespace MILELOR.PB.DAL.VipInfo
                         }
                     }
                     else if (!regex.IsMatch(resultData.Rows[0][1].ToStringEx().Trim()) && resultData.Rows[0][1].ToStringEx().Trim()
-                        != EncryptUtil.EncPassword(Pass.Trim().ToUpper()))
+                        != global::DataUtility.DEncrypt.EncPassword(Pass.Trim().ToUpper()))
                     {
                         throw new Exception(VipNo + "会员，密码错误！");
                     }

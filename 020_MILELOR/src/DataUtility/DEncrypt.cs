@@ -54,6 +54,22 @@ namespace DataUtility
         }
 
         /// <summary>
+        /// 加密数据 (the POS key form written by SvrMgr; the same cipher as Encrypt)
+        /// </summary>
+        public static string GetBWEncrypt(string sKey)
+        {
+            return Encrypt(sKey);
+        }
+
+        /// <summary>
+        /// 解密数据 (reads what GetBWEncrypt wrote)
+        /// </summary>
+        public static string GetBWDecrypt(string sKey)
+        {
+            return Decrypt(sKey);
+        }
+
+        /// <summary>
         /// 密码加密程序
         /// </summary>
         /// <param name="pwd">原密码</param>

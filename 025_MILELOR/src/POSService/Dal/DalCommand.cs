@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Data;
 using MILELOR.POSService.DBUtility;
 using MILELOR.POSService.DataUtility;
+using DEncrypt = DataUtility.DEncrypt;
 using MILELOR.POSService.Model;
 using MILELOR.Compress;
 using System.IO;
@@ -1681,6 +1682,23 @@ namespace MILELOR.POSService.Dal
 
 
         /// <summary>
+        /// 门店未处理的微商城订单号（postip 为空或 '0'），没有时返回空串
+        /// </summary>
+        public static string GetUntreadtedShopOrder(string branchNo)
+        {
+            try
+            {
+                return Tl.ToString(DbHelperSQL.GetSingle("select top 1 order_no from wshop_t_order where isnull(postip,'0') = '0' and branch_no = @branch_no order by add_time",
+                    new SqlParameter("@branch_no", SqlDbType.VarChar, 20) { Value = branchNo ?? string.Empty }));
+            }
+            catch (Exception ex)
+            {
+                Utils.Log("DalCommand", "GetUntreadtedShopOrder", ex.ToString());
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
         /// 写日志文件
         /// </summary>
         /// <param name="str"></param>
@@ -1707,9 +1725,9 @@ namespace MILELOR.POSService.Dal
 
 			switch (transTaype)
 			{
-				case TransType.Bi:
+				case TransType.SvrDown:
 					break;
-				case TransType.Lishi:
+				case TransType.VipDown:
 					if (isCurrentDate)
 					{
 						sWhere = string.Format(" and local_date between '{0}' and  '{1}'", 

@@ -8,9 +8,9 @@ using System.Text.RegularExpressions;
 namespace MILELOR.V9VIP.DataUtility
 {
     /// <summary>
-    /// 类型转换
+    /// 类型转换 (Tl: the name every caller uses; this file kept its old name ConvertHelper)
     /// </summary>
-    public static class ConvertHelper
+    public static class Tl
     {
         /// <summary>
         /// 数据类型转换:Object->Double

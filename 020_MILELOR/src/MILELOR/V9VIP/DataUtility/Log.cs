@@ -41,13 +41,13 @@ namespace MILELOR.V9VIP.DataUtility
         /// <returns></returns>
         private static string ResolvePath(string path, string fileName, ref bool isCreate)
         {
-            string dirpath = RootPath + path;
+            string dirpath = (RootPath + path).Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(dirpath))
             {
                 Directory.CreateDirectory(dirpath);
                 isCreate = true;
             }
-            return dirpath + fileName;
+            return dirpath + fileName.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         public static void Error(string err)

@@ -11,6 +11,7 @@ using MILELOR.POSService.DBUtility;
 using MILELOR.POSService.Dal;
 using MILELOR.Compress;
 using MILELOR.POSService.DataUtility;
+using DEncrypt = DataUtility.DEncrypt;
 
 namespace MILELOR.PosTransfer.DAL.MSSQL
 {
@@ -35,7 +36,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                 {
                     sb = new StringBuilder();
                     sb.AppendFormat("select count(1) from {0}  where 1=1 ", tableDescs[i].TableName);
-                    sb.Append(DalCommand.GetWhere(TransType.Down, isCurrentDate, tableDescs[i].LocalChange));
+                    sb.Append(DalCommand.GetWhere(TransType.SvrDown, isCurrentDate, tableDescs[i].LocalChange));
 
                     iSum = Tl.ToInt(DbHelperSQL.GetSingle(sb.ToString()));
 
@@ -104,7 +105,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         parameter[0].Value = jh;
                         parameter[1].Value = tablDesc.LocalChange;
 
-                        if (!DbHelperSQL.RunProcedure("pr_Getall_DeleteData_pb", parameter, out sCmd))
+                        if (!DbHelperSQL.RunProcedure("pr_Getall_DeleteData_pb", parameter, ref sCmd))
                         {
                             br.bResult = false;
                             br.errMsg = "获取删除数据失败，失败原因:" + sCmd;
@@ -158,7 +159,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
 
 
 
-                ds = DbHelperSQL.Query(sSql, out sCmd);
+                ds = DbHelperSQL.Query(sSql, ref sCmd);
                 if (dtDelete != null && dtDelete.Rows.Count > 0)
                 {
                     ds.Tables[0].TableName = "bi_t_datadelete";

@@ -4,7 +4,7 @@ using System.IO;
 using System.Data;
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace MILELOR.SvrMgr.DataUtility
+namespace MILELOR.Compress
 {
     public class CompressDataSet
     {
