@@ -121,6 +121,11 @@ namespace MILELOR.SvrMgr.DataUtility
         {
             get
             {
+                // Under Mono the main module is the runtime itself; the program's folder is the AppDomain base.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+                }
                 string appFileName = Process.GetCurrentProcess().MainModule.FileName;
                 string path = appFileName.Substring(0, appFileName.LastIndexOf("\\"));
                 return path;

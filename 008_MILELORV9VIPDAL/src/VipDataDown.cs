@@ -136,7 +136,7 @@ namespace MILELOR.V9VIP.DAL
                 else
                 {
                     strsql = "select * from (select ROW_NUMBER() OVER(ORDER BY local_change) AS num,{0} from {1} where 1=1 {2})aa where num BETWEEN {3} AND {4} ";
-                    strsql = string.Format(strsql, GetColumns(tablDesc.Fields, tableName), tableName, datawhere, (iPageIndex - 1) * iPageSize, iPageIndex == 1 ? iPageSize : (iPageIndex) * iPageSize - 1);
+                    strsql = string.Format(strsql, GetColumns(tablDesc.Fields, tableName), tableName, datawhere, (iPageIndex - 1) * iPageSize + 1, iPageIndex * iPageSize);
                 }
                 ds = DBUtility.DbHelperSQL.Query(strsql, ref strError);    //查询数据
                 if (dtdelete != null&&dtdelete.Rows.Count>0)

@@ -4,15 +4,10 @@ using System.Linq;
 using System.Threading;
 using MILELOR.PosTransfer.DataUtility;
 using MILELOR.PosTransfer.DataUtility.Config;
-using MILELOR.PosTransfer.DataUtility.PosData;
 using MILELOR.PosTransfer.Model;
 using MILELOR.PosTransfer.DAL.Anywhere;
 using MILELOR.PosTransfer.DAL.Command;
-using MILELOR.PosTransfer.DataUtility.MsSqlPosData;
 using MILELOR.PosTransfer.DAL.SQLITE;
-using MILELOR.PosTransfer.DataUtility.SqlData;
-using MILELOR.PosTransfer.DataUtility.Config.SvrMode;
-using MILELOR.PosTransfer.DataUtility.Config.VipMode;
 
 namespace MILELOR.PosTransfer.BLL
 {
@@ -340,11 +335,11 @@ namespace MILELOR.PosTransfer.BLL
             // Returns the value of ParmId for the branch and throws on any failure instead of
             // returning null. On success, result.data must not be null.
             SystemModel systemModel = new SystemModel();
-            systemModel.bizType = EnumBizType.System.ToString();
+            systemModel.bizType = EnumBizType.Select.ToString();
             systemModel.ParmId = ParmId;
             systemModel.BranchJg= branch_no;
 
-            BizResult result = BizPBService.WebRequest(EnumAction.GetParamValue, systemModel);
+            BizResult result = BizPBService.WebRequest(EnumAction._A_System, systemModel);
 
             if (result != null && result.bResult)
             {
@@ -369,8 +364,8 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult SqlImplement(CustomSqlModel Param)
         {
             // bizType is set here, so callers do not need to set it.
-            Param.bizType = EnumBizType.SqlPacketAction.ToString();
-            return BizPBService.WebRequest(EnumAction.ExecuteCustomSql, Param);
+            Param.bizType = EnumBizType.SqlImplement.ToString();
+            return BizPBService.WebRequest(EnumAction._A_CustomSql, Param);
         }
 
     }

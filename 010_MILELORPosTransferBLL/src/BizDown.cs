@@ -22,8 +22,8 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult GetCloudMaxUpdateSign()
         {           
             DownModel downP = new DownModel();
-            downP.bizType = ((EnumBizType)EnumBizType.GetCloudMaxUpdateSign).ToStringEx();
-            return BizPBService.WebRequest(EnumAction.Update, downP);                
+            downP.bizType = ((EnumBizType)EnumBizType.Select).ToStringEx();
+            return BizPBService.WebRequest(EnumAction._B_Down, downP);                
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace MILELOR.PosTransfer.BLL
             downP.table_name = table_name;
             downP.col_list = col_list;
             downP.bizType = ((EnumBizType)EnumBizType.GetColListAllSql).ToStringEx();           
-            return BizPBService.WebRequest(EnumAction.Update, downP);         
+            return BizPBService.WebRequest(EnumAction._B_Down, downP);         
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult GetChangeData(DownModel downModel)
         {        
             downModel.bizType = ((EnumBizType)EnumBizType.GetChangeData).ToStringEx();
-            return BizPBService.WebRequest(EnumAction.Update, downModel);        
+            return BizPBService.WebRequest(EnumAction._B_Down, downModel);        
         }
 
 
@@ -220,7 +220,7 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult GetTableName(DownModel downModel)
         {
             downModel.bizType = ((EnumBizType)EnumBizType.GetTableName).ToStringEx();
-            return BizPBService.WebRequest(EnumAction.Update, downModel);   
+            return BizPBService.WebRequest(EnumAction._B_Down, downModel);   
         }
 
         #endregion

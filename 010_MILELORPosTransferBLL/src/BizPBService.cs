@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using MILELOR.PosTransfer.BLL.PosService;
+using BizResult = MILELOR.PosTransfer.Model.BizResult;
 
 namespace MILELOR.PosTransfer.BLL
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using MILELOR.PosTransfer.DataUtility.Config;
 using MILELOR.PosTransfer.DataUtility;
-using MILELOR.PosTransfer.DataUtility.PosData;
 using MILELOR.PosTransfer.DAL.MSSQL;
 using MILELOR.DataSync.DBUtility;
 

@@ -1224,7 +1224,7 @@ namespace MILELOR.PosTransfer.BLL
         {
             DownModel Down = new DownModel();
             ((IParam)Down).bizType = Utils.ToStringEx((EnumBizType.IsSqlanywhere));
-            return BizPBService.WebRequest(EnumAction.IsSqlanywhere, Down);
+            return BizPBService.WebRequest(EnumAction._B_Down, Down);
         }
         /// <summary>
         /// 初始化参数

@@ -130,10 +130,10 @@ namespace MILELOR.PosTransfer.BLL
                     ds = new DataSet();
                     // On a failed fetch ds stays empty and nothing is imported; strMsg is not
                     // shown.
-                    if (BWSvrProxy.GetSystemInfo(vipAddr, out bts, out strMsg))
+                    if (BWSvrProxy.GetSystemInfo(vipAddr, out bts, ref strMsg))
                     {
                         ds = CompressDataSet.GetDecompress(bts);
-                        transferDown.ImportForSystem(localDbconfig.LocalPathStr, ds, out strMsg);
+                        transferDown.ImportForSystem(localDbconfig.LocalPathStr, ds, ref strMsg);
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace MILELOR.PosTransfer.BLL
                     new IniInfo() { key = "handle", section = "TransMsg", value = handle } });//下载转换开始先把标志位设置为0
                 }
                 //在获取要传的数据列表之前，检查是否有存在本地多表品牌，存在的话，则需要更新下载列表
-                if (!BizCommand.ChecLocalkBrand(strConKey,Url, transType, out strMsg))
+                if (!BizCommand.ChecLocalkBrand(strConKey,Url, transType, ref strMsg))
                 {
                     DoShowMsg(strMsg, false);
                     return bResult = false;
@@ -225,7 +225,7 @@ namespace MILELOR.PosTransfer.BLL
                         // for a full download, and the local value is then raised to match, so
                         // each reset is applied once. Both values go through Tl.ToInt before
                         // comparing.
-                        if (BWSvrProxy.GetSysDataClear(out serverValue))
+                        if (BWSvrProxy.GetSysDataClear(ref serverValue))
                         {
                             string localValue = TransferCommand.GetSysValue(strConKey, "data_clear");
                             if (Tl.ToInt(serverValue) > Tl.ToInt(localValue))
@@ -259,11 +259,11 @@ namespace MILELOR.PosTransfer.BLL
                 if (isFirst)
                     strMsg = "First";
                 //read downtable meta info from local table ,table last downlogno in this methed get too.
-                if (!transferDown.GetDownTableDescs(strConKey, out tableDescList, strPosJHBranch, strPOSJH, transType, out strMsg, isFirst))
+                if (!transferDown.GetDownTableDescs(strConKey, out tableDescList, strPosJHBranch, strPOSJH, transType, ref strMsg, isFirst))
                 {
                     DoShowMsg(string.Format("{0}获取本地下载数据列表失败，失败原因:{1}", transStr, strMsg), false);
                 }
-                BWSvrProxy.GetSvrDownTableDescs(ref tableDescList, Url, transType, strPosJHBranch + strPOSJH, out strMsg);
+                BWSvrProxy.GetSvrDownTableDescs(ref tableDescList, Url, transType, strPosJHBranch + strPOSJH, ref strMsg);
                 if (tableDescList.Length <= 0)
                 {
                     DoShowMsg(string.Format("{0}没有数据需要下载", transStr), false);
@@ -305,7 +305,7 @@ namespace MILELOR.PosTransfer.BLL
                             // A null or table-less page is skipped without marking failure or
                             // running the follow-up steps.
                             if (dsReturn != null && dsReturn.Tables.Count > 0)
-                                if (transferDown.ImportTable(strConKey, tdesc, transType, strPosJHBranch, dsReturn, pageFlag, out strMsg))  //汇总生成文件
+                                if (transferDown.ImportTable(strConKey, tdesc, transType, strPosJHBranch, dsReturn, pageFlag, ref strMsg))  //汇总生成文件
                                 {
                                     // These follow-up steps run after every page that imports, not
                                     // once per table, and each one loops over all local databases,

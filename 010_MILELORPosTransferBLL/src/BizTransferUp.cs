@@ -5,14 +5,10 @@ using System.Threading;
 using MILELOR.PosTransfer.DataUtility;
 using MILELOR.PosTransfer.DAL.MSSQL;
 using System.IO;
-using MILELOR.PosTransfer.DataUtility.MsSqlPosData;
-using MILELOR.PosTransfer.DataUtility.VipData;
 using MILELOR.PosTransfer.DataUtility.Config;
 using MILELOR.PosTransfer.Model;
 using MILELOR.PosTransfer.DAL.Command;
 using MILELOR.PosTransfer.DAL.SQLITE;
-using MILELOR.PosTransfer.DataUtility.Config.SvrMode;
-using MILELOR.PosTransfer.DataUtility.Config.VipMode;
 using MILELOR.Compress;
 using MILELOR.PosTransfer.DAL.Anywhere;
 using TransferCommand = MILELOR.PosTransfer.DAL.Anywhere.TransferCommand;
@@ -52,7 +48,7 @@ namespace MILELOR.PosTransfer.BLL
         /// </summary>
         /// <param name="isCurrentDate">是否当前是期</param>
         /// <param name="transType">上下级类型</param>
-        public void UpData(bool isCurrentDate, StartType transType, bool isPd, IntPtr handle)
+        public void UpData(bool isCurrentDate, StartType transType, bool isPd = false, IntPtr handle = default(IntPtr))
         {
             // Databases are processed in order. An empty VIP address ends the whole run after that
             // database's POS upload, so later databases are skipped.
@@ -157,7 +153,7 @@ namespace MILELOR.PosTransfer.BLL
                     tempTableName = listTables[j][0].TableName;//名存一列
 
                     bizResult = new BizResult();
-                    bizResult = transUp.GetLocalDBData(strConKey, ref ds, listTables[j]);
+                    bizResult = transUp.GetLocalDBData(strConKey, out ds, listTables[j]);
                     if (bizResult.bResult)
                     {
                         DoShowMsg(string.Format("正在将【{0}】表或者关联表数据上传到服务", tempTableName), true);

@@ -34,10 +34,10 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult UpInfo(string JsonInfo,string TableType)
         {
             UpModel Upmodel = new UpModel();
-            Upmodel.bizType = ((int)EnumBizType.Prm).ToStringEx();
+            Upmodel.bizType = ((int)EnumBizType.Insert).ToStringEx();
             Upmodel.JsonInfo = JsonInfo;
             Upmodel.TableType = TableType;
-            return BizPBService.WebRequest(EnumAction.UpDate, Upmodel);
+            return BizPBService.WebRequest(EnumAction._B_Up, Upmodel);
         }
 
         /// <summary>
@@ -613,9 +613,9 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult UpVipInfo(List<pos_t_vip_localflow> ListVipFlow)
         {
             VipInfoModel model = new VipInfoModel();
-            model.bizType = ((int)EnumBizType.Vip_Flow).ToStringEx();
+            model.bizType = ((int)EnumBizType.VipSaleSheet).ToStringEx();
             model.ListVipFlow = ListVipFlow;
-           return BizPBService.WebRequest(EnumAction.Update, model);
+           return BizPBService.WebRequest(EnumAction._A_VipInfo, model);
         }
 
         /// <summary>
@@ -626,8 +626,8 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult GetImage(sys_t_image Image)
         {
             // bizType is set on the passed object itself before it is sent.
-            Image.bizType = ((int)EnumBizType.UpPathocle).ToStringEx();
-            return BizPBService.WebRequest(EnumAction.Query, Image);
+            Image.bizType = ((int)EnumBizType.Select).ToStringEx();
+            return BizPBService.WebRequest(EnumAction._A_Image, Image);
         }
     }
 }

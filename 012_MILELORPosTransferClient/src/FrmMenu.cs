@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using MILELOR.PosTransfer.Client.Properties;
 using System.Threading;
 using System.Runtime.InteropServices;
+using SvrManager = MILELOR.SvrMgr.DataUtility.SvrManager;
 
 namespace MILELOR.PosTransfer.Client
 {

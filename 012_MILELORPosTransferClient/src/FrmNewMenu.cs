@@ -12,6 +12,7 @@ using MILELOR.PosTransfer.DataUtility;
 using MILELOR.PosTransfer.ExControl;
 using MILELOR.PosTransfer.Model;
 using MILELOR.Utility;
+using Tl = MILELOR.PosTransfer.DataUtility.Tl;
 
 namespace MILELOR.PosTransfer.Client
 {
@@ -685,11 +686,12 @@ namespace MILELOR.PosTransfer.Client
                 if (MessageBox.Show(UserTitle, "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     // Only the "指定时间重传" tag uses the chosen time range. Every other tag is passed
-                    // to GFDownData as it stands.
+                    // to GFDownData as it stands, except the menu's "促销信息", which GFDownData
+                    // names "特价信息".
                     if (Utils.ToStringEx(item.Tag) == "指定时间重传")
                         NewTransferDown.AppointDataDown(strStarttime, strStoptime);
                     else
-                        NewTransferDown.GFDownData(Utils.ToStringEx(item.Tag));
+                        NewTransferDown.GFDownData(Utils.ToStringEx(item.Tag) == "促销信息" ? "特价信息" : Utils.ToStringEx(item.Tag));
                     if (Utils.ToStringEx(item.Tag) == "指定时间重传" || Utils.ToStringEx(item.Tag) == "重传今日销售" || Utils.ToStringEx(item.Tag) == "重传昨日销售")
                         ShowLog(true, "设置重新上传销售数据成功，请重新开启传输功能上传数据。");
                     else

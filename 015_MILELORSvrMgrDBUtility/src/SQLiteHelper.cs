@@ -106,8 +106,18 @@ namespace MILELOR.SvrMgr.DBUtility
             {
                 connStr = connStr.Replace('\\', Path.DirectorySeparatorChar);
             }
+            // A missing database file is created from the schema script shipped beside it (<file>.sql).
+            string schema = new SQLiteConnectionStringBuilder(connStr).DataSource + ".sql";
+            bool create = File.Exists(schema) && !File.Exists(schema.Substring(0, schema.Length - 4));
             SQLiteConnection conn = new SQLiteConnection(connStr);
             conn.Open();
+            if (create)
+            {
+                using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(schema), conn))
+                {
+                    cmd.ExecuteNonQuery();
+                }
+            }
             return conn;
         }
 

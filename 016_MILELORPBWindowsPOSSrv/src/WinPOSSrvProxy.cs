@@ -43,7 +43,7 @@ namespace MILELOR.PB.WindowsPOSSrv
             get {
                 // Log.pos sits in the base directory and is created on first use because
                 // FailIfMissing is false.
-                return string.Format("Data Source={0}\\Log.pos;Pooling=true;FailIfMissing=false", Tl.GetBaseDirectory);
+                return string.Format("Data Source={0};Pooling=true;FailIfMissing=false", System.IO.Path.Combine(Tl.GetBaseDirectory, "Log.pos"));
             }
         }
 
@@ -212,6 +212,8 @@ namespace MILELOR.PB.WindowsPOSSrv
                 // Enter sits inside try, so Exit in finally could run without a held lock if Enter
                 // itself failed.
                 System.Threading.Monitor.Enter(objMsg);
+                // Log.pos is created empty on first use: its table is made here, in its plainest form.
+                DbHelperSQLite.ExecuteSql(DbPath, "create table if not exists bi_t_message_info(guid varchar(50) primary key,state varchar(10),msg text,nowDate datetime,isShow varchar(1))", null);
                 sql = "insert into bi_t_message_info(guid,state,msg,nowDate,isShow) values(@guid,@state,@msg,@nowDate,@isShow)";
                 SQLiteParameter[] parameters =
                 {

@@ -103,6 +103,8 @@ namespace MILELOR.SvrMgr.NTProxy
                     return;
                 }
                 host.OpenSvr(config.ServiceAddr, Tl.ToInt(config.ServicePort), config.ServiceAddr2, Tl.ToInt(config.ServicePort2));
+                // The chat server on ServiceAddr:ChatPort keeps accepting clients, so it runs on its own task.
+                Utils.TaskStart(() => chatSvr.StartUp());
                 // This only sets the shared flag and shows a message, so a later
                 // WinTaskSvrProxy.StartApp call will not start the backup plan.
                 if (!isQiDongZiDongRenWuBeiFen)

@@ -49,7 +49,7 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
         {
             // If nothing is subscribed when the call completes, the results and any error are
             // silently dropped.
-            if (this.VipGetVipIntegralCompleted != null)
+            if (this.bw != null)
             {
                 // The base class always passes an InvokeCompletedEventArgs here. Its Results array
                 // has the same layout as in the blocking call: return value first, then the ref
@@ -57,7 +57,7 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
                 // Error and Cancelled are passed through unchanged. A handler should check Error
                 // before reading the results, because they are not filled in when the call failed.
-                this.VipGetVipIntegralCompleted(this, new VipGetVipIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.bw(this, new VipGetVipIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -90,10 +90,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipTelToVipInfoOperationCompleted(object arg)
         {
-            if (this.VipTelToVipInfoCompleted != null)
+            if (this.bx != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipTelToVipInfoCompleted(this, new VipTelToVipInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.bx(this, new VipTelToVipInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -124,10 +124,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetSheetIntegralOperationCompleted(object arg)
         {
-            if (this.VipGetSheetIntegralCompleted != null)
+            if (this.bz != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipGetSheetIntegralCompleted(this, new VipGetSheetIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.bz(this, new VipGetSheetIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -158,10 +158,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetFromToIntegralOperationCompleted(object arg)
         {
-            if (this.VipGetFromToIntegralCompleted != null)
+            if (this.ca != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipGetFromToIntegralCompleted(this, new VipGetFromToIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.ca(this, new VipGetFromToIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -193,10 +193,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipPublishVipOperationCompleted(object arg)
         {
-            if (this.VipPublishVipCompleted != null)
+            if (this.cb != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipPublishVipCompleted(this, new VipPublishVipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cb(this, new VipPublishVipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -226,10 +226,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetVipRetuAmtOperationCompleted(object arg)
         {
-            if (this.VipGetVipRetuAmtCompleted != null)
+            if (this.cc != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipGetVipRetuAmtCompleted(this, new VipGetVipRetuAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cc(this, new VipGetVipRetuAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -261,10 +261,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipUpLevelTipOperationCompleted(object arg)
         {
-            if (this.VipUpLevelTipCompleted != null)
+            if (this.cd != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipUpLevelTipCompleted(this, new VipUpLevelTipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cd(this, new VipUpLevelTipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -294,10 +294,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipUseReturnAmtOperationCompleted(object arg)
         {
-            if (this.VipUseReturnAmtCompleted != null)
+            if (this.ce != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipUseReturnAmtCompleted(this, new VipUseReturnAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.ce(this, new VipUseReturnAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -328,10 +328,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipFullAmtOperationCompleted(object arg)
         {
-            if (this.VipFullAmtCompleted != null)
+            if (this.cf != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipFullAmtCompleted(this, new VipFullAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cf(this, new VipFullAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -362,10 +362,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipFullAmtMemoOperationCompleted(object arg)
         {
-            if (this.VipFullAmtMemoCompleted != null)
+            if (this.cg != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipFullAmtMemoCompleted(this, new VipFullAmtMemoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cg(this, new VipFullAmtMemoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -395,10 +395,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipOrderPayOperationCompleted(object arg)
         {
-            if (this.VipOrderPayCompleted != null)
+            if (this.ch != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipOrderPayCompleted(this, new VipOrderPayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.ch(this, new VipOrderPayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -427,10 +427,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnHelloWorldOperationCompleted(object arg)
         {
-            if (this.HelloWorldCompleted != null)
+            if (this.ci != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.HelloWorldCompleted(this, new HelloWorldCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.ci(this, new HelloWorldCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -460,10 +460,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnTestSoapOperationCompleted(object arg)
         {
-            if (this.TestSoapCompleted != null)
+            if (this.cj != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.TestSoapCompleted(this, new TestSoapCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.cj(this, new TestSoapCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -493,10 +493,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipPaySheetOperationCompleted(object arg)
         {
-            if (this.VipPaySheetCompleted != null)
+            if (this.ck != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.VipPaySheetCompleted(this, new VipPaySheetCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.ck(this, new VipPaySheetCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
     }

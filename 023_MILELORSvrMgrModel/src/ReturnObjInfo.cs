@@ -48,6 +48,16 @@ namespace MILELOR.SvrMgr.Model
             get { return _sMsg2; }
             set { _sMsg2 = value; }
         }
+
+        /// <summary>
+        /// 文件内容 (the licence file that the licence service's GenLincese returns)
+        /// </summary>
+        public byte[] buffer { get; set; }
+
+        /// <summary>
+        /// 失败原因 (given by the licence service when bResult is false)
+        /// </summary>
+        public string errMsg { get; set; }
     }
 
     /// <summary>

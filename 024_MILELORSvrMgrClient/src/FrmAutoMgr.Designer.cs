@@ -256,7 +256,7 @@ namespace MILELOR.SvrMgr.Client
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(131, 12);
             this.label31.TabIndex = 1;
-            this.label31.Text = "多个用户用(;)分号隔开";
+            this.label31.Text = "多个用户用(:)冒号隔开";
             this.label31.Click += new System.EventHandler(this.label30_Click);
             // 
             // label30

@@ -223,21 +223,21 @@ namespace MILELOR.SvrMgr.Client
             // Only the value 1 counts as on; any other stored value leaves the box unchecked.
             this.chkSucceMsg.Checked = (tasSvr.task_ExecPass_Notify == 1 ? true : false);
             this.chkFailMsg.Checked = (tasSvr.task_ExecFail_Notify == 1 ? true : false);
-            // Notify type 0 selects the server radio and type 1 selects all users and shows the
-            // user list. Any other value selects the specified-user radio.
+            // Notify type 0 selects the server radio and type 1 selects the specified-user radio
+            // and shows the user list, as save writes them. Any other value selects all users.
             if (tasSvr.task_Notify_UserType == 0)
             {
                 this.rdoSvr.Checked = true;
             }
             else if (tasSvr.task_Notify_UserType == 1)
             {
-                this.rdoAllUser.Checked = true;
+                this.rdoUser.Checked = true;
                 this.pnlUser.Visible = true;
                 this.tbUser.Text = tasSvr.task_notify_Users;
             }
             else
             {
-                this.rdoUser.Checked = true;
+                this.rdoAllUser.Checked = true;
             }
 
             // Task 1 may not use the minute or day period. Both radios are re-enabled at the top
@@ -545,7 +545,7 @@ namespace MILELOR.SvrMgr.Client
                 taskSvrOld.task_ExecFail_Notify = chkFailMsg.Checked ? 1 : 0;
                 // The radio-to-code mapping here is server 0, all users 2, specified users 1. A
                 // user list is sent only for the specified-user choice, with users separated by
-                // semicolons as the form's hint says.
+                // colons as the form's hint says and the task service splits them.
                 if (rdoSvr.Checked)
                 {
                     taskSvrOld.task_Notify_UserType = 0;

@@ -12,6 +12,7 @@ using MILELOR.SvrMgr.Core;
 using MILELOR.SvrMgr.Core.SQLServer;
 using MILELOR.SvrMgr.Core.SQLite;
 using MILELOR.SvrMgr.DataUtility;
+using DataUtility;
 using MILELOR.SvrMgr.Model;
 using MILELOR.SvrMgr.SvrProxy;
 
@@ -841,7 +842,7 @@ namespace MILELOR.SvrMgr.Client
                     string ret = string.Empty;
                     // The port text is converted with Tl.ToInt. Any message returned in ret is
                     // logged as an error line.
-                    satRDAServer.StartSatRDASrv(Tl.ToInt(Utils.ConfigExInstance.satRDAPort), ref isAdd, ref ret);
+                    satRDAServer.StartSatRDASrv(Tl.ToInt(Utils.ConfigExInstance.satRDAPort), out isAdd, out ret);
 
                     if (!string.IsNullOrWhiteSpace(ret))
                     {

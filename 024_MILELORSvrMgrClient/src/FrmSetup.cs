@@ -1,9 +1,11 @@
 using System;
 using System.Windows.Forms;
 using MILELOR.SvrMgr.Client.WebSvr;
+using MILELOR.SvrMgr.ExControl;
 using MILELOR.SvrMgr.Core;
 using MILELOR.SvrMgr.Core.SQLite;
 using MILELOR.SvrMgr.DataUtility;
+using DataUtility;
 using System.Collections.Generic;
 using MILELOR.SvrMgr.Model;
 using MILELOR.SvrMgr.SvrProxy;

@@ -11,6 +11,10 @@ using MILELOR.SvrMgr.Core.SQLite;
 using MILELOR.SvrMgr.Core.SQLServer;
 using MILELOR.SvrMgr.Model;
 using MILELOR.SvrMgr.ExControl;
+// MILELOR.Utility is imported for ToIntEx; its own Utils, JsonHelp and DEncrypt are not the ones meant here.
+using Utils = MILELOR.SvrMgr.DataUtility.Utils;
+using JsonHelp = MILELOR.SvrMgr.DataUtility.JsonHelp;
+using DEncrypt = DataUtility.DEncrypt;
 
 namespace MILELOR.SvrMgr.Client
 {

@@ -63,7 +63,7 @@ namespace MILELOR.PosTransfer.DataUtility
             {
                 // FailIfMissing=false asks the provider to open pos.msg even when the file does
                 // not exist yet, rather than failing the connection.
-                return String.Format("Data Source={0}\\pos.msg;Pooling=true;FailIfMissing=false", Tl.GetBaseDirectory);
+                return String.Format("Data Source={0};Pooling=true;FailIfMissing=false", Path.Combine(Tl.GetBaseDirectory, "pos.msg"));
             }
         }
 

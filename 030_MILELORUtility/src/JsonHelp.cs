@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using Newtonsoft.Json;
 
@@ -70,7 +71,12 @@ namespace MILELOR.Utility
                     int i = dt.Columns.IndexOf(p.Name);
                     if (i < 0 || !p.CanWrite || row[i] is DBNull) continue;
                     Type type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                    p.SetValue(item, type.IsEnum ? Enum.ToObject(type, row[i]) : Convert.ChangeType(row[i], type), null);
+                    object v = row[i];
+                    if (!type.IsInstanceOfType(v))
+                    {
+                        v = type.IsEnum ? Enum.ToObject(type, v) : type == typeof(string) ? v.ToString() : Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
+                    }
+                    p.SetValue(item, v, null);
                 }
                 list.Add(item);
             }

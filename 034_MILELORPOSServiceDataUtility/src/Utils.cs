@@ -30,7 +30,7 @@ namespace MILELOR.POSService.DataUtility
         }
 
         /// <summary>
-        /// bin\Config.xml，字段保持加密（调用者自行解密）
+        /// bin\Config.xml，字段保持加密（调用者自行解密）；读取失败为 null，下次再读
         /// </summary>
         public static Config InstanceConfig
         {
@@ -48,7 +48,6 @@ namespace MILELOR.POSService.DataUtility
                     catch (Exception ex)
                     {
                         Log("Utils", "InstanceConfig", ex.ToString());
-                        return new Config();
                     }
                 }
                 return config_;

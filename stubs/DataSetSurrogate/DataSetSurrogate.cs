@@ -37,6 +37,7 @@ namespace MILELOR.Compress
         {
             DataSet ds = new DataSet();
             ds.ReadXmlSchema(new StringReader(schema));
+            bool enforce = ds.EnforceConstraints;
             ds.EnforceConstraints = false;
             for (int t = 0; t < rows.Length; t++)
             {
@@ -50,7 +51,7 @@ namespace MILELOR.Compress
                     dt.LoadDataRow(values, true);
                 }
             }
-            ds.EnforceConstraints = true;
+            ds.EnforceConstraints = enforce;
             return ds;
         }
     }

@@ -12,15 +12,17 @@ using Xunit;
 namespace V9VIP.Tests
 {
     /// <summary>
-    /// Copies the 006 site (markup, Web.config, Config.xml, bin) to a temp folder and serves it with xsp4 on a free
-    /// loopback port; Config.xml points SQL Server at 127.0.0.1 where nothing listens.
+    /// Copies the 006 site (markup, Web.config, Config.xml, bin) to a temp folder and serves it on a free loopback port
+    /// with the web host stand-in (stubs/AspNetHost; xsp4 does not start on this Mono). The shipped Config.xml points SQL
+    /// Server at 127.0.0.1 where nothing listens; only its password gets a short connect timeout appended, so that each
+    /// call reaches the database boundary in about a second instead of fifteen.
     /// </summary>
     public sealed class SiteFixture : IDisposable
     {
         public const string PlainKey = "V9VIPKEY";
         static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace Tns = "http://tempuri.org/";
-        readonly Process xsp;
+        readonly Process server;
         public readonly string Root;
         public readonly string BaseUrl;
 
@@ -35,22 +37,27 @@ namespace V9VIP.Tests
                 File.Copy(f, Path.Combine(Root, Path.GetFileName(f)));
             foreach (string f in Directory.GetFiles(Path.Combine(site, "bin"), "*.dll"))
                 File.Copy(f, Path.Combine(Root, "bin", Path.GetFileName(f)));
+            string config = Path.Combine(Root, "Config.xml");
+            XDocument doc = XDocument.Load(config);
+            doc.Root.Element("Password").Value = global::DataUtility.DEncrypt.Encrypt("sa;Connect Timeout=1");
+            doc.Save(config);
 
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             BaseUrl = "http://127.0.0.1:" + port + "/";
-            ProcessStartInfo psi = new ProcessStartInfo("xsp4", "--port " + port + " --address 127.0.0.1 --root " + Root + " --nonstop")
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AspNetHost.exe");
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + host + "\" --port " + port + " --root \"" + Root + "\"")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            xsp = Process.Start(psi);
-            xsp.OutputDataReceived += (s, e) => { };
-            xsp.ErrorDataReceived += (s, e) => { };
-            xsp.BeginOutputReadLine();
-            xsp.BeginErrorReadLine();
+            server = Process.Start(psi);
+            server.OutputDataReceived += (s, e) => { };
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
             for (int i = 0; ; i++)
             {
                 try { Get("BWV9Service.asmx?wsdl"); break; }
@@ -105,7 +112,7 @@ namespace V9VIP.Tests
 
         public void Dispose()
         {
-            try { if (!xsp.HasExited) { xsp.Kill(); xsp.WaitForExit(5000); } } catch (InvalidOperationException) { }
+            try { if (!server.HasExited) { server.Kill(); server.WaitForExit(5000); } } catch (InvalidOperationException) { }
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }

@@ -5,6 +5,8 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
+using System.Net;
+using System.Net.Sockets;
 using MILELOR.SvrMgr.DBUtility;
 using MILELOR.SvrMgr.DataUtility;
 using MILELOR.SvrMgr.Model;
@@ -363,7 +365,8 @@ namespace MILELOR.SvrMgr.Core.SQLServer
 
                 timeNow = DateTime.Now.ToString("HH:mm:ss");
 
-                dateNow = DateTime.Now.ToString("HH:mm:ss");
+                // Day of month and time: a monthly task fires when its stored date ends with them.
+                dateNow = DateTime.Now.ToString("dd HH:mm:ss");
 
                 string timeflag = svrTask.task_timeflag;
         
@@ -418,19 +421,19 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                         }
                         break;
                     case "月":
-                        // Monthly tasks go through Tl.ToDate rather than Tl.ToTime but compare
-                        // against dateNow, filled the same way as timeNow.
+                        // Monthly tasks compare the day and time of Tl.ToDate ("yyyyMMdd HH:mm:ss")
+                        // with dateNow ("dd HH:mm:ss").
                         if (
-                            Tl.ToDate(svrTask.task_time1) == dateNow
-                            || Tl.ToDate(svrTask.task_time2) == dateNow
-                            || Tl.ToDate(svrTask.task_time3) == dateNow
-                            || Tl.ToDate(svrTask.task_time4) == dateNow
-                            || Tl.ToDate(svrTask.task_time5) == dateNow
-                            || Tl.ToDate(svrTask.task_time6) == dateNow
-                            || Tl.ToDate(svrTask.task_time7) == dateNow
-                            || Tl.ToDate(svrTask.task_time8) == dateNow
-                            || Tl.ToDate(svrTask.task_time9) == dateNow
-                            || Tl.ToDate(svrTask.task_time10) == dateNow
+                            Tl.ToDate(svrTask.task_time1).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time2).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time3).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time4).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time5).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time6).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time7).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time8).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time9).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time10).EndsWith(dateNow)
                              )
                         {
                             ExecuteTask(svrTask);
@@ -1152,14 +1155,18 @@ namespace MILELOR.SvrMgr.Core.SQLServer
             string userTo = string.Empty;
             MILELOR.SvrMgr.Core.Chat.Message message = new MILELOR.SvrMgr.Core.Chat.Message();
             string json = string.Empty;
+            List<string> jsons = new List<string>();
 
             try
             {
+                // The chat server takes a message only from a logged-in user: the task service's own name.
+                message.userId = Utils.ConfigInstance.WinTaskServiceName;
                 if (userLists == null)
                 {
                     message.userCmd = UserCMD.Broadcast;
                     message.userMsg = string.Format("自动任务服务器通告消息  {0}\r\n{1}\r\n", Tl.GetLongNowDate, msg);
                     json = JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(message);
+                    jsons.Add(json);
                     result = true;
                 }
                 else
@@ -1167,17 +1174,19 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                     foreach (string userId in userLists)
                     {
                         message.userCmd = UserCMD.Whisper;
-                        message.userTo = userTo;
-                        message.userId = userId;
+                        message.userTo = userId;
                         message.isServer = true;
-                        message.userMsg = string.Format("自动任务服务器通告消息 {0}\r\n{1}\r\n", Tl.GetLongNowDate, msg);
+                        // The chat server decodes a whisper's text with Tl.ASCIIToStr.
+                        message.userMsg = Tl.StrToASCII(string.Format("自动任务服务器通告消息 {0}\r\n{1}\r\n", Tl.GetLongNowDate, msg));
                         json = JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(message);
+                        jsons.Add(json);
                         result = true;
                     }
                 }
                 // Runs for both broadcast and whisper, so the server display always receives the
                 // text.
                 DalShowMsg.SendMsg(string.Format("自动任务服务器通告消息 \r\n {0}", msg), backColor);
+                SendToChat(message.userId, jsons);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
@@ -1190,6 +1199,36 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 Utils.Log("DalServertaskMaster", "SendMsg", ex);
             }
             return result;
+        }
+
+        /// <summary>
+        /// 把通告交给内部消息服务器(ConfigEx的ServiceAddr:ChatPort): 登录, 逐条发送, 离开
+        /// </summary>
+        private void SendToChat(string sender, List<string> jsons)
+        {
+            ConfigEx config = Utils.ConfigExInstance;
+            TcpClient client = new TCPConnection(IPAddress.Parse(config.ServiceAddr), Tl.ToInt(config.ChatPort)).Connect();
+            if (client == null)
+            {
+                Utils.Log("DalServertaskMaster", "SendMsg", "内部消息服务器连接失败");
+                return;
+            }
+            using (client)
+            {
+                Socket socket = client.Client;
+                socket.ReceiveTimeout = 5000;
+                MILELOR.SvrMgr.Core.Chat.Message login = new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Login, isServer = true };
+                socket.Send(Encoding.Default.GetBytes(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(login)));
+                // The server answers the login before it reads this user's messages.
+                socket.Receive(new byte[1024]);
+                jsons.Add(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Leave }));
+                foreach (string json in jsons)
+                {
+                    // The server reads one message per receive, every 200 ms.
+                    Thread.Sleep(500);
+                    socket.Send(Encoding.Default.GetBytes(json));
+                }
+            }
         }
         #endregion
         /// <summary>

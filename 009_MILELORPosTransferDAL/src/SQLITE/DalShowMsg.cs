@@ -12,6 +12,21 @@ namespace MILELOR.PosTransfer.DAL.SQLITE
     {
         public static object objMsg = new object();
 
+        /// <summary>
+        /// pos.msg is created empty by the provider: the message table is made on first use.
+        /// </summary>
+        static DalShowMsg()
+        {
+            try
+            {
+                SQLiteHelper.ExecuteNonQuery(DataUtil.ErpDbPath, CommandType.Text, "create table if not exists bi_t_message_info(guid varchar(50) primary key, state int, msg text, nowDate datetime, isShow varchar(1))");
+            }
+            catch (Exception ex)
+            {
+                DataUtil.Log("DalShowMsg", "CreateTable", ex);
+            }
+        }
+
         public static void SendMsg(string sMsg, bool state)
         {
             string strsql = string.Empty;

@@ -1565,7 +1565,9 @@ namespace MILELOR.POSService.Dal
                                     lstSql.Add(sSQL);
                                 }
 
-                                result = SQLHelper.ExecuteSql2(conn, lstSql, ref errMsg);
+                                SQLHelper dh = new SQLHelper();
+                                foreach (string sql in lstSql)
+                                    dh.ExecuteSql(conn, Tran, sql);
                             }
 
                             Tran.Commit();
@@ -1574,6 +1576,7 @@ namespace MILELOR.POSService.Dal
                         catch (Exception ex)
                         {
                             Tran.Rollback();
+                            result = false;
                             errMsg = ex.Message;
                         }
                         finally

@@ -112,7 +112,7 @@ namespace MILELOR.PosTransfer.BLL
                 MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc[] descArray = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc[tableDescs.Length];
                 for (int i = 0; i < tableDescs.Length; i++)
                 {
-                    descArray[i] = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, Count = tableDescs[i].Count };
+                    descArray[i] = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = (MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.FinishType)tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, Count = tableDescs[i].Count };
                 }
                 return descArray;
             }
@@ -130,7 +130,7 @@ namespace MILELOR.PosTransfer.BLL
                 MILELOR.PosTransfer.Model.TableDesc[] descArray = new MILELOR.PosTransfer.Model.TableDesc[tableDescs.Length];
                 for (int i = 0; i < tableDescs.Length; i++)
                 {
-                    descArray[i] = new MILELOR.PosTransfer.Model.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, maxChange = tableDescs[i].maxChange, Count = tableDescs[i].Count };
+                    descArray[i] = new MILELOR.PosTransfer.Model.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = (MILELOR.PosTransfer.Model.FinishType)tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, maxChange = tableDescs[i].maxChange, Count = tableDescs[i].Count };
                 }
                 return descArray;
             }
@@ -146,7 +146,7 @@ namespace MILELOR.PosTransfer.BLL
             MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc desc = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc();
             if (tableDescs != null)
             {
-                desc = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc { PrimaryKey = tableDescs.PrimaryKey, LocalChange = tableDescs.LocalChange, sWhere = tableDescs.sWhere, TableName = tableDescs.TableName, isMaster = tableDescs.isMaster, FinishOper = tableDescs.FinishOper, Fields = tableDescs.Fields, maxChange = tableDescs.maxChange, Count = tableDescs.Count };
+                desc = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc { PrimaryKey = tableDescs.PrimaryKey, LocalChange = tableDescs.LocalChange, sWhere = tableDescs.sWhere, TableName = tableDescs.TableName, isMaster = tableDescs.isMaster, FinishOper = (MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.FinishType)tableDescs.FinishOper, Fields = tableDescs.Fields, maxChange = tableDescs.maxChange, Count = tableDescs.Count };
             }
             return desc;
         }
@@ -161,7 +161,7 @@ namespace MILELOR.PosTransfer.BLL
                 MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc[] descArray = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc[tableDescs.Length];
                 for (int i = 0; i < tableDescs.Length; i++)
                 {
-                    descArray[i] = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, maxChange = tableDescs[i].maxChange, Count = tableDescs[i].Count };
+                    descArray[i] = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = (MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.FinishType)tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, maxChange = tableDescs[i].maxChange, Count = tableDescs[i].Count };
                 }
                 return descArray;
             }
@@ -178,7 +178,7 @@ namespace MILELOR.PosTransfer.BLL
                 MILELOR.PosTransfer.Model.TableDesc[] descArray = new MILELOR.PosTransfer.Model.TableDesc[tableDescs.Length];
                 for (int i = 0; i < tableDescs.Length; i++)
                 {
-                    descArray[i] = new MILELOR.PosTransfer.Model.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, Count = tableDescs[i].Count, maxChange = tableDescs[i].maxChange };
+                    descArray[i] = new MILELOR.PosTransfer.Model.TableDesc { PrimaryKey = tableDescs[i].PrimaryKey, LocalChange = tableDescs[i].LocalChange, sWhere = tableDescs[i].sWhere, TableName = tableDescs[i].TableName, isMaster = tableDescs[i].isMaster, FinishOper = (MILELOR.PosTransfer.Model.FinishType)tableDescs[i].FinishOper, Fields = tableDescs[i].Fields, Count = tableDescs[i].Count, maxChange = tableDescs[i].maxChange };
                 }
                 return descArray;
             }
@@ -193,7 +193,7 @@ namespace MILELOR.PosTransfer.BLL
             MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc desc = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc();
             if (tableDescs != null)
             {
-                desc = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc { PrimaryKey = tableDescs.PrimaryKey, LocalChange = tableDescs.LocalChange, maxChange = tableDescs.maxChange, sWhere = tableDescs.sWhere, TableName = tableDescs.TableName, isMaster = tableDescs.isMaster, FinishOper = tableDescs.FinishOper, Fields = tableDescs.Fields, Count = tableDescs.Count };
+                desc = new MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc { PrimaryKey = tableDescs.PrimaryKey, LocalChange = tableDescs.LocalChange, maxChange = tableDescs.maxChange, sWhere = tableDescs.sWhere, TableName = tableDescs.TableName, isMaster = tableDescs.isMaster, FinishOper = (MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.FinishType)tableDescs.FinishOper, Fields = tableDescs.Fields, Count = tableDescs.Count };
             }
             return desc;
         }
@@ -239,7 +239,7 @@ namespace MILELOR.PosTransfer.BLL
                 }
                 else
                 {
-                    result = transDown.GetSvrDBData(ref buffers, jh, isFirstDown, tablDesc);
+                    result = transDown.GetSvrDBData(out buffers, jh, isFirstDown, tablDesc);
                 }
             }
             catch (System.Net.WebException ex)
@@ -270,13 +270,13 @@ namespace MILELOR.PosTransfer.BLL
                         // service returns is converted back. The caller's tableDescs is replaced
                         // only when the call does not throw.
                         MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc[] descArray = ConvertTableDescs(tableDescs);
-                        flag = SvrPosProxy.Instance.GetSvrDownTableDescs(ref descArray, jh, tranType, ref errMsg);
+                        flag = SvrPosProxy.Instance.GetSvrDownTableDescs(ref descArray, jh, (MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TransType)tranType, ref errMsg);
                         tableDescs = ConvertTableDescs(descArray);
                     }
                     else
                     {
                         MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TableDesc[] descArray2 = ConvertTableDescsForVip(tableDescs);
-                        flag = SvrVipProxy.Instance(Url, false).GetSvrDownTableDescs(ref descArray2, jh, tranType, ref errMsg);
+                        flag = SvrVipProxy.Instance(Url, false).GetSvrDownTableDescs(ref descArray2, jh, (MILELOR.Pos.Transfer.SvrProxy.BWVipSvr.TransType)tranType, ref errMsg);
                         tableDescs = ConvertTableDescsForVip(descArray2);
                     }
                 }

@@ -127,8 +127,8 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         sSql = string.Format("select * from (select ROW_NUMBER() OVER(ORDER BY  {0} ) AS num,{1} from {2} where 1=1 {3})aa where num BETWEEN {4} AND {5} ",
                                                             DalCommand.GetPrimaryKey(strTabName),
                                                             DalCommand.GetColumns(tablDesc.Fields, strTabName),
-                                                            strTabName, sWhere, (iPageIndex - 1) * iPageSize,
-                                                            iPageIndex == 1 ? iPageSize : iPageIndex * iPageSize - 1);
+                                                            strTabName, sWhere, (iPageIndex - 1) * iPageSize + 1,
+                                                            iPageIndex * iPageSize);
                     }
                 }
                 else
@@ -144,16 +144,16 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         sSql = string.Format("select * from (select ROW_NUMBER() OVER(ORDER BY  {0} ) AS num,{1} from {2} where 1=1 {3})aa where num BETWEEN {4} AND {5} ",
                                                             DalCommand.GetPrimaryKey(strTabName),
                                                             " pic_id, model_id, image_id, other, flow_id, pic_name, pic_md5, local_change, local_date ",
-                                                            strTabName, sWhere + " and model_id='I' ", (iPageIndex - 1) * iPageSize,
-                                                            iPageIndex == 1 ? iPageSize : iPageIndex * iPageSize - 1);
+                                                            strTabName, sWhere + " and model_id='I' ", (iPageIndex - 1) * iPageSize + 1,
+                                                            iPageIndex * iPageSize);
                     }
                     else
                     {
                         sSql = string.Format("select * from (select ROW_NUMBER() OVER(ORDER BY  {0} ) AS num,{1} from {2} where 1=1 {3})aa where num BETWEEN {4} AND {5} ",
                                                             DalCommand.GetPrimaryKey(strTabName),
                                                             DalCommand.GetColumns(tablDesc.Fields, strTabName),
-                                                            strTabName, sWhere, (iPageIndex - 1) * iPageSize,
-                                                            iPageIndex == 1 ? iPageSize : iPageIndex * iPageSize - 1);
+                                                            strTabName, sWhere, (iPageIndex - 1) * iPageSize + 1,
+                                                            iPageIndex * iPageSize);
                     }
                 }
 

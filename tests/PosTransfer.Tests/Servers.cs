@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using MILELOR.PosTransfer.Model;
+using MILELOR.SvrMgr.DataUtility;
+using MILELOR.SvrMgr.NTProxy;
+using MILELOR.PB.WindowsPOSSrv;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PosTransfer.Tests
+{
+    /// <summary>
+    /// The servers of the transfer client on loopback, started as their programs start them: the PB service
+    /// (016 WinSvrProxy), SvrMgr's BWService (021 HostWcf, ConfigEx.xml naming the PB service) and the POS web
+    /// service (018 site under xsp4). SQL Server is a closed loopback port everywhere.
+    /// </summary>
+    public sealed class Servers : IDisposable
+    {
+        public const string SimpleCode = "PT-TEST-CODE";
+        public readonly string PBUrl, BWServiceUrl, PosUrl, PosRoot;
+        readonly MILELOR.PB.WindowsPOSSrv.WinSvrProxy pb = new MILELOR.PB.WindowsPOSSrv.WinSvrProxy();
+        readonly HostWcf wcf = new HostWcf();
+        readonly Process xsp;
+
+        public Servers()
+        {
+            StaticDelegate._ShowLog = (ok, text) => { };
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            int pbPort = FreePort();
+            string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><PosSrvConfig>";
+            foreach (var kv in new[] { "POSSrvAddr", "127.0.0.1", "POSSrvPort", pbPort.ToString(), "SimpleCode", SimpleCode, "RedisPort", "6379",
+                "RedisDB", "14", "DBIP", "127.0.0.1", "DBPort", FreePort().ToString(), "DBUser", "sa", "DBPwd", "pwd" }.Select((v, i) => new { v, i }).GroupBy(x => x.i / 2))
+            {
+                string k = kv.First().v;
+                xml += "<" + k + ">" + DataUtility.DEncrypt.Encrypt(kv.Last().v) + "</" + k + ">";
+            }
+            File.WriteAllText(Path.Combine(bin, "Config.xml"), xml + "<IsDebug>false</IsDebug></PosSrvConfig>");
+            pb.StartApp();
+            PBUrl = "http://127.0.0.1:" + pbPort + "/Bwshop";
+
+            Utils.SaveConfig(new ConfigEx { NewPosType = "PB", NewPosUrl = PBUrl, NewPosToken = SimpleCode });
+            int wcfPort = FreePort();
+            wcf.OpenSvr("127.0.0.1", wcfPort, "", 0);
+            BWServiceUrl = "http://127.0.0.1:" + wcfPort + "/BWService";
+
+            string dir = bin;
+            while (!File.Exists(Path.Combine(dir, "Program.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
+            string site = Path.Combine(dir, "018_MILELORPOSServiceWebService");
+            PosRoot = Path.Combine(Path.GetTempPath(), "posservice_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(PosRoot, "bin"));
+            foreach (string f in Directory.GetFiles(site).Where(f => !f.EndsWith(".csproj")))
+                File.Copy(f, Path.Combine(PosRoot, Path.GetFileName(f)));
+            foreach (string f in Directory.GetFiles(Path.Combine(site, "bin")))
+                File.Copy(f, Path.Combine(PosRoot, "bin", Path.GetFileName(f)));
+            int posPort = FreePort();
+            PosUrl = "http://127.0.0.1:" + posPort;
+            var psi = new ProcessStartInfo("xsp4", "--port " + posPort + " --address 127.0.0.1 --root " + PosRoot + " --nonstop")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            xsp = Process.Start(psi);
+            xsp.BeginOutputReadLine();
+            xsp.BeginErrorReadLine();
+            for (int i = 0; ; i++)
+            {
+                try { new WebClient().DownloadString(PosUrl + "/BWPOSService.asmx?wsdl"); break; }
+                catch (WebException) when (i < 120) { Thread.Sleep(250); }
+            }
+        }
+
+        public static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            pb.StopApp();
+            wcf.CloseSvr();
+            try { if (!xsp.HasExited) { xsp.Kill(); xsp.WaitForExit(5000); } } catch (InvalidOperationException) { }
+            try { Directory.Delete(PosRoot, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("servers")]
+    public class ServersCollection : ICollectionFixture<Servers> { }
+}
