@@ -1,5 +1,7 @@
-using DAL;
-using Model;
+using MILELOR.V9VIP.DAL;
+using MILELOR.V9VIP.DAL.Model;
+using DAL = MILELOR.V9VIP.DAL;
+using BizResult = MILELOR.V9VIP.DAL.Model.BizResult;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -1509,7 +1511,7 @@ namespace BWVIPServer
         public bool Login(string sOperId, string sBranchNo, string sPassword, string sKey, out string sOperName, out string sysVer, out string errMsg)
         {
             sysVer = "ERP";
-            return VIPVariantCommand.Login(sOperId, sBranchNo, sPassword, sKey, out sOperName, out errMsg);
+            return VIPCommand.Login(sOperId, sBranchNo, sPassword, sKey, out sOperName, out errMsg);
         }
 
         #endregion
@@ -1520,7 +1522,7 @@ namespace BWVIPServer
         /// <summary>
         /// 上下传接口
         /// </summary>
-        TransferDown transferDown = new TransferDown();
+        VipDataDown transferDown = new VipDataDown();
         TransferUp transferUp = new TransferUp();
 
         /// <summary>
@@ -1580,15 +1582,16 @@ namespace BWVIPServer
         /// 下传表数据
         /// </summary>
         /// <param name="buffers"></param>
-        /// <param name="maxChange"></param>
         /// <param name="jh"></param>
         /// <param name="isFirstDown"></param>
+        /// <param name="iPageIndex">页号(从1起)</param>
+        /// <param name="iPageSize">每页行数</param>
         /// <param name="tablDesc"></param>
         /// <returns></returns>
         [WebMethod]
-        public BizResult TransDataDown(out byte[] buffers, out decimal maxChange, string jh, bool isFirstDown, TableDesc tablDesc)
+        public BizResult TransDataDown(out byte[] buffers, string jh, bool isFirstDown, int iPageIndex, int iPageSize, TableDesc tablDesc)
         {
-            return transferDown.GetSvrDBData(out buffers, out maxChange, jh, isFirstDown, tablDesc);
+            return transferDown.GetSvrDBData(out buffers, jh, isFirstDown, iPageIndex, iPageSize, tablDesc);
         }
 
         /// <summary>

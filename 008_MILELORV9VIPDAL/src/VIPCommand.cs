@@ -12,7 +12,7 @@ using System.Linq;
 namespace MILELOR.V9VIP.DAL
 {
 
-    public sealed class VIPCommand
+    public sealed partial class VIPCommand
     {
         /// <summary>
         /// 取得会员信息

@@ -8,7 +8,7 @@ using MILELOR.V9VIP.DataUtility;
 
 namespace MILELOR.V9VIP.DAL
 {
-    public class VIPVariantCommand
+    public partial class VIPVariantCommand
     {
         /// <summary>
         /// 取YJECTCLIENT数据

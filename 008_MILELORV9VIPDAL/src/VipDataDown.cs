@@ -164,6 +164,55 @@ namespace MILELOR.V9VIP.DAL
         }
 
         /// <summary>
+        /// 各表按最后更新时间需下传的记录数
+        /// </summary>
+        public Model.BizResult GetSvrTransTables(ref TableDesc[] tableDescs, TransType transType, bool isCurrentDate)
+        {
+            Model.BizResult result = new Model.BizResult();
+            string errMsg = string.Empty;
+            try
+            {
+                foreach (TableDesc table in tableDescs)
+                {
+                    int count = Tl.ToInt(DBUtility.DbHelperSQL.GetSingle(string.Format("select count(1) from {0} where 1=1 {1}", table.TableName, GetWhere(TransType.SvrDown, isCurrentDate, table.LocalChange))), ref errMsg);
+                    if (count > 0) table.Count = count;
+                }
+                result.bResult = true;
+            }
+            catch (Exception ex)
+            {
+                result.bResult = false;
+                result.errMsg = ex.Message;
+                Utils.Log("GetSvrTransTables:" + ex);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 下传系统参数：ds1 为 sys_t_system，ds2 为 sa_t_branch_parameter，压缩后返回
+        /// </summary>
+        public bool GetSystemInfo(out byte[] buffer, ref string errMsg)
+        {
+            buffer = null;
+            try
+            {
+                DataSet ds = new DataSet();
+                ds.Tables.Add(DBUtility.DbHelperSQL.Query("select var_no,var_id,var_name,var_value,var_memo from sys_t_system"));
+                ds.Tables[0].TableName = "ds1";
+                ds.Tables.Add(DBUtility.DbHelperSQL.Query("select branch_no,var_no,var_value,remote_flag,cm_branch from sa_t_branch_parameter"));
+                ds.Tables[1].TableName = "ds2";
+                buffer = MILELOR.Compress.CompressDataSet.GetCompress(ds);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errMsg = ex.Message;
+                Utils.Log("GetSystemInfo:" + ex);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 获取更新条件
         /// </summary>
         /// <param name="transTaype"></param>

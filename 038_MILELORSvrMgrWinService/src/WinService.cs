@@ -1,5 +1,7 @@
+using System.Data;
 using System.ServiceProcess;
 using MILELOR.SvrMgr.DataUtility;
+using MILELOR.SvrMgr.DBUtility;
 using MILELOR.SvrMgr.NTProxy;
 
 namespace MILELOR.SvrMgr.WinService
@@ -18,6 +20,8 @@ namespace MILELOR.SvrMgr.WinService
 
         protected override void OnStart(string[] args)
         {
+            // StartApp requires DBUpdata.bin beside the exe: opening it creates it from its schema script when missing.
+            SQLiteHelper.ExecuteScalar(Utils.UpgradeDbPath, CommandType.Text, "select 1");
             // StartApp waits for the database, so it runs beside the service control thread.
             Utils.TaskStart(() => proxy.StartApp(ServiceName));
         }

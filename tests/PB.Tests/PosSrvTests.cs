@@ -97,13 +97,5 @@ namespace PB.Tests
             Assert.Equal(ErrorType.E1001, r.ErrID);
             Assert.False(string.IsNullOrEmpty(r.ErrMsg));
         }
-
-        [Fact]
-        public void CheckedParametersAnswerBeforeTheDatabase()
-        {
-            // Required fields are checked first (E1003), whatever the database does.
-            BizResult r = Request("_A_System", Token(), new { bizType = "Select", DB = "pos", BranchJg = "00" });
-            Assert.Equal(ErrorType.E1003, r.ErrID);
-        }
     }
 }

@@ -5,12 +5,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.ServiceModel;
 using System.Text;
 using System.Threading;
 using MILELOR.Compress;
 using MILELOR.POSService.DataUtility;
-using MILELOR.POSService.Model;
 using MILELOR.POSService.WebService;
+using MILELOR.Pos.Transfer.SvrProxy.BWPosSvr;
 using Xunit;
 using DEncrypt = DataUtility.DEncrypt;
 
@@ -84,16 +85,10 @@ namespace POSService.Tests
             return port;
         }
 
-        public string Soap(string method, string body)
+        /// <summary>The client as 013's SvrPosProxy builds it.</summary>
+        public BWPOSServiceSoapClient Client()
         {
-            using (WebClient wc = new WebClient())
-            {
-                wc.Headers["Content-Type"] = "text/xml; charset=utf-8";
-                wc.Headers["SOAPAction"] = "\"http://tempuri.org/" + method + "\"";
-                wc.Encoding = Encoding.UTF8;
-                return wc.UploadString(Url, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-                    + method + " xmlns=\"http://tempuri.org/\">" + body + "</" + method + "></soap:Body></soap:Envelope>");
-            }
+            return new BWPOSServiceSoapClient(new BasicHttpBinding { MaxReceivedMessageSize = 256548536L }, new EndpointAddress(Url));
         }
 
         public void Dispose()
@@ -114,14 +109,28 @@ namespace POSService.Tests
         }
 
         [Fact]
-        public void Site_answers_Say_Test33_and_GetSvrRand_with_the_database_error()
+        public void Site_answers_the_013_client_Test33_Say_and_GetSvrRand_with_the_database_error()
         {
-            Assert.Contains("<SayResult>BWPOSService  sayhello</SayResult>", site.Soap("Say", "<strSay>hello</strSay>"));
-            Assert.Contains("<Test33Result>OK</Test33Result>", site.Soap("Test33", ""));
+            using (BWPOSServiceSoapClient client = site.Client())
+            {
+                Assert.Equal("OK", client.Test33());
+                Assert.Equal("BWPOSService  sayhello", client.Say("hello"));
 
-            string rand = site.Soap("GetSvrRand", "<sBranch>01</sBranch><sRund></sRund><errMsg></errMsg>");
-            Assert.Contains("<GetSvrRandResult>false</GetSvrRandResult>", rand);
-            Assert.Matches("<errMsg>[^<]+</errMsg>", rand);
+                string rand = null, err = null;
+                Assert.False(client.GetSvrRand("01", ref rand, ref err));
+                Assert.False(string.IsNullOrEmpty(err));
+
+                // Database absent: no untreated order.
+                Assert.Equal(string.Empty, client.GetUntreadtedShopOrder("01") ?? string.Empty);
+            }
+        }
+
+        [Fact]
+        public void Shipped_config_points_at_sql_server_on_loopback_with_the_project_cipher()
+        {
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "018_MILELORPOSServiceWebService", "Config.xml");
+            Assert.Equal("127.0.0.1,1433", DEncrypt.Decrypt(XMLProcess.Read(config, "Config/DBAddress")));
+            Assert.Equal(SiteFixture.PosKey, DEncrypt.Decrypt(XMLProcess.Read(config, "Config/Key")));
         }
 
         [Fact]
@@ -209,17 +218,19 @@ namespace POSService.Tests
         }
 
         [Fact]
-        public void TransDataUp_takes_a_compressed_dataset_over_soap_up_to_the_database()
+        public void TransDataUp_takes_a_compressed_dataset_from_the_013_client_up_to_the_database()
         {
             DataSet ds = new DataSet();
             DataTable t = ds.Tables.Add("pos_t_saleflow");
             t.Columns.Add("flow_no");
             t.Rows.Add("0100120261213001");
-            string buffer = Convert.ToBase64String(CompressDataSet.GetCompress(ds));
 
-            string up = site.Soap("TransDataUp", "<buffer>" + buffer + "</buffer><tableDescs><TableDesc><TableName>pos_t_saleflow</TableName></TableDesc></tableDescs>");
-            Assert.Contains("<bResult>false</bResult>", up);
-            Assert.Contains("<errMsg>Invalid operation. The connection is closed.</errMsg>", up);
+            using (BWPOSServiceSoapClient client = site.Client())
+            {
+                var up = client.TransDataUp(CompressDataSet.GetCompress(ds), new[] { new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.TableDesc { TableName = "pos_t_saleflow" } });
+                Assert.False(up.bResult);
+                Assert.Equal("Invalid operation. The connection is closed.", up.errMsg);
+            }
         }
     }
 }

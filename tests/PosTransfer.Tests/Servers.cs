@@ -18,7 +18,7 @@ namespace PosTransfer.Tests
     /// <summary>
     /// The servers of the transfer client on loopback, started as their programs start them: the PB service
     /// (016 WinSvrProxy), SvrMgr's BWService (021 HostWcf, ConfigEx.xml naming the PB service) and the POS web
-    /// service (018 site under xsp4). SQL Server is a closed loopback port everywhere.
+    /// service (018 site under the web host stand-in stubs/AspNetHost). SQL Server is a closed loopback port everywhere.
     /// </summary>
     public sealed class Servers : IDisposable
     {
@@ -60,7 +60,8 @@ namespace PosTransfer.Tests
                 File.Copy(f, Path.Combine(PosRoot, "bin", Path.GetFileName(f)));
             int posPort = FreePort();
             PosUrl = "http://127.0.0.1:" + posPort;
-            var psi = new ProcessStartInfo("xsp4", "--port " + posPort + " --address 127.0.0.1 --root " + PosRoot + " --nonstop")
+            string host = Path.Combine(bin, "AspNetHost.exe");
+            var psi = new ProcessStartInfo("mono", "\"" + host + "\" --port " + posPort + " --root \"" + PosRoot + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             xsp = Process.Start(psi);

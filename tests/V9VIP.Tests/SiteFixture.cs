@@ -12,12 +12,12 @@ using Xunit;
 namespace V9VIP.Tests
 {
     /// <summary>
-    /// Copies the 006 site (markup, Web.config, Config.xml, bin) to a temp folder and serves it on a free loopback port
+    /// Copies a site folder (here 006) (markup, Web.config, Config.xml, bin) to a temp folder and serves it on a free loopback port
     /// with the web host stand-in (stubs/AspNetHost; xsp4 does not start on this Mono). The shipped Config.xml points SQL
     /// Server at 127.0.0.1 where nothing listens; only its password gets a short connect timeout appended, so that each
     /// call reaches the database boundary in about a second instead of fifteen.
     /// </summary>
-    public sealed class SiteFixture : IDisposable
+    public class SiteFixture : IDisposable
     {
         public const string PlainKey = "V9VIPKEY";
         static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
@@ -26,11 +26,13 @@ namespace V9VIP.Tests
         public readonly string Root;
         public readonly string BaseUrl;
 
-        public SiteFixture()
+        public SiteFixture() : this("006_MILELORV9VIPService", "BWV9Service.asmx") { }
+
+        protected SiteFixture(string folder, string asmx)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "Program.sln"))) dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
-            string site = Path.Combine(dir, "006_MILELORV9VIPService");
+            string site = Path.Combine(dir, folder);
             Root = Path.Combine(Path.GetTempPath(), "v9vip_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Root, "bin"));
             foreach (string f in Directory.GetFiles(site).Where(f => !f.EndsWith(".csproj")))
@@ -60,7 +62,7 @@ namespace V9VIP.Tests
             server.BeginErrorReadLine();
             for (int i = 0; ; i++)
             {
-                try { Get("BWV9Service.asmx?wsdl"); break; }
+                try { Get(asmx + "?wsdl"); break; }
                 catch (WebException) when (i < 120) { Thread.Sleep(250); }
             }
         }

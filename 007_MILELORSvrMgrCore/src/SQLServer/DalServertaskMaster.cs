@@ -1225,7 +1225,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 foreach (string json in jsons)
                 {
                     // The server reads one message per receive, every 200 ms.
-                    Thread.Sleep(500);
+                    Thread.Sleep(300);
                     socket.Send(Encoding.Default.GetBytes(json));
                 }
             }
