@@ -54,7 +54,7 @@ namespace BWVIPServer
         [WebMethod(Description = "执行查询SQL语句")]
         public string GetData(string aSQL, out string Error, string sKey)
         {
-            return VIPVariantCommand.GetData(aSQL, out Error, sKey);
+            return VIPVariantCommand.GetDataPacket(aSQL, out Error, sKey, "r8", "");
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace BWVIPServer
         [WebMethod(Description = "执行查询SQL语句")]
         public string GetUniQueryData(string aSQL, out string Error, string sKey)
         {
-            return VIPVariantCommand.GetData(aSQL, out Error, sKey, "r8", "i8");
+            return VIPVariantCommand.GetDataPacket(aSQL, out Error, sKey, "r8", "i8");
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Reflection;
 using MILELOR.V9VIP.DataUtility;
+using MILELOR.V9VIP.DBUtility;
 using P = MILELOR.V9VIP.DAL.VIPProcedureCommand;
 
 namespace MILELOR.V9VIP.DAL
@@ -28,6 +29,34 @@ namespace MILELOR.V9VIP.DAL
         public static int GetSearchCardNoSQL(string CardNo, out string sSQL, out string ErrMsg, out string sData, string sKey)
         {
             return Search(MethodBase.GetCurrentMethod(), CardNo, out sSQL, out ErrMsg, out sData, sKey);
+        }
+
+        /// <summary>
+        /// 取 Delphi 数据包(DATAPACKET XML，字段类型见 GetDatapacket)：金卡服务器的 GetData/GetUniQueryData
+        /// </summary>
+        public static string GetDataPacket(string sSql, out string Error, string sKey, string fieldtype, string fieldtype2)
+        {
+            Error = "";
+            try
+            {
+                if (string.IsNullOrEmpty(sSql))
+                {
+                    Error = "参数为空!";
+                    return "";
+                }
+                if (!sSql.Equals(sSql.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ")))
+                {
+                    Error = "含有非法字符!";
+                    return "";
+                }
+                DataSet data = DbHelperSQL.Query("SET TRANSACTION ISOLATION LEVEL  READ UNCOMMITTED " + sSql, ref Error);
+                return data == null ? "" : GetDatapacket(data, DbHelperSQL.QuerySchema(sSql), fieldtype, fieldtype2);
+            }
+            catch (Exception ex)
+            {
+                Error = ex.Message;
+                return "";
+            }
         }
 
         public static bool VipSearchCardNo_PB(string vipno, string tel, string sKey, out string strData, out string sErr)

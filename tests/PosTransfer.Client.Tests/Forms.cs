@@ -15,6 +15,25 @@ namespace PosTransfer.Client.Tests
     /// </summary>
     public static class Forms
     {
+        /// <summary>
+        /// Entry point for Start only.
+        /// </summary>
+        public static void Main()
+        {
+        }
+
+        /// <summary>
+        /// The test runner's AppDomain has no entry assembly, which the client's window reads its
+        /// version from; running this assembly's empty Main once gives it one.
+        /// </summary>
+        public static void Start()
+        {
+            if (Assembly.GetEntryAssembly() == null)
+            {
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(Forms).Assembly.Location);
+            }
+        }
+
         private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static string Ini

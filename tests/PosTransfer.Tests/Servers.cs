@@ -41,12 +41,16 @@ namespace PosTransfer.Tests
                 xml += "<" + k + ">" + DataUtility.DEncrypt.Encrypt(kv.Last().v) + "</" + k + ">";
             }
             File.WriteAllText(Path.Combine(bin, "Config.xml"), xml + "<IsDebug>false</IsDebug></PosSrvConfig>");
+            System.IO.File.AppendAllText("/tmp/tx2.txt", "beforepb:" + (System.Transactions.Transaction.Current != null) + "\n");
             pb.StartApp();
+            System.IO.File.AppendAllText("/tmp/tx2.txt", "afterpb:" + (System.Transactions.Transaction.Current != null) + "\n");
             PBUrl = "http://127.0.0.1:" + pbPort + "/Bwshop";
 
             Utils.SaveConfig(new ConfigEx { NewPosType = "PB", NewPosUrl = PBUrl, NewPosToken = SimpleCode });
             int wcfPort = FreePort();
+            System.IO.File.AppendAllText("/tmp/tx2.txt", "beforewcf:" + (System.Transactions.Transaction.Current != null) + "\n");
             wcf.OpenSvr("127.0.0.1", wcfPort, "", 0);
+            System.IO.File.AppendAllText("/tmp/tx2.txt", "afterwcf:" + (System.Transactions.Transaction.Current != null) + "\n");
             BWServiceUrl = "http://127.0.0.1:" + wcfPort + "/BWService";
 
             string dir = bin;

@@ -97,6 +97,7 @@ namespace PosTransfer.Tests
         [Fact]
         public void O6_MessagesWrittenToPosMsgAreShownOnce()
         {
+            System.IO.File.WriteAllText("/tmp/tx.txt", "" + (System.Transactions.Transaction.Current == null ? "null" : System.Transactions.Transaction.Current.TransactionInformation.LocalIdentifier));
             BizCommand.SendMsg("transfer done", true);
             List<ShowMsgInfo> shown = BizCommand.GetMsg();
             Assert.Contains(shown, m => m.MsgStr == "transfer done" && m.IState == 1);

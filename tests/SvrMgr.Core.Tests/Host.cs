@@ -35,8 +35,10 @@ namespace SvrMgr.Core.Tests
                 Database = "bwshopsy", DBUser = "sa", DBPwd = "pw", NewPosType = "1", NewPosUrl = "http://127.0.0.1:8840/Bwshop", NewPosToken = "tk"
             }, "", "ConfigEx.xml");
             Utils.ClearConfigEx();
+            // The task loops and the chat server's client loops hold pool threads for good.
+            ThreadPool.SetMinThreads(64, 64);
             new Thread(() => new ChatServer().StartUp()) { IsBackground = true }.Start();
-            WaitFor(() => { try { using (new TcpClient("127.0.0.1", ChatPort)) return true; } catch (SocketException) { return false; } }, 5000);
+            WaitFor(() => { try { using (ChatClient probe = new ChatClient()) { probe.Send("TEST"); return probe.Receives("OK", 1000); } } catch (SocketException) { return false; } }, 5000);
         }
 
         public static void Init() { }
@@ -81,6 +83,15 @@ namespace SvrMgr.Core.Tests
     {
         readonly TcpClient tcp = new TcpClient("127.0.0.1", Host.ChatPort);
         readonly StringBuilder received = new StringBuilder();
+        string userId;
+
+        /// <summary>Logs in; Dispose then leaves, as the server expects of a client.</summary>
+        public bool Login(string id)
+        {
+            userId = id;
+            Send(new Message { userId = id, userCmd = UserCMD.Login });
+            return Receives("Success");
+        }
 
         public void Send(string text)
         {
@@ -111,6 +122,7 @@ namespace SvrMgr.Core.Tests
 
         public void Dispose()
         {
+            if (userId != null) Send(new Message { userId = userId, userCmd = UserCMD.Leave });
             tcp.Close();
         }
     }

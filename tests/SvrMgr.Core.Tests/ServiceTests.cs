@@ -128,16 +128,12 @@ namespace SvrMgr.Core.Tests
             using (ChatClient alice = new ChatClient())
             using (ChatClient bob = new ChatClient())
             {
-                alice.Send(new Message { userId = "alice", userCmd = UserCMD.Login });
-                Assert.True(alice.Receives("Success"));
-                bob.Send(new Message { userId = "bob", userCmd = UserCMD.Login });
-                Assert.True(bob.Receives("Success"));
+                Assert.True(alice.Login("alice"));
+                Assert.True(bob.Login("bob"));
                 alice.Send(new Message { userId = "alice", userCmd = UserCMD.GetAllUser });
-                Assert.True(alice.Receives("\"userId\":\"bob\""));
+                Assert.True(alice.Receives("userId\\\":\\\"bob"));
                 alice.Send(new Message { userId = "alice", userCmd = UserCMD.Whisper, userFrom = "alice", userTo = "bob", userMsg = Tl.StrToASCII("你好 bob") });
                 Assert.True(bob.Receives("你好 bob"));
-                alice.Send(new Message { userId = "alice", userCmd = UserCMD.Leave });
-                bob.Send(new Message { userId = "bob", userCmd = UserCMD.Leave });
             }
         }
     }
@@ -167,8 +163,7 @@ namespace SvrMgr.Core.Tests
         {
             using (ChatClient manager = new ChatClient())
             {
-                manager.Send(new Message { userId = "BWERPSVR", userCmd = UserCMD.Login });
-                Assert.True(manager.Receives("Success"));
+                Assert.True(manager.Login("BWERPSVR"));
                 sys_t_servertask_master task = Task("notice", "日", DateTime.Now.AddSeconds(2));
                 System.Threading.ThreadPool.QueueUserWorkItem(new DalServertaskMaster().DoAutoTask, task);
                 try
@@ -179,7 +174,6 @@ namespace SvrMgr.Core.Tests
                 {
                     task.task_timeflag = string.Empty;
                 }
-                manager.Send(new Message { userId = "BWERPSVR", userCmd = UserCMD.Leave });
             }
         }
 

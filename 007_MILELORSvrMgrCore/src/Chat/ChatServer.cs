@@ -610,6 +610,8 @@ namespace MILELOR.SvrMgr.Core.Chat
             }
             catch (Exception e)
             {
+                // The listener is released first, so that the restart can listen on the port again.
+                _tcpl.Stop();
                 StartUp();
                 DataUtility.Utils.Log("ChatServer", "StartUp", e);
             }

@@ -1204,29 +1204,35 @@ namespace MILELOR.SvrMgr.Core.SQLServer
         /// <summary>
         /// 把通告交给内部消息服务器(ConfigEx的ServiceAddr:ChatPort): 登录, 逐条发送, 离开
         /// </summary>
+        private static readonly object objChat = new object();
+
         private void SendToChat(string sender, List<string> jsons)
         {
-            ConfigEx config = Utils.ConfigExInstance;
-            TcpClient client = new TCPConnection(IPAddress.Parse(config.ServiceAddr), Tl.ToInt(config.ChatPort)).Connect();
-            if (client == null)
+            // One user name: one notice at a time (the server reads a new client's first message before it accepts the next).
+            lock (objChat)
             {
-                Utils.Log("DalServertaskMaster", "SendMsg", "内部消息服务器连接失败");
-                return;
-            }
-            using (client)
-            {
-                Socket socket = client.Client;
-                socket.ReceiveTimeout = 5000;
-                MILELOR.SvrMgr.Core.Chat.Message login = new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Login, isServer = true };
-                socket.Send(Encoding.Default.GetBytes(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(login)));
-                // The server answers the login before it reads this user's messages.
-                socket.Receive(new byte[1024]);
-                jsons.Add(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Leave }));
-                foreach (string json in jsons)
+                ConfigEx config = Utils.ConfigExInstance;
+                TcpClient client = new TCPConnection(IPAddress.Parse(config.ServiceAddr), Tl.ToInt(config.ChatPort)).Connect();
+                if (client == null)
                 {
-                    // The server reads one message per receive, every 200 ms.
-                    Thread.Sleep(300);
-                    socket.Send(Encoding.Default.GetBytes(json));
+                    Utils.Log("DalServertaskMaster", "SendMsg", "内部消息服务器连接失败");
+                    return;
+                }
+                using (client)
+                {
+                    Socket socket = client.Client;
+                    socket.ReceiveTimeout = 5000;
+                    MILELOR.SvrMgr.Core.Chat.Message login = new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Login, isServer = true };
+                    socket.Send(Encoding.Default.GetBytes(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(login)));
+                    // The server answers the login before it reads this user's messages.
+                    socket.Receive(new byte[1024]);
+                    jsons.Add(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Leave }));
+                    foreach (string json in jsons)
+                    {
+                        // The server reads one message per receive, every 200 ms.
+                        Thread.Sleep(300);
+                        socket.Send(Encoding.Default.GetBytes(json));
+                    }
                 }
             }
         }
