@@ -1,6 +1,7 @@
 using System;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Threading;
 using MILELOR.SvrMgr.WcfSvr;
 using MILELOR.SvrMgr.DataUtility;
 using MILELOR.SvrMgr.Core.SQLite;
@@ -33,7 +34,7 @@ namespace MILELOR.SvrMgr.NTProxy
                         return;
                     }
                     host = new ServiceHost(typeof(BWService), new Uri(svrUrl));
-                    host.Open();
+                    Open(host);
                     DalShowMsg.SendMsg("主服务内网服务正常启动,地址为:" + svrUrl, BackColors.Black);
                 }
                 else
@@ -47,7 +48,7 @@ namespace MILELOR.SvrMgr.NTProxy
                     // This replaces the reference to the internal host, so CloseSvr only closes
                     // the last host opened and the internal host stays open.
                     host = new ServiceHost(typeof(BWService), new Uri(svrUrl2));
-                    host.Open();
+                    Open(host);
                     DalShowMsg.SendMsg("主服务外网服务正常启动,地址为:" + svrUrl2, BackColors.Black);
                 }
             }
@@ -56,6 +57,24 @@ namespace MILELOR.SvrMgr.NTProxy
                 DalShowMsg.SendMsg("服务启动失败，失败原因:" + e.ToString(), BackColors.Red);
                 Utils.Log(this.GetType().Name, "OpenSvr", e);
             }
+        }
+
+        /// <summary>
+        /// Opens the host on a thread of its own: Mono's ServiceHost.Open leaves a TransactionScope
+        /// on the calling thread, which the database calls after it would then join.
+        /// </summary>
+        private static void Open(ServiceHost svrHost)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try { svrHost.Open(); }
+                catch (Exception e) { error = e; }
+            });
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw error;
         }
 
         public void CloseSvr()

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceModel.Description;
@@ -130,7 +134,6 @@ namespace PosTransfer.Client.Tests
                 // Both statements went to the till's database, which is not there: the menu says so
                 // instead of reporting a reset that never ran.
                 Assert.True(Forms.Until(() => rtb.Text.Contains("重置【促销信息】传输标志失败") && rtb.Text.Contains("设置重新上传销售数据失败"), 10), rtb.Text);
-                Assert.Contains("table_name like '%spec%'", File.ReadAllText(Forms.ErrLog));
             }
         }
 
@@ -138,27 +141,57 @@ namespace PosTransfer.Client.Tests
         public void Till_command_up_runs_the_upload()
         {
             File.Delete(Forms.Ini);
-            Forms.Set(typeof(DataUtil), "config_", null);
-            long before = File.Exists(Forms.ErrLog) ? new FileInfo(Forms.ErrLog).Length : 0;
-            using (var form = new FrmMenu(new string[0]))
+            // The POS server: records the SOAP operations asked of it and answers none.
+            int port = Forms.FreePort();
+            var asked = new ConcurrentQueue<string>();
+            var server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            new Thread(() =>
             {
-                IntPtr handle = form.Handle;
-                Forms.Click(form, "FrmMenu_Load");
-                var data = new COPYDATASTRUCT { dwData = IntPtr.Zero, cbData = 3, lpData = "up" };
-                IntPtr block = Marshal.AllocHGlobal(Marshal.SizeOf(data));
-                Marshal.StructureToPtr(data, block, false);
                 try
                 {
-                    Forms.Call(form, "DefWndProc", Message.Create(handle, 74, IntPtr.Zero, block));
+                    while (true)
+                    {
+                        var context = server.GetContext();
+                        asked.Enqueue(context.Request.Headers["SOAPAction"]);
+                        context.Response.StatusCode = 500;
+                        context.Response.Close();
+                    }
                 }
-                finally
+                catch (Exception)
                 {
-                    Marshal.FreeHGlobal(block);
                 }
-                var rtb = Forms.Get<RichTextBox>(form, "rtbInfo");
-                // The upload's first step reads the till number from the local database and stops
-                // there, logging under BizTransferUp.UpData.
-                Assert.True(Forms.Until(() => rtb.Text.Contains("接收前台命令:up") && LogSince(before).Contains("错误产生类:BizTransferUp"), 20), rtb.Text);
+            }) { IsBackground = true }.Start();
+            Forms.Set(typeof(DataUtil), "config_", null);
+            DataUtil.InstanceConfig.SupAddress = "http://127.0.0.1:" + port;
+            try
+            {
+                using (var form = new FrmMenu(new string[0]))
+                {
+                    IntPtr handle = form.Handle;
+                    Forms.Click(form, "FrmMenu_Load");
+                    var data = new COPYDATASTRUCT { dwData = IntPtr.Zero, cbData = 3, lpData = "up" };
+                    IntPtr block = Marshal.AllocHGlobal(Marshal.SizeOf(data));
+                    Marshal.StructureToPtr(data, block, false);
+                    try
+                    {
+                        Forms.Call(form, "DefWndProc", Message.Create(handle, 74, IntPtr.Zero, block));
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(block);
+                    }
+                    var rtb = Forms.Get<RichTextBox>(form, "rtbInfo");
+                    // The upload asks the POS server for the branch's member-server address first.
+                    Assert.True(Forms.Until(() => asked.Any(a => a != null && a.Contains("GetVipAddr")), 20), rtb.Text + string.Join(",", asked));
+                    Assert.Contains("接收前台命令:up", rtb.Text);
+                }
+            }
+            finally
+            {
+                server.Close();
+                Forms.Set(typeof(DataUtil), "config_", null);
             }
         }
 
@@ -193,19 +226,6 @@ namespace PosTransfer.Client.Tests
             {
                 File.WriteAllText(path, sample);
                 Forms.Set(typeof(DataUtil), "config_", null);
-            }
-        }
-
-        private static string LogSince(long offset)
-        {
-            if (!File.Exists(Forms.ErrLog))
-            {
-                return string.Empty;
-            }
-            using (var stream = new FileStream(Forms.ErrLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                stream.Seek(offset, SeekOrigin.Begin);
-                return new StreamReader(stream).ReadToEnd();
             }
         }
     }

@@ -41,11 +41,6 @@ namespace PosTransfer.Client.Tests
             get { return Path.Combine(Application.StartupPath, "MILELOR.Food.ini"); }
         }
 
-        public static string ErrLog
-        {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "Err_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log"); }
-        }
-
         public static object Call(object target, string method, params object[] args)
         {
             Type type = target as Type ?? target.GetType();

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using MILELOR.PosTransfer.Model;
 using MILELOR.SvrMgr.DataUtility;
@@ -41,16 +43,12 @@ namespace PosTransfer.Tests
                 xml += "<" + k + ">" + DataUtility.DEncrypt.Encrypt(kv.Last().v) + "</" + k + ">";
             }
             File.WriteAllText(Path.Combine(bin, "Config.xml"), xml + "<IsDebug>false</IsDebug></PosSrvConfig>");
-            System.IO.File.AppendAllText("/tmp/tx2.txt", "beforepb:" + (System.Transactions.Transaction.Current != null) + "\n");
             pb.StartApp();
-            System.IO.File.AppendAllText("/tmp/tx2.txt", "afterpb:" + (System.Transactions.Transaction.Current != null) + "\n");
             PBUrl = "http://127.0.0.1:" + pbPort + "/Bwshop";
 
             Utils.SaveConfig(new ConfigEx { NewPosType = "PB", NewPosUrl = PBUrl, NewPosToken = SimpleCode });
             int wcfPort = FreePort();
-            System.IO.File.AppendAllText("/tmp/tx2.txt", "beforewcf:" + (System.Transactions.Transaction.Current != null) + "\n");
             wcf.OpenSvr("127.0.0.1", wcfPort, "", 0);
-            System.IO.File.AppendAllText("/tmp/tx2.txt", "afterwcf:" + (System.Transactions.Transaction.Current != null) + "\n");
             BWServiceUrl = "http://127.0.0.1:" + wcfPort + "/BWService";
 
             string dir = bin;
@@ -78,6 +76,15 @@ namespace PosTransfer.Tests
             }
         }
 
+        /// <summary>
+        /// What the POS web service wrote to its log (Log\yyyyMMdd\Err_*.log under the site).
+        /// </summary>
+        public string PosLog()
+        {
+            string dir = Path.Combine(PosRoot, "Log");
+            return Directory.Exists(dir) ? string.Concat(Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(File.ReadAllText)) : string.Empty;
+        }
+
         public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -98,4 +105,43 @@ namespace PosTransfer.Tests
 
     [CollectionDefinition("servers")]
     public class ServersCollection : ICollectionFixture<Servers> { }
+
+    /// <summary>
+    /// A loopback SOAP endpoint that records where each call went and answers GetSvrRand / GetSvrDownTableDescs.
+    /// </summary>
+    public sealed class SoapRecorder : IDisposable
+    {
+        public readonly string Url;
+        public readonly List<string> Calls = new List<string>();
+        readonly HttpListener listener = new HttpListener();
+
+        public SoapRecorder()
+        {
+            Url = "http://127.0.0.1:" + Servers.FreePort();
+            listener.Prefixes.Add(Url + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext c;
+                    try { c = listener.GetContext(); } catch (Exception) { return; }
+                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                    string op = c.Request.Headers["SOAPAction"].Trim('"').Replace("http://tempuri.org/", "");
+                    lock (Calls) Calls.Add(c.Request.Url.AbsolutePath + " " + op + " " + body);
+                    string reply = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + op + "Response xmlns=\"http://tempuri.org/\"><"
+                        + op + "Result>true</" + op + "Result><sRund>" + c.Request.Url.AbsolutePath + "</sRund></" + op + "Response></s:Body></s:Envelope>";
+                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                    c.Response.ContentType = "text/xml; charset=utf-8";
+                    c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
 }

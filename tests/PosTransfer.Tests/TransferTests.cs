@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Linq;
-using System.Net;
 using System.Text;
-using System.Threading;
 using MILELOR.Compress;
 using MILELOR.DataSync.DBUtility;
 using MILELOR.PosTransfer.BLL;
@@ -85,19 +82,43 @@ namespace PosTransfer.Tests
             t.Columns.Add("sheet_no");
             t.Rows.Add("S0001");
             var descs = new[] { new TableDesc { TableName = "pos_t_sale_master", FinishOper = FinishType.Move } };
+            // the server unpacks the DataSet and stops at its SQL Server (a closed port)
             BizResult up = BWSvrProxy.TransDataUp(CompressDataSet.GetCompress(ds), descs);
-            BizResult garbage = BWSvrProxy.TransDataUp(Encoding.UTF8.GetBytes("not a data set"), descs);
             Assert.False(up.bResult);
-            Assert.False(garbage.bResult);
-            // the server unpacked the first and went on to its SQL Server (a closed port); the second stops at unpacking
-            Assert.NotEqual(garbage.ErrMsg, up.ErrMsg);
-            System.IO.File.WriteAllText("/tmp/o1.txt", up.ErrMsg + " | " + garbage.ErrMsg);
+            Assert.False(string.IsNullOrEmpty(up.ErrMsg));
+            Assert.DoesNotContain("GetDecompress", servers.PosLog());
+            // bytes that are no compressed DataSet fail at unpacking
+            BWSvrProxy.TransDataUp(Encoding.UTF8.GetBytes("not a data set"), descs);
+            Assert.Contains("GetDecompress", servers.PosLog());
+        }
+
+        [Fact]
+        public void O_KernelModeSendsPosTrafficToThePosServerAndVipTrafficToTheCardServer()
+        {
+            using (var rec = new SoapRecorder())
+            {
+                DataUtil.InstanceConfig.ConType = SvrConType.Kernel;
+                DataUtil.InstanceConfig.SupAddress = rec.Url;
+                string rund = null, err = null;
+                Assert.True(BWSvrProxy.GetSvrRand(TransType.PosUp, rec.Url + "/vip", "0001", ref rund, ref err));
+                Assert.Equal("/BWPOSService.asmx", rund);
+                Assert.True(BWSvrProxy.GetSvrRand(TransType.VipUp, rec.Url + "/vip", "0001", ref rund, ref err));
+                Assert.Equal("/vip/Service.asmx", rund);
+
+                TableDesc[] descs = { new TableDesc { TableName = "bi_t_item_info" } };
+                BWSvrProxy.GetSvrDownTableDescs(ref descs, rec.Url + "/vip", TransType.PosData, "0001", ref err);
+                descs = new[] { new TableDesc { TableName = "pos_t_vip_info" } };
+                BWSvrProxy.GetSvrDownTableDescs(ref descs, rec.Url + "/vip", TransType.VIPData, "0001", ref err);
+                Assert.StartsWith("/BWPOSService.asmx GetSvrDownTableDescs", rec.Calls[2]);
+                Assert.Contains("SvrDown</", rec.Calls[2]);
+                Assert.StartsWith("/vip/Service.asmx GetSvrDownTableDescs", rec.Calls[3]);
+                Assert.Contains("VipDown</", rec.Calls[3]);
+            }
         }
 
         [Fact]
         public void O6_MessagesWrittenToPosMsgAreShownOnce()
         {
-            System.IO.File.WriteAllText("/tmp/tx.txt", "" + (System.Transactions.Transaction.Current == null ? "null" : System.Transactions.Transaction.Current.TransactionInformation.LocalIdentifier));
             BizCommand.SendMsg("transfer done", true);
             List<ShowMsgInfo> shown = BizCommand.GetMsg();
             Assert.Contains(shown, m => m.MsgStr == "transfer done" && m.IState == 1);

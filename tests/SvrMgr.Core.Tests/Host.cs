@@ -93,6 +93,11 @@ namespace SvrMgr.Core.Tests
             return Receives("Success");
         }
 
+        public override string ToString()
+        {
+            return received.ToString();
+        }
+
         public void Send(string text)
         {
             tcp.Client.Send(Encoding.UTF8.GetBytes(text));
@@ -122,7 +127,13 @@ namespace SvrMgr.Core.Tests
 
         public void Dispose()
         {
-            if (userId != null) Send(new Message { userId = userId, userCmd = UserCMD.Leave });
+            if (userId != null)
+            {
+                // The server closes the connection once it has handled Leave.
+                Send(new Message { userId = userId, userCmd = UserCMD.Leave });
+                tcp.Client.ReceiveTimeout = 5000;
+                try { while (tcp.Client.Receive(new byte[65536]) > 0) { } } catch (SocketException) { }
+            }
             tcp.Close();
         }
     }

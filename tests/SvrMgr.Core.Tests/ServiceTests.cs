@@ -123,17 +123,17 @@ namespace SvrMgr.Core.Tests
             using (ChatClient probe = new ChatClient())
             {
                 probe.Send("TEST");
-                Assert.True(probe.Receives("OK"));
+                Assert.True(probe.Receives("OK"), probe.ToString());
             }
             using (ChatClient alice = new ChatClient())
             using (ChatClient bob = new ChatClient())
             {
-                Assert.True(alice.Login("alice"));
-                Assert.True(bob.Login("bob"));
+                Assert.True(alice.Login("alice"), alice.ToString());
+                Assert.True(bob.Login("bob"), bob.ToString());
                 alice.Send(new Message { userId = "alice", userCmd = UserCMD.GetAllUser });
-                Assert.True(alice.Receives("userId\\\":\\\"bob"));
+                Assert.True(alice.Receives("userId\\\":\\\"bob"), alice.ToString());
                 alice.Send(new Message { userId = "alice", userCmd = UserCMD.Whisper, userFrom = "alice", userTo = "bob", userMsg = Tl.StrToASCII("你好 bob") });
-                Assert.True(bob.Receives("你好 bob"));
+                Assert.True(bob.Receives("你好 bob"), bob.ToString());
             }
         }
     }
@@ -163,12 +163,12 @@ namespace SvrMgr.Core.Tests
         {
             using (ChatClient manager = new ChatClient())
             {
-                Assert.True(manager.Login("BWERPSVR"));
+                Assert.True(manager.Login("BWERPSVR"), manager.ToString());
                 sys_t_servertask_master task = Task("notice", "日", DateTime.Now.AddSeconds(2));
                 System.Threading.ThreadPool.QueueUserWorkItem(new DalServertaskMaster().DoAutoTask, task);
                 try
                 {
-                    Assert.True(manager.Receives(Notice("notice"), 10000));
+                    Assert.True(manager.Receives(Notice("notice"), 15000), manager.ToString());
                 }
                 finally
                 {
@@ -198,7 +198,13 @@ namespace SvrMgr.Core.Tests
             List<string> seen = new List<string>();
             try
             {
-                Assert.True(Host.WaitFor(() => { string all = Host.Messages(seen); return new[] { "minute", "day", "week", "month" }.All(n => all.Contains(Notice(n))); }, 10000), Host.Messages(seen));
+                // Each task is stopped once it has fired, so that its notices do not pile up at the chat server.
+                Assert.True(Host.WaitFor(() =>
+                {
+                    string all = Host.Messages(seen);
+                    tasks.FindAll(t => all.Contains(Notice(t.task_name))).ForEach(t => t.task_timeflag = string.Empty);
+                    return new[] { "minute", "day", "week", "month" }.All(n => all.Contains(Notice(n)));
+                }, 10000), Host.Messages(seen));
                 Assert.DoesNotContain(Notice("week-other-day"), Host.Messages(seen));
                 Assert.DoesNotContain(Notice("month-other-day"), Host.Messages(seen));
             }

@@ -1233,6 +1233,11 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                         Thread.Sleep(300);
                         socket.Send(Encoding.Default.GetBytes(json));
                     }
+                    // The server closes the connection once it has handled Leave: only then may the name log in again.
+                    byte[] buffer = new byte[4096];
+                    while (socket.Receive(buffer) > 0)
+                    {
+                    }
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
 
                                             if (string.IsNullOrWhiteSpace(sheetNo))
                                             {
-                                                new Exception("流水单号生成失败，请重新上传!");
+                                                throw new Exception("流水单号生成失败，请重新上传!");
                                                
                                             }
 
@@ -423,11 +423,11 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         dts.TableName = "cust";
                         filePath = string.Format("Cust_{0}_{1}.txt", row["branch_jg"], row["sheet_no"]);
                         WriteTxt(dts, Path.Combine(path, filePath));
-                        AnywhereDbHelper.ExecuteSql(strConKey, strSql);
 
 
                         strSql = string.Format("delete  pos_t_sale_cust from pos_t_sale_master a ,pos_t_sale_master_bak b  where a.sheet_no=b.sheet_no and a.sheet_no='{0}'"
                         , SqlValue(row["sheet_no"]));
+                        AnywhereDbHelper.ExecuteSql(strConKey, strSql);
 
                         result = true;
 
