@@ -107,8 +107,7 @@ namespace MILELOR.SvrMgr.Core.Chat
                     if (string.IsNullOrWhiteSpace(s))
                         continue;
                     Message msg = JSON.FromJson<Message>(s);
-                    if (msg == null)
-                        continue;
+                    if (msg == null) { Utils.Log("ChatDbg", "Bad", s); continue; }
                     if (String.IsNullOrWhiteSpace(msg.userId))
                         continue;
                     userInfo = new UserInfo();
@@ -117,8 +116,14 @@ namespace MILELOR.SvrMgr.Core.Chat
                     userInfo.userSocket = UserInfoMgr.GetUserSocket(msg.userId, userInfos);
                     doReceive(userInfo);
                 }
-                catch (SocketException)
+                catch (Exception dbg) when (!(dbg is SocketException))
                 {
+                    Utils.Log("ChatDbg", "ReceiveEx", dbg.GetType().Name + " " + userInfo.userId);
+                    throw;
+                }
+                catch (SocketException dbg)
+                {
+                    Utils.Log("ChatDbg", "ReceiveSock", dbg.Message + " " + userInfo.userId);
                     try
                     {
                         userSocket.Close();
