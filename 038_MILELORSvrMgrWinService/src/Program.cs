@@ -10,6 +10,9 @@ namespace MILELOR.SvrMgr.WinService
         static void Main()
         {
             ServiceBase.Run(new WinService());
+            // The process ends once the service has stopped, also where a thread still waits in a database connect
+            // (Mono waits for it at exit; Windows does not).
+            System.Environment.Exit(0);
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Threading;
 using MILELOR.SvrMgr.DataUtility;
 using DataUtility;
 using MILELOR.SvrMgr.Core.SQLite;
+using Newtonsoft.Json;
 
 namespace MILELOR.SvrMgr.Core.Chat
 {
@@ -106,24 +107,22 @@ namespace MILELOR.SvrMgr.Core.Chat
                     s = Encoding.Default.GetString(recieved).TrimEnd('\0');
                     if (string.IsNullOrWhiteSpace(s))
                         continue;
-                    Message msg = JSON.FromJson<Message>(s);
-                    if (msg == null) { Utils.Log("ChatDbg", "Bad", s); continue; }
-                    if (String.IsNullOrWhiteSpace(msg.userId))
-                        continue;
-                    userInfo = new UserInfo();
-                    userInfo.Msg = msg;
-                    userInfo.userId = msg.userId;
-                    userInfo.userSocket = UserInfoMgr.GetUserSocket(msg.userId, userInfos);
-                    doReceive(userInfo);
+                    // Messages sent close together arrive in one read: each of them is handled.
+                    foreach (Message msg in ReadMessages(s))
+                    {
+                        if (msg == null)
+                            continue;
+                        if (String.IsNullOrWhiteSpace(msg.userId))
+                            continue;
+                        userInfo = new UserInfo();
+                        userInfo.Msg = msg;
+                        userInfo.userId = msg.userId;
+                        userInfo.userSocket = UserInfoMgr.GetUserSocket(msg.userId, userInfos);
+                        doReceive(userInfo);
+                    }
                 }
-                catch (Exception dbg) when (!(dbg is SocketException))
+                catch (SocketException)
                 {
-                    Utils.Log("ChatDbg", "ReceiveEx", dbg.GetType().Name + " " + userInfo.userId);
-                    throw;
-                }
-                catch (SocketException dbg)
-                {
-                    Utils.Log("ChatDbg", "ReceiveSock", dbg.Message + " " + userInfo.userId);
                     try
                     {
                         userSocket.Close();
@@ -146,6 +145,29 @@ namespace MILELOR.SvrMgr.Core.Chat
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The JSON messages one after another in the text received; an unreadable rest is dropped.
+        /// </summary>
+        private static List<Message> ReadMessages(string s)
+        {
+            List<Message> msgs = new List<Message>();
+            try
+            {
+                using (JsonTextReader reader = new JsonTextReader(new System.IO.StringReader(s)) { SupportMultipleContent = true })
+                {
+                    JsonSerializer serializer = new JsonSerializer();
+                    while (reader.Read())
+                    {
+                        msgs.Add(serializer.Deserialize<Message>(reader));
+                    }
+                }
+            }
+            catch (JsonException)
+            {
+            }
+            return msgs;
         }
 
         /// <summary>

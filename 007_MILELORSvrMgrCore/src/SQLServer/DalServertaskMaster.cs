@@ -1201,11 +1201,11 @@ namespace MILELOR.SvrMgr.Core.SQLServer
             return result;
         }
 
+        private static readonly object objChat = new object();
+
         /// <summary>
         /// 把通告交给内部消息服务器(ConfigEx的ServiceAddr:ChatPort): 登录, 逐条发送, 离开
         /// </summary>
-        private static readonly object objChat = new object();
-
         private void SendToChat(string sender, List<string> jsons)
         {
             // One user name: one notice at a time (the server reads a new client's first message before it accepts the next).
@@ -1229,8 +1229,6 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                     jsons.Add(JSON.ToJson<MILELOR.SvrMgr.Core.Chat.Message>(new MILELOR.SvrMgr.Core.Chat.Message() { userId = sender, userCmd = UserCMD.Leave }));
                     foreach (string json in jsons)
                     {
-                        // The server reads one message per receive, every 200 ms.
-                        Thread.Sleep(300);
                         socket.Send(Encoding.Default.GetBytes(json));
                     }
                     // The server closes the connection once it has handled Leave: only then may the name log in again.
