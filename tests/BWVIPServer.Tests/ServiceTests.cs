@@ -38,6 +38,7 @@ namespace BWVIPServer.Tests
             Assert.False(result.bResult);
             Assert.False(string.IsNullOrEmpty(result.errMsg));
             Assert.Null(buffers);
+            Assert.Contains("name=\"iPageIndex\"", site.Get("Service.asmx?wsdl"));
         }
 
         [Fact]

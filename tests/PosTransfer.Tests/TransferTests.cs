@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using MILELOR.Compress;
 using MILELOR.DataSync.DBUtility;
@@ -48,6 +49,34 @@ namespace PosTransfer.Tests
             Assert.Equal(string.Empty, BizPBService.Token);
             BizPBService.WebRequest(EnumAction._A_System, new SystemModel { bizType = EnumBizType.Select.ToString(), ParmId = "x", BranchJg = "00" });
             Assert.False(string.IsNullOrEmpty(BizPBService.Token));
+        }
+
+        [Fact]
+        public void N4_ChangeListKeepsTheTablesWhoseCountsDifferFromTheServers()
+        {
+            // The till's database through an ODBC DSN (the code's key form), here served by the SQLite ODBC driver.
+            string dir = Path.Combine(Path.GetTempPath(), "ptodbc_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy("/etc/odbcinst.ini", Path.Combine(dir, "odbcinst.ini"));
+            File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[PTLOCAL]\nDriver=SQLite3\nDatabase=" + Path.Combine(dir, "erp.db") + "\n");
+            Environment.SetEnvironmentVariable("ODBCSYSINI", dir);
+            var config = new TransferConfig { DBPath = "PTLOCAL" };
+            Assert.NotEqual(0, AnywhereDbHelper.ExecuteSqlTran(config.DBPath, new List<string> {
+                "create table pos_t_parm(parm_id varchar(30), parm_value varchar(100))",
+                "insert into pos_t_parm values('InsertParmValue','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')",
+                "create table pos_t_trans(table_id varchar(50), transtype varchar(1), indexid int)",
+                "insert into pos_t_trans values('t_same','0',1),('t_diff','0',2),('t_gone','0',3),('t_vip','1',4),('bi_t_datadelete','0',5)",
+                "create table cm_t_change_tracking(table_name varchar(50), row_count numeric(18,0), last_version numeric(18,0), col_list varchar(200), update_sql varchar(200), del_sql varchar(200))",
+                "insert into cm_t_change_tracking values('t_same',10,100,'','',''),('t_diff',10,100,'','',''),('t_gone',10,100,'','',''),('t_vip',1,100,'','','')" }));
+            StaticDelegate.branch_no = "0001";
+            var server = new List<DownModel> { new DownModel { name = "t_same", row_count = 10, last_version = 2100 },
+                new DownModel { name = "t_diff", row_count = 12, last_version = 110 }, new DownModel { name = "t_vip", row_count = 5, last_version = 110 } };
+            var list = new BizDown().GetTransTable(config, server);
+            Assert.Equal(new[] { "t_diff" }, list.Select(x => x.table_name));
+            // a marker two days old with the server 2000 versions ahead forces a full reload (row_count -1)
+            AnywhereDbHelper.ExecuteSql(config.DBPath, "update pos_t_parm set parm_value='" + DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss") + "'");
+            list = new BizDown().GetTransTable(config, server);
+            Assert.Equal(-1, list.Single(x => x.table_name == "t_same").row_count);
         }
 
         [Fact]

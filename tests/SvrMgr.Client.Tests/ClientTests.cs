@@ -212,13 +212,12 @@ namespace SvrMgr.Client.Tests
             FreshConfigEx();
             using (FrmAutoMgr auto = new FrmAutoMgr())
             {
-                typeof(FrmAutoMgr).GetField("taskSvr", Any).SetValue(auto, new DalServertaskMaster());
                 sys_t_servertask_master stored = new sys_t_servertask_master { task_id = 5, task_status = "1", task_timeflag = "日", task_Notify_UserType = 1, task_notify_Users = "u1:u2" };
                 Call(auto, "DataBind", stored);
                 Assert.True(Get<RadioButton>(auto, "rdoUser").Checked);
 
                 object[] args = { "5", string.Empty };
-                Assert.False((bool)Call(auto, "save", args)); // SQL Server is not there
+                Assert.False((bool)Call(auto, "save", args)); // the task list (SQL Server) never loaded
                 sys_t_servertask_master saved = Get<sys_t_servertask_master>(auto, "taskSvrOld");
                 Assert.Equal(1, saved.task_Notify_UserType);
                 Assert.Equal(new[] { "u1", "u2" }, saved.task_notify_Users.Split(':'));
@@ -328,8 +327,9 @@ namespace SvrMgr.Client.Tests
             sys_t_con_info a = AddAccount("db_d", "1");
             Form[] dialogs =
             {
-                new FrmAbout(), new FrmSmsMgr(), new FrmServiceManager(), new FrmConfirmPwd(), new FrmMonthSum(OperType.Month),
-                new FrmMonthSum(OperType.DelData), new FrmServerBinding(), new FrmQieHuanSvr(), new FrmDBNew { mgrType = MgrType.backupDB, DbName = "db_d" },
+                // FrmMonthSum is left out: its Load asks SQL Server, which Mono's client waits for
+                // through the whole configured timeout.
+                new FrmAbout(), new FrmSmsMgr(), new FrmServiceManager(), new FrmConfirmPwd(), new FrmServerBinding(), new FrmQieHuanSvr(), new FrmDBNew { mgrType = MgrType.backupDB, DbName = "db_d" },
                 new FrmDBNew(), new FrmDBCon(), new FrmDBInfo(a.guid), new FrmDBBackupPlan(), new FrmBindSoft(a.guid), new FrmFirewall()
             };
             foreach (Form dialog in dialogs)
