@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MILELOR.DataSync.DBUtility;
+using MILELOR.PosTransfer.BLL;
 using MILELOR.PosTransfer.DataUtility;
 
 namespace MILELOR.PosTransfer.Client
@@ -35,19 +35,20 @@ namespace MILELOR.PosTransfer.Client
             try
             {
                 string errMsg = string.Empty;
-                DataSet ds = AnywhereDbHelper.Query(Config.DBPath, sql.Trim(), ref errMsg);
-                if (!string.IsNullOrEmpty(errMsg))
+                BizSql bizSql = new BizSql();
+                if (sql.Trim().StartsWith("select", StringComparison.OrdinalIgnoreCase))
                 {
-                    lblMsg.Text = "执行失败：" + errMsg;
+                    DataTable table = bizSql.GetTable(Config, sql.Trim());
+                    dgvResult.DataSource = table;
+                    lblMsg.Text = string.Format("执行成功，共{0}行。", table.Rows.Count);
                 }
-                else if (ds.Tables.Count > 0)
+                else if (bizSql.InsertORUpdate(Config, sql.Trim(), ref errMsg))
                 {
-                    dgvResult.DataSource = ds.Tables[0];
-                    lblMsg.Text = string.Format("执行成功，共{0}行。", ds.Tables[0].Rows.Count);
+                    lblMsg.Text = "执行成功。";
                 }
                 else
                 {
-                    lblMsg.Text = "执行成功。";
+                    lblMsg.Text = "执行失败：" + errMsg;
                 }
             }
             catch (Exception ex)

@@ -57,6 +57,18 @@ namespace PB.Tests
         }
 
         [Fact]
+        public void StopClosesTheHost()
+        {
+            int port = PBHost.FreePort();
+            string url = "http://127.0.0.1:" + port + "/Bwshop/Test";
+            WinSvrProxy proxy = new WinSvrProxy();
+            proxy.PB("127.0.0.1", port);
+            Assert.Equal("{\"TestResult\":\"OK\"}", Utils.Http("{\"Testtxt\":\"OK\"}", url));
+            proxy.StopApp();
+            Assert.Throws<System.Net.WebException>(() => Utils.Http("{\"Testtxt\":\"OK\"}", url));
+        }
+
+        [Fact]
         public void TestEchoesOK()
         {
             Assert.Equal("{\"TestResult\":\"OK\"}", Utils.Http("{\"Testtxt\":\"OK\"}", host.Url + "/Test"));

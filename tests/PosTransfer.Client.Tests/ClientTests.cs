@@ -138,6 +138,35 @@ namespace PosTransfer.Client.Tests
         }
 
         [Fact]
+        public void Sql_console_runs_statements_on_the_local_database()
+        {
+            // The till's database through an ODBC DSN, here served by the SQLite ODBC driver.
+            string dir = Path.Combine(Path.GetTempPath(), "ptsql_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy("/etc/odbcinst.ini", Path.Combine(dir, "odbcinst.ini"));
+            File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[PTSQL]\nDriver=SQLite3\nDatabase=" + Path.Combine(dir, "erp.db") + "\n");
+            Environment.SetEnvironmentVariable("ODBCSYSINI", dir);
+            using (var frm = new FrmSQL { Config = new TransferConfig { DBPath = "PTSQL" } })
+            {
+                var sql = Forms.Get<TextBox>(frm, "txtSql");
+                var msg = Forms.Get<Label>(frm, "lblMsg");
+                foreach (string statement in new[] { "create table t(a int)", "insert into t values(7)" })
+                {
+                    sql.Text = statement;
+                    Forms.Click(frm, "btnExec_Click");
+                    Assert.Equal("执行成功。", msg.Text);
+                }
+                sql.Text = "select a from t";
+                Forms.Click(frm, "btnExec_Click");
+                var rows = (System.Data.DataTable)Forms.Get<DataGridView>(frm, "dgvResult").DataSource;
+                Assert.Equal(7, Convert.ToInt32(rows.Rows[0][0]));
+                sql.Text = "insert into missing values(1)";
+                Forms.Click(frm, "btnExec_Click");
+                Assert.StartsWith("执行失败：", msg.Text);
+            }
+        }
+
+        [Fact]
         public void Till_command_up_runs_the_upload()
         {
             File.Delete(Forms.Ini);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -122,21 +123,33 @@ namespace SvrMgr.Client.Tests
         public void StartUp_WritesConfigExAndRelaysServiceMessages()
         {
             ResetAccounts();
-            File.Delete(Path.Combine(Dir, "ConfigEx.xml"));
+            string configEx = Path.Combine(Dir, "ConfigEx.xml");
+            File.Delete(configEx);
+            // The program as the README starts it: on first run it writes ConfigEx.xml and stays up.
+            ProcessStartInfo start = new ProcessStartInfo("mono", "MILELOR.SvrMgr.Client.exe") { WorkingDirectory = Dir, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process program = Process.Start(start))
+            {
+                try
+                {
+                    Assert.True(PumpUntil(() => File.Exists(configEx), 30000));
+                    Thread.Sleep(2000);
+                    Assert.False(program.HasExited);
+                }
+                finally
+                {
+                    program.Kill();
+                    program.WaitForExit();
+                }
+            }
             Utils.ClearConfigEx();
+            Assert.Equal(Utils.ConfigInstance.ServicePort, Utils.ConfigExInstance.ServicePort);
+            Assert.Equal("YOUR_POS_KEY", Utils.ConfigExInstance.PosKey);
+
+            // A service writes to service.db; the manager's poll shows it in the log.
             using (FrmMenu menu = new FrmMenu())
             {
                 RichTextBox log = Get<RichTextBox>(menu, "rtxShowMsg");
-                Call(menu, "FrmMenu_Load_1", null, EventArgs.Empty);
-
-                Assert.True(File.Exists(Path.Combine(Dir, "ConfigEx.xml")));
-                Utils.ClearConfigEx();
-                Assert.Equal(Utils.ConfigInstance.ServicePort, Utils.ConfigExInstance.ServicePort);
-                Assert.Equal("YOUR_POS_KEY", Utils.ConfigExInstance.PosKey);
-                // No default account: Loading stops at its own message.
-                Assert.True(PumpUntil(() => log.Text.Contains("请首先设置数据库信息"), 10000), log.Text);
-
-                // A service writes to service.db; the manager's poll shows it.
                 Call(menu, "ShowMsg");
                 DalShowMsg.SendMsg("来自服务的消息", BackColors.Blue);
                 Assert.True(PumpUntil(() => log.Text.Contains("来自服务的消息"), 10000), log.Text);
