@@ -22,7 +22,7 @@ namespace MILELOR.PosTransfer.BLL
         /// <returns></returns>
         public bool InsertORUpdate(TransferConfig Config,string sql, ref string ErrMsg)
         {
-            return true;
+            return  AnywhereDbHelper.ExecuteSql(Config.DBPath, sql, ref ErrMsg);
         }
         
         /// <summary>

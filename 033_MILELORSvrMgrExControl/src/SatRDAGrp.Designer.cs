@@ -18,15 +18,15 @@ namespace MILELOR.SvrMgr.ExControl
             this.grpMain = new System.Windows.Forms.GroupBox();
             this.rbtDBCon = new System.Windows.Forms.RadioButton();
             this.rbtDbNewCon = new System.Windows.Forms.RadioButton();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
             this.utbSatRDAPort = new System.Windows.Forms.NumericUpDown();
-            this.label4 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
             this.utbSatRDAOutTime = new System.Windows.Forms.NumericUpDown();
-            this.label5 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
             this.txtBwRdaKey = new System.Windows.Forms.TextBox();
-            this.label6 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
             this.txtPath = new System.Windows.Forms.TextBox();
-            this.label7 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
             this.txtSnCode = new System.Windows.Forms.TextBox();
             this.btnTestConn = new System.Windows.Forms.Button();
             this.btnImport = new System.Windows.Forms.Button();
@@ -41,15 +41,15 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             this.grpMain.Controls.Add(this.rbtDBCon);
             this.grpMain.Controls.Add(this.rbtDbNewCon);
-            this.grpMain.Controls.Add(this.label3);
+            this.grpMain.Controls.Add(this.label1);
             this.grpMain.Controls.Add(this.utbSatRDAPort);
-            this.grpMain.Controls.Add(this.label4);
+            this.grpMain.Controls.Add(this.label2);
             this.grpMain.Controls.Add(this.utbSatRDAOutTime);
-            this.grpMain.Controls.Add(this.label5);
+            this.grpMain.Controls.Add(this.label3);
             this.grpMain.Controls.Add(this.txtBwRdaKey);
-            this.grpMain.Controls.Add(this.label6);
+            this.grpMain.Controls.Add(this.label4);
             this.grpMain.Controls.Add(this.txtPath);
-            this.grpMain.Controls.Add(this.label7);
+            this.grpMain.Controls.Add(this.label5);
             this.grpMain.Controls.Add(this.txtSnCode);
             this.grpMain.Controls.Add(this.btnTestConn);
             this.grpMain.Controls.Add(this.btnImport);
@@ -79,13 +79,13 @@ namespace MILELOR.SvrMgr.ExControl
             this.rbtDbNewCon.TabIndex = 2;
             this.rbtDbNewCon.Text = "快速连接方式";
             // 
-            // label3
+            // label1
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(15, 62);
-            this.label3.Name = "label3";
-            this.label3.TabIndex = 3;
-            this.label3.Text = "服务端口：";
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(15, 62);
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 3;
+            this.label1.Text = "服务端口：";
             // 
             // utbSatRDAPort
             // 
@@ -96,13 +96,13 @@ namespace MILELOR.SvrMgr.ExControl
             this.utbSatRDAPort.Maximum = new decimal(new int[] {999999, 0, 0, 0});
             this.utbSatRDAPort.Minimum = new decimal(new int[] {0, 0, 0, 0});
             // 
-            // label4
+            // label2
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(15, 92);
-            this.label4.Name = "label4";
-            this.label4.TabIndex = 5;
-            this.label4.Text = "超时(秒)：";
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(15, 92);
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 5;
+            this.label2.Text = "超时(秒)：";
             // 
             // utbSatRDAOutTime
             // 
@@ -113,13 +113,13 @@ namespace MILELOR.SvrMgr.ExControl
             this.utbSatRDAOutTime.Maximum = new decimal(new int[] {999999, 0, 0, 0});
             this.utbSatRDAOutTime.Minimum = new decimal(new int[] {0, 0, 0, 0});
             // 
-            // label5
+            // label3
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(15, 122);
-            this.label5.Name = "label5";
-            this.label5.TabIndex = 7;
-            this.label5.Text = "连接密钥：";
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(15, 122);
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 7;
+            this.label3.Text = "连接密钥：";
             // 
             // txtBwRdaKey
             // 
@@ -128,13 +128,13 @@ namespace MILELOR.SvrMgr.ExControl
             this.txtBwRdaKey.Size = new System.Drawing.Size(180, 21);
             this.txtBwRdaKey.TabIndex = 8;
             // 
-            // label6
+            // label4
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(15, 152);
-            this.label6.Name = "label6";
-            this.label6.TabIndex = 9;
-            this.label6.Text = "发布目录：";
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(15, 152);
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 9;
+            this.label4.Text = "发布目录：";
             // 
             // txtPath
             // 
@@ -143,13 +143,13 @@ namespace MILELOR.SvrMgr.ExControl
             this.txtPath.Size = new System.Drawing.Size(240, 21);
             this.txtPath.TabIndex = 10;
             // 
-            // label7
+            // label5
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(15, 182);
-            this.label7.Name = "label7";
-            this.label7.TabIndex = 11;
-            this.label7.Text = "SN授权码：";
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(15, 182);
+            this.label5.Name = "label5";
+            this.label5.TabIndex = 11;
+            this.label5.Text = "SN授权码：";
             // 
             // txtSnCode
             // 
@@ -216,15 +216,15 @@ namespace MILELOR.SvrMgr.ExControl
         private System.Windows.Forms.GroupBox grpMain;
         public System.Windows.Forms.RadioButton rbtDBCon;
         public System.Windows.Forms.RadioButton rbtDbNewCon;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label1;
         public System.Windows.Forms.NumericUpDown utbSatRDAPort;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label2;
         public System.Windows.Forms.NumericUpDown utbSatRDAOutTime;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label3;
         public System.Windows.Forms.TextBox txtBwRdaKey;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label4;
         public System.Windows.Forms.TextBox txtPath;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label5;
         public System.Windows.Forms.TextBox txtSnCode;
         private System.Windows.Forms.Button btnTestConn;
         private System.Windows.Forms.Button btnImport;

@@ -4,6 +4,8 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -191,6 +193,30 @@ namespace SvrMgr.Client.Tests
             }
             Utils.ClearConfigEx();
             Assert.Equal("10.0.0.5", Utils.ConfigExInstance.ServiceAddr);
+        }
+
+        [Fact]
+        public void Setup_NewPosPortCheckTellsBusyFromFree()
+        {
+            FreshConfigEx();
+            TcpListener busy = null;
+            for (int port = 20000; busy == null; port++)
+            {
+                try { busy = new TcpListener(IPAddress.Loopback, port); busy.Start(); }
+                catch (SocketException) { busy = null; }
+            }
+            int busyPort = ((IPEndPoint)busy.LocalEndpoint).Port;
+            using (FrmSetup setup = new FrmSetup())
+            {
+                Click(setup, "FrmSetup_Load");
+                Call(setup, "CtlVisible", "tvwNewPos");
+                object panel = Get(setup, "newPOSGrp1");
+                ((TextBox)Get(panel, "tbPosAddr")).Text = "127.0.0.1";
+                ((TextBox)Get(panel, "txtPosPort")).Text = busyPort.ToString();
+                Assert.Contains("端口已经被使用!", Answer(DialogResult.OK, () => Click(panel, "btnCheckPort_Click")));
+                busy.Stop();
+                Assert.Contains("端口可以使用!", Answer(DialogResult.OK, () => Click(panel, "btnCheckPort_Click")));
+            }
         }
 
         [Fact]
