@@ -41,7 +41,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtDbName
             // 
-            this.txtDbName.Location = new System.Drawing.Point(0, 20);
+            this.txtDbName.Location = new System.Drawing.Point(120, 20);
             this.txtDbName.Name = "txtDbName";
             this.txtDbName.Size = new System.Drawing.Size(180, 21);
             this.txtDbName.TabIndex = 2;
@@ -57,7 +57,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtAgentNo
             // 
-            this.txtAgentNo.Location = new System.Drawing.Point(0, 50);
+            this.txtAgentNo.Location = new System.Drawing.Point(120, 50);
             this.txtAgentNo.Name = "txtAgentNo";
             this.txtAgentNo.Size = new System.Drawing.Size(180, 21);
             this.txtAgentNo.TabIndex = 4;
@@ -73,7 +73,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServerId
             // 
-            this.txtServerId.Location = new System.Drawing.Point(0, 80);
+            this.txtServerId.Location = new System.Drawing.Point(120, 80);
             this.txtServerId.Name = "txtServerId";
             this.txtServerId.Size = new System.Drawing.Size(180, 21);
             this.txtServerId.TabIndex = 6;
@@ -89,7 +89,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtSNCode
             // 
-            this.txtSNCode.Location = new System.Drawing.Point(0, 110);
+            this.txtSNCode.Location = new System.Drawing.Point(120, 110);
             this.txtSNCode.Name = "txtSNCode";
             this.txtSNCode.Size = new System.Drawing.Size(230, 21);
             this.txtSNCode.TabIndex = 8;
@@ -105,7 +105,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtSoftId
             // 
-            this.txtSoftId.Location = new System.Drawing.Point(0, 140);
+            this.txtSoftId.Location = new System.Drawing.Point(120, 140);
             this.txtSoftId.Name = "txtSoftId";
             this.txtSoftId.Size = new System.Drawing.Size(180, 21);
             this.txtSoftId.TabIndex = 10;
@@ -120,7 +120,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtInstallCode
             // 
-            this.txtInstallCode.Location = new System.Drawing.Point(0, 170);
+            this.txtInstallCode.Location = new System.Drawing.Point(120, 170);
             this.txtInstallCode.Name = "txtInstallCode";
             this.txtInstallCode.Size = new System.Drawing.Size(180, 21);
             this.txtInstallCode.TabIndex = 12;

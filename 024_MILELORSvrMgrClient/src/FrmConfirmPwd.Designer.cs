@@ -31,7 +31,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPwd
             // 
-            this.txtPwd.Location = new System.Drawing.Point(0, 20);
+            this.txtPwd.Location = new System.Drawing.Point(120, 20);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.Size = new System.Drawing.Size(150, 21);
             this.txtPwd.TabIndex = 2;

@@ -46,7 +46,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // cmbPlanType
             // 
-            this.cmbPlanType.Location = new System.Drawing.Point(0, 20);
+            this.cmbPlanType.Location = new System.Drawing.Point(120, 20);
             this.cmbPlanType.Name = "cmbPlanType";
             this.cmbPlanType.Size = new System.Drawing.Size(180, 20);
             this.cmbPlanType.TabIndex = 2;
@@ -64,7 +64,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // cmbWeek
             // 
-            this.cmbWeek.Location = new System.Drawing.Point(0, 50);
+            this.cmbWeek.Location = new System.Drawing.Point(120, 50);
             this.cmbWeek.Name = "cmbWeek";
             this.cmbWeek.Size = new System.Drawing.Size(180, 20);
             this.cmbWeek.TabIndex = 4;
@@ -82,7 +82,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudDay
             // 
-            this.nudDay.Location = new System.Drawing.Point(0, 80);
+            this.nudDay.Location = new System.Drawing.Point(120, 80);
             this.nudDay.Name = "nudDay";
             this.nudDay.Size = new System.Drawing.Size(80, 21);
             this.nudDay.TabIndex = 6;
@@ -116,7 +116,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPrefix
             // 
-            this.txtPrefix.Location = new System.Drawing.Point(0, 140);
+            this.txtPrefix.Location = new System.Drawing.Point(120, 140);
             this.txtPrefix.Name = "txtPrefix";
             this.txtPrefix.Size = new System.Drawing.Size(180, 21);
             this.txtPrefix.TabIndex = 10;
@@ -131,7 +131,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPath
             // 
-            this.txtPath.Location = new System.Drawing.Point(0, 170);
+            this.txtPath.Location = new System.Drawing.Point(120, 170);
             this.txtPath.Name = "txtPath";
             this.txtPath.Size = new System.Drawing.Size(200, 21);
             this.txtPath.TabIndex = 12;
@@ -146,7 +146,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudDelDay
             // 
-            this.nudDelDay.Location = new System.Drawing.Point(0, 200);
+            this.nudDelDay.Location = new System.Drawing.Point(120, 200);
             this.nudDelDay.Name = "nudDelDay";
             this.nudDelDay.Size = new System.Drawing.Size(80, 21);
             this.nudDelDay.TabIndex = 14;

@@ -45,7 +45,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtConName
             // 
-            this.txtConName.Location = new System.Drawing.Point(0, 20);
+            this.txtConName.Location = new System.Drawing.Point(120, 20);
             this.txtConName.Name = "txtConName";
             this.txtConName.Size = new System.Drawing.Size(180, 21);
             this.txtConName.TabIndex = 2;
@@ -60,7 +60,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServer
             // 
-            this.txtServer.Location = new System.Drawing.Point(0, 50);
+            this.txtServer.Location = new System.Drawing.Point(120, 50);
             this.txtServer.Name = "txtServer";
             this.txtServer.Size = new System.Drawing.Size(180, 21);
             this.txtServer.TabIndex = 4;
@@ -75,7 +75,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudPort
             // 
-            this.nudPort.Location = new System.Drawing.Point(0, 80);
+            this.nudPort.Location = new System.Drawing.Point(120, 80);
             this.nudPort.Name = "nudPort";
             this.nudPort.Size = new System.Drawing.Size(100, 21);
             this.nudPort.TabIndex = 6;
@@ -92,7 +92,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtUser
             // 
-            this.txtUser.Location = new System.Drawing.Point(0, 110);
+            this.txtUser.Location = new System.Drawing.Point(120, 110);
             this.txtUser.Name = "txtUser";
             this.txtUser.Size = new System.Drawing.Size(180, 21);
             this.txtUser.TabIndex = 8;
@@ -107,7 +107,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPwd
             // 
-            this.txtPwd.Location = new System.Drawing.Point(0, 140);
+            this.txtPwd.Location = new System.Drawing.Point(120, 140);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.Size = new System.Drawing.Size(180, 21);
             this.txtPwd.TabIndex = 10;
@@ -123,7 +123,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtDbName
             // 
-            this.txtDbName.Location = new System.Drawing.Point(0, 170);
+            this.txtDbName.Location = new System.Drawing.Point(120, 170);
             this.txtDbName.Name = "txtDbName";
             this.txtDbName.Size = new System.Drawing.Size(180, 21);
             this.txtDbName.TabIndex = 12;
@@ -138,7 +138,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtMeno
             // 
-            this.txtMeno.Location = new System.Drawing.Point(0, 200);
+            this.txtMeno.Location = new System.Drawing.Point(120, 200);
             this.txtMeno.Name = "txtMeno";
             this.txtMeno.Size = new System.Drawing.Size(220, 21);
             this.txtMeno.TabIndex = 14;

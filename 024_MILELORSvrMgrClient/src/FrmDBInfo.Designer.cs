@@ -44,7 +44,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtConName
             // 
-            this.txtConName.Location = new System.Drawing.Point(0, 20);
+            this.txtConName.Location = new System.Drawing.Point(120, 20);
             this.txtConName.Name = "txtConName";
             this.txtConName.Size = new System.Drawing.Size(180, 21);
             this.txtConName.TabIndex = 2;
@@ -59,7 +59,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServer
             // 
-            this.txtServer.Location = new System.Drawing.Point(0, 50);
+            this.txtServer.Location = new System.Drawing.Point(120, 50);
             this.txtServer.Name = "txtServer";
             this.txtServer.Size = new System.Drawing.Size(180, 21);
             this.txtServer.TabIndex = 4;
@@ -74,7 +74,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudPort
             // 
-            this.nudPort.Location = new System.Drawing.Point(0, 80);
+            this.nudPort.Location = new System.Drawing.Point(120, 80);
             this.nudPort.Name = "nudPort";
             this.nudPort.Size = new System.Drawing.Size(100, 21);
             this.nudPort.TabIndex = 6;
@@ -91,7 +91,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtUser
             // 
-            this.txtUser.Location = new System.Drawing.Point(0, 110);
+            this.txtUser.Location = new System.Drawing.Point(120, 110);
             this.txtUser.Name = "txtUser";
             this.txtUser.Size = new System.Drawing.Size(180, 21);
             this.txtUser.TabIndex = 8;
@@ -106,7 +106,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPwd
             // 
-            this.txtPwd.Location = new System.Drawing.Point(0, 140);
+            this.txtPwd.Location = new System.Drawing.Point(120, 140);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.Size = new System.Drawing.Size(180, 21);
             this.txtPwd.TabIndex = 10;
@@ -122,7 +122,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtDbName
             // 
-            this.txtDbName.Location = new System.Drawing.Point(0, 170);
+            this.txtDbName.Location = new System.Drawing.Point(120, 170);
             this.txtDbName.Name = "txtDbName";
             this.txtDbName.Size = new System.Drawing.Size(180, 21);
             this.txtDbName.TabIndex = 12;
@@ -137,7 +137,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtMeno
             // 
-            this.txtMeno.Location = new System.Drawing.Point(0, 200);
+            this.txtMeno.Location = new System.Drawing.Point(120, 200);
             this.txtMeno.Name = "txtMeno";
             this.txtMeno.Size = new System.Drawing.Size(220, 21);
             this.txtMeno.TabIndex = 14;

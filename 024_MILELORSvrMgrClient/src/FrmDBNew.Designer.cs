@@ -50,7 +50,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServer
             // 
-            this.txtServer.Location = new System.Drawing.Point(0, 20);
+            this.txtServer.Location = new System.Drawing.Point(120, 20);
             this.txtServer.Name = "txtServer";
             this.txtServer.Size = new System.Drawing.Size(180, 21);
             this.txtServer.TabIndex = 2;
@@ -65,7 +65,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudPort
             // 
-            this.nudPort.Location = new System.Drawing.Point(0, 50);
+            this.nudPort.Location = new System.Drawing.Point(120, 50);
             this.nudPort.Name = "nudPort";
             this.nudPort.Size = new System.Drawing.Size(100, 21);
             this.nudPort.TabIndex = 4;
@@ -82,7 +82,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtUser
             // 
-            this.txtUser.Location = new System.Drawing.Point(0, 80);
+            this.txtUser.Location = new System.Drawing.Point(120, 80);
             this.txtUser.Name = "txtUser";
             this.txtUser.Size = new System.Drawing.Size(180, 21);
             this.txtUser.TabIndex = 6;
@@ -97,7 +97,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPwd
             // 
-            this.txtPwd.Location = new System.Drawing.Point(0, 110);
+            this.txtPwd.Location = new System.Drawing.Point(120, 110);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.Size = new System.Drawing.Size(180, 21);
             this.txtPwd.TabIndex = 8;
@@ -113,7 +113,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtDbName
             // 
-            this.txtDbName.Location = new System.Drawing.Point(0, 140);
+            this.txtDbName.Location = new System.Drawing.Point(120, 140);
             this.txtDbName.Name = "txtDbName";
             this.txtDbName.Size = new System.Drawing.Size(180, 21);
             this.txtDbName.TabIndex = 10;
@@ -128,7 +128,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPath
             // 
-            this.txtPath.Location = new System.Drawing.Point(0, 170);
+            this.txtPath.Location = new System.Drawing.Point(120, 170);
             this.txtPath.Name = "txtPath";
             this.txtPath.Size = new System.Drawing.Size(200, 21);
             this.txtPath.TabIndex = 12;
@@ -143,7 +143,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtConName
             // 
-            this.txtConName.Location = new System.Drawing.Point(0, 200);
+            this.txtConName.Location = new System.Drawing.Point(120, 200);
             this.txtConName.Name = "txtConName";
             this.txtConName.Size = new System.Drawing.Size(180, 21);
             this.txtConName.TabIndex = 14;
@@ -158,7 +158,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // cmbVer
             // 
-            this.cmbVer.Location = new System.Drawing.Point(0, 230);
+            this.cmbVer.Location = new System.Drawing.Point(120, 230);
             this.cmbVer.Name = "cmbVer";
             this.cmbVer.Size = new System.Drawing.Size(180, 20);
             this.cmbVer.TabIndex = 16;

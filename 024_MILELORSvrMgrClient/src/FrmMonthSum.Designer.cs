@@ -51,7 +51,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudMonth
             // 
-            this.nudMonth.Location = new System.Drawing.Point(0, 50);
+            this.nudMonth.Location = new System.Drawing.Point(120, 50);
             this.nudMonth.Name = "nudMonth";
             this.nudMonth.Size = new System.Drawing.Size(80, 21);
             this.nudMonth.TabIndex = 4;

@@ -36,7 +36,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServerIP
             // 
-            this.txtServerIP.Location = new System.Drawing.Point(0, 20);
+            this.txtServerIP.Location = new System.Drawing.Point(120, 20);
             this.txtServerIP.Name = "txtServerIP";
             this.txtServerIP.Size = new System.Drawing.Size(180, 21);
             this.txtServerIP.TabIndex = 2;
@@ -51,7 +51,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // nudPosPort
             // 
-            this.nudPosPort.Location = new System.Drawing.Point(0, 50);
+            this.nudPosPort.Location = new System.Drawing.Point(120, 50);
             this.nudPosPort.Name = "nudPosPort";
             this.nudPosPort.Size = new System.Drawing.Size(100, 21);
             this.nudPosPort.TabIndex = 4;
@@ -68,7 +68,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtPosAddr
             // 
-            this.txtPosAddr.Location = new System.Drawing.Point(0, 80);
+            this.txtPosAddr.Location = new System.Drawing.Point(120, 80);
             this.txtPosAddr.Name = "txtPosAddr";
             this.txtPosAddr.Size = new System.Drawing.Size(180, 21);
             this.txtPosAddr.TabIndex = 6;

@@ -39,7 +39,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtAgentNo
             // 
-            this.txtAgentNo.Location = new System.Drawing.Point(0, 20);
+            this.txtAgentNo.Location = new System.Drawing.Point(120, 20);
             this.txtAgentNo.Name = "txtAgentNo";
             this.txtAgentNo.Size = new System.Drawing.Size(180, 21);
             this.txtAgentNo.TabIndex = 2;
@@ -54,7 +54,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtMobile
             // 
-            this.txtMobile.Location = new System.Drawing.Point(0, 50);
+            this.txtMobile.Location = new System.Drawing.Point(120, 50);
             this.txtMobile.Name = "txtMobile";
             this.txtMobile.Size = new System.Drawing.Size(180, 21);
             this.txtMobile.TabIndex = 4;
@@ -69,7 +69,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtSerName
             // 
-            this.txtSerName.Location = new System.Drawing.Point(0, 80);
+            this.txtSerName.Location = new System.Drawing.Point(120, 80);
             this.txtSerName.Name = "txtSerName";
             this.txtSerName.Size = new System.Drawing.Size(180, 21);
             this.txtSerName.TabIndex = 6;
@@ -84,7 +84,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtSNCode
             // 
-            this.txtSNCode.Location = new System.Drawing.Point(0, 110);
+            this.txtSNCode.Location = new System.Drawing.Point(120, 110);
             this.txtSNCode.Name = "txtSNCode";
             this.txtSNCode.Size = new System.Drawing.Size(230, 21);
             this.txtSNCode.TabIndex = 8;
@@ -100,7 +100,7 @@ namespace MILELOR.SvrMgr.Client
             // 
             // txtServerId
             // 
-            this.txtServerId.Location = new System.Drawing.Point(0, 140);
+            this.txtServerId.Location = new System.Drawing.Point(120, 140);
             this.txtServerId.Name = "txtServerId";
             this.txtServerId.Size = new System.Drawing.Size(180, 21);
             this.txtServerId.TabIndex = 10;

@@ -54,7 +54,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbFileAddr
             // 
-            this.tbFileAddr.Location = new System.Drawing.Point(0, 28);
+            this.tbFileAddr.Location = new System.Drawing.Point(110, 28);
             this.tbFileAddr.Name = "tbFileAddr";
             this.tbFileAddr.Size = new System.Drawing.Size(180, 21);
             this.tbFileAddr.TabIndex = 2;
@@ -69,7 +69,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbFilePort
             // 
-            this.utbFilePort.Location = new System.Drawing.Point(0, 60);
+            this.utbFilePort.Location = new System.Drawing.Point(110, 60);
             this.utbFilePort.Name = "utbFilePort";
             this.utbFilePort.Size = new System.Drawing.Size(100, 21);
             this.utbFilePort.TabIndex = 4;
@@ -86,7 +86,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbFilePwd
             // 
-            this.tbFilePwd.Location = new System.Drawing.Point(0, 92);
+            this.tbFilePwd.Location = new System.Drawing.Point(110, 92);
             this.tbFilePwd.Name = "tbFilePwd";
             this.tbFilePwd.Size = new System.Drawing.Size(180, 21);
             this.tbFilePwd.TabIndex = 6;
@@ -95,7 +95,7 @@ namespace MILELOR.SvrMgr.ExControl
             // cbxFielsCreate
             // 
             this.cbxFielsCreate.AutoSize = true;
-            this.cbxFielsCreate.Location = new System.Drawing.Point(0, 124);
+            this.cbxFielsCreate.Location = new System.Drawing.Point(110, 124);
             this.cbxFielsCreate.Name = "cbxFielsCreate";
             this.cbxFielsCreate.TabIndex = 7;
             this.cbxFielsCreate.Text = "创建文件服务网站";

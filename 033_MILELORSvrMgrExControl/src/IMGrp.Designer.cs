@@ -43,7 +43,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbImAddr
             // 
-            this.tbImAddr.Location = new System.Drawing.Point(0, 28);
+            this.tbImAddr.Location = new System.Drawing.Point(110, 28);
             this.tbImAddr.Name = "tbImAddr";
             this.tbImAddr.Size = new System.Drawing.Size(180, 21);
             this.tbImAddr.TabIndex = 2;

@@ -61,7 +61,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // cmbPOSType
             // 
-            this.cmbPOSType.Location = new System.Drawing.Point(0, 28);
+            this.cmbPOSType.Location = new System.Drawing.Point(110, 28);
             this.cmbPOSType.Name = "cmbPOSType";
             this.cmbPOSType.Size = new System.Drawing.Size(180, 20);
             this.cmbPOSType.TabIndex = 2;
@@ -79,7 +79,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbPosAddr
             // 
-            this.tbPosAddr.Location = new System.Drawing.Point(0, 60);
+            this.tbPosAddr.Location = new System.Drawing.Point(110, 60);
             this.tbPosAddr.Name = "tbPosAddr";
             this.tbPosAddr.Size = new System.Drawing.Size(180, 21);
             this.tbPosAddr.TabIndex = 4;
@@ -94,7 +94,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtPosPort
             // 
-            this.txtPosPort.Location = new System.Drawing.Point(0, 92);
+            this.txtPosPort.Location = new System.Drawing.Point(110, 92);
             this.txtPosPort.Name = "txtPosPort";
             this.txtPosPort.Size = new System.Drawing.Size(100, 21);
             this.txtPosPort.TabIndex = 6;
@@ -109,7 +109,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtWebIPWin
             // 
-            this.txtWebIPWin.Location = new System.Drawing.Point(0, 124);
+            this.txtWebIPWin.Location = new System.Drawing.Point(110, 124);
             this.txtWebIPWin.Name = "txtWebIPWin";
             this.txtWebIPWin.Size = new System.Drawing.Size(240, 21);
             this.txtWebIPWin.TabIndex = 8;
@@ -124,7 +124,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtSimpleCode
             // 
-            this.txtSimpleCode.Location = new System.Drawing.Point(0, 156);
+            this.txtSimpleCode.Location = new System.Drawing.Point(110, 156);
             this.txtSimpleCode.Name = "txtSimpleCode";
             this.txtSimpleCode.Size = new System.Drawing.Size(180, 21);
             this.txtSimpleCode.TabIndex = 10;

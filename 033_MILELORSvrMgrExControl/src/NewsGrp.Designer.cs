@@ -47,7 +47,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // cmbNewsCreateType
             // 
-            this.cmbNewsCreateType.Location = new System.Drawing.Point(0, 28);
+            this.cmbNewsCreateType.Location = new System.Drawing.Point(110, 28);
             this.cmbNewsCreateType.Name = "cmbNewsCreateType";
             this.cmbNewsCreateType.Size = new System.Drawing.Size(180, 20);
             this.cmbNewsCreateType.TabIndex = 2;
@@ -65,7 +65,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbNewsAddr
             // 
-            this.tbNewsAddr.Location = new System.Drawing.Point(0, 60);
+            this.tbNewsAddr.Location = new System.Drawing.Point(110, 60);
             this.tbNewsAddr.Name = "tbNewsAddr";
             this.tbNewsAddr.Size = new System.Drawing.Size(180, 21);
             this.tbNewsAddr.TabIndex = 4;

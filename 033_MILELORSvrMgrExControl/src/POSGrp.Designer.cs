@@ -58,7 +58,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbPosAddr
             // 
-            this.tbPosAddr.Location = new System.Drawing.Point(0, 28);
+            this.tbPosAddr.Location = new System.Drawing.Point(110, 28);
             this.tbPosAddr.Name = "tbPosAddr";
             this.tbPosAddr.Size = new System.Drawing.Size(180, 21);
             this.tbPosAddr.TabIndex = 2;
@@ -73,7 +73,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbPosPort
             // 
-            this.utbPosPort.Location = new System.Drawing.Point(0, 60);
+            this.utbPosPort.Location = new System.Drawing.Point(110, 60);
             this.utbPosPort.Name = "utbPosPort";
             this.utbPosPort.Size = new System.Drawing.Size(100, 21);
             this.utbPosPort.TabIndex = 4;
@@ -90,7 +90,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtPosShowAddr
             // 
-            this.txtPosShowAddr.Location = new System.Drawing.Point(0, 92);
+            this.txtPosShowAddr.Location = new System.Drawing.Point(110, 92);
             this.txtPosShowAddr.Name = "txtPosShowAddr";
             this.txtPosShowAddr.Size = new System.Drawing.Size(180, 21);
             this.txtPosShowAddr.TabIndex = 6;
@@ -106,7 +106,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbPosKey
             // 
-            this.tbPosKey.Location = new System.Drawing.Point(0, 124);
+            this.tbPosKey.Location = new System.Drawing.Point(110, 124);
             this.tbPosKey.Name = "tbPosKey";
             this.tbPosKey.Size = new System.Drawing.Size(180, 21);
             this.tbPosKey.TabIndex = 8;
@@ -114,7 +114,7 @@ namespace MILELOR.SvrMgr.ExControl
             // cbxFielsCreate
             // 
             this.cbxFielsCreate.AutoSize = true;
-            this.cbxFielsCreate.Location = new System.Drawing.Point(0, 156);
+            this.cbxFielsCreate.Location = new System.Drawing.Point(110, 156);
             this.cbxFielsCreate.Name = "cbxFielsCreate";
             this.cbxFielsCreate.TabIndex = 9;
             this.cbxFielsCreate.Text = "创建普通网站(不勾选为子站点)";

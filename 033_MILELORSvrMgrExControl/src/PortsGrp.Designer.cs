@@ -58,7 +58,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbDogPort
             // 
-            this.utbDogPort.Location = new System.Drawing.Point(0, 28);
+            this.utbDogPort.Location = new System.Drawing.Point(110, 28);
             this.utbDogPort.Name = "utbDogPort";
             this.utbDogPort.Size = new System.Drawing.Size(100, 21);
             this.utbDogPort.TabIndex = 2;
@@ -75,7 +75,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbChatPort
             // 
-            this.utbChatPort.Location = new System.Drawing.Point(0, 60);
+            this.utbChatPort.Location = new System.Drawing.Point(110, 60);
             this.utbChatPort.Name = "utbChatPort";
             this.utbChatPort.Size = new System.Drawing.Size(100, 21);
             this.utbChatPort.TabIndex = 4;
@@ -92,7 +92,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbUpPort
             // 
-            this.utbUpPort.Location = new System.Drawing.Point(0, 92);
+            this.utbUpPort.Location = new System.Drawing.Point(110, 92);
             this.utbUpPort.Name = "utbUpPort";
             this.utbUpPort.Size = new System.Drawing.Size(100, 21);
             this.utbUpPort.TabIndex = 6;
@@ -109,7 +109,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // cbox_AccountLimit
             // 
-            this.cbox_AccountLimit.Location = new System.Drawing.Point(0, 124);
+            this.cbox_AccountLimit.Location = new System.Drawing.Point(110, 124);
             this.cbox_AccountLimit.Name = "cbox_AccountLimit";
             this.cbox_AccountLimit.Size = new System.Drawing.Size(100, 20);
             this.cbox_AccountLimit.TabIndex = 8;

@@ -89,7 +89,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbSatRDAPort
             // 
-            this.utbSatRDAPort.Location = new System.Drawing.Point(0, 58);
+            this.utbSatRDAPort.Location = new System.Drawing.Point(110, 58);
             this.utbSatRDAPort.Name = "utbSatRDAPort";
             this.utbSatRDAPort.Size = new System.Drawing.Size(100, 21);
             this.utbSatRDAPort.TabIndex = 4;
@@ -106,7 +106,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbSatRDAOutTime
             // 
-            this.utbSatRDAOutTime.Location = new System.Drawing.Point(0, 88);
+            this.utbSatRDAOutTime.Location = new System.Drawing.Point(110, 88);
             this.utbSatRDAOutTime.Name = "utbSatRDAOutTime";
             this.utbSatRDAOutTime.Size = new System.Drawing.Size(100, 21);
             this.utbSatRDAOutTime.TabIndex = 6;
@@ -123,7 +123,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtBwRdaKey
             // 
-            this.txtBwRdaKey.Location = new System.Drawing.Point(0, 118);
+            this.txtBwRdaKey.Location = new System.Drawing.Point(110, 118);
             this.txtBwRdaKey.Name = "txtBwRdaKey";
             this.txtBwRdaKey.Size = new System.Drawing.Size(180, 21);
             this.txtBwRdaKey.TabIndex = 8;
@@ -138,7 +138,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtPath
             // 
-            this.txtPath.Location = new System.Drawing.Point(0, 148);
+            this.txtPath.Location = new System.Drawing.Point(110, 148);
             this.txtPath.Name = "txtPath";
             this.txtPath.Size = new System.Drawing.Size(240, 21);
             this.txtPath.TabIndex = 10;
@@ -153,7 +153,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtSnCode
             // 
-            this.txtSnCode.Location = new System.Drawing.Point(0, 178);
+            this.txtSnCode.Location = new System.Drawing.Point(110, 178);
             this.txtSnCode.Name = "txtSnCode";
             this.txtSnCode.Size = new System.Drawing.Size(240, 21);
             this.txtSnCode.TabIndex = 12;

@@ -63,7 +63,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbServiceAddr
             // 
-            this.tbServiceAddr.Location = new System.Drawing.Point(0, 28);
+            this.tbServiceAddr.Location = new System.Drawing.Point(110, 28);
             this.tbServiceAddr.Name = "tbServiceAddr";
             this.tbServiceAddr.Size = new System.Drawing.Size(180, 21);
             this.tbServiceAddr.TabIndex = 2;
@@ -78,7 +78,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbServicePort
             // 
-            this.utbServicePort.Location = new System.Drawing.Point(0, 60);
+            this.utbServicePort.Location = new System.Drawing.Point(110, 60);
             this.utbServicePort.Name = "utbServicePort";
             this.utbServicePort.Size = new System.Drawing.Size(100, 21);
             this.utbServicePort.TabIndex = 4;
@@ -95,7 +95,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbServiceAddr2
             // 
-            this.tbServiceAddr2.Location = new System.Drawing.Point(0, 92);
+            this.tbServiceAddr2.Location = new System.Drawing.Point(110, 92);
             this.tbServiceAddr2.Name = "tbServiceAddr2";
             this.tbServiceAddr2.Size = new System.Drawing.Size(180, 21);
             this.tbServiceAddr2.TabIndex = 6;
@@ -110,7 +110,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbServicePort2
             // 
-            this.utbServicePort2.Location = new System.Drawing.Point(0, 124);
+            this.utbServicePort2.Location = new System.Drawing.Point(110, 124);
             this.utbServicePort2.Name = "utbServicePort2";
             this.utbServicePort2.Size = new System.Drawing.Size(100, 21);
             this.utbServicePort2.TabIndex = 8;
@@ -127,7 +127,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // txtUpdataUrl
             // 
-            this.txtUpdataUrl.Location = new System.Drawing.Point(0, 156);
+            this.txtUpdataUrl.Location = new System.Drawing.Point(110, 156);
             this.txtUpdataUrl.Name = "txtUpdataUrl";
             this.txtUpdataUrl.Size = new System.Drawing.Size(240, 21);
             this.txtUpdataUrl.TabIndex = 10;
@@ -135,7 +135,7 @@ namespace MILELOR.SvrMgr.ExControl
             // cbxSmsEnabled
             // 
             this.cbxSmsEnabled.AutoSize = true;
-            this.cbxSmsEnabled.Location = new System.Drawing.Point(0, 188);
+            this.cbxSmsEnabled.Location = new System.Drawing.Point(110, 188);
             this.cbxSmsEnabled.Name = "cbxSmsEnabled";
             this.cbxSmsEnabled.TabIndex = 11;
             this.cbxSmsEnabled.Text = "启用短信服务";

@@ -63,7 +63,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbVipAddr
             // 
-            this.tbVipAddr.Location = new System.Drawing.Point(0, 28);
+            this.tbVipAddr.Location = new System.Drawing.Point(110, 28);
             this.tbVipAddr.Name = "tbVipAddr";
             this.tbVipAddr.Size = new System.Drawing.Size(180, 21);
             this.tbVipAddr.TabIndex = 2;
@@ -78,7 +78,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbVipPort
             // 
-            this.utbVipPort.Location = new System.Drawing.Point(0, 60);
+            this.utbVipPort.Location = new System.Drawing.Point(110, 60);
             this.utbVipPort.Name = "utbVipPort";
             this.utbVipPort.Size = new System.Drawing.Size(100, 21);
             this.utbVipPort.TabIndex = 4;
@@ -95,7 +95,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbVipOuterAddr
             // 
-            this.tbVipOuterAddr.Location = new System.Drawing.Point(0, 92);
+            this.tbVipOuterAddr.Location = new System.Drawing.Point(110, 92);
             this.tbVipOuterAddr.Name = "tbVipOuterAddr";
             this.tbVipOuterAddr.Size = new System.Drawing.Size(180, 21);
             this.tbVipOuterAddr.TabIndex = 6;
@@ -110,7 +110,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // utbVipOuterPort
             // 
-            this.utbVipOuterPort.Location = new System.Drawing.Point(0, 124);
+            this.utbVipOuterPort.Location = new System.Drawing.Point(110, 124);
             this.utbVipOuterPort.Name = "utbVipOuterPort";
             this.utbVipOuterPort.Size = new System.Drawing.Size(100, 21);
             this.utbVipOuterPort.TabIndex = 8;
@@ -127,7 +127,7 @@ namespace MILELOR.SvrMgr.ExControl
             // 
             // tbVipKey
             // 
-            this.tbVipKey.Location = new System.Drawing.Point(0, 156);
+            this.tbVipKey.Location = new System.Drawing.Point(110, 156);
             this.tbVipKey.Name = "tbVipKey";
             this.tbVipKey.Size = new System.Drawing.Size(180, 21);
             this.tbVipKey.TabIndex = 10;
@@ -135,7 +135,7 @@ namespace MILELOR.SvrMgr.ExControl
             // cbxVipCreate
             // 
             this.cbxVipCreate.AutoSize = true;
-            this.cbxVipCreate.Location = new System.Drawing.Point(0, 188);
+            this.cbxVipCreate.Location = new System.Drawing.Point(110, 188);
             this.cbxVipCreate.Name = "cbxVipCreate";
             this.cbxVipCreate.TabIndex = 11;
             this.cbxVipCreate.Text = "创建普通网站(不勾选为子站点)";

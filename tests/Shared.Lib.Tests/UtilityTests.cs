@@ -41,7 +41,10 @@ namespace Shared.Lib.Tests
                 Zip.CompressDirectory(src, zip, Path.Combine(root, "bin"), "pw1");
                 Zip.UnZip(zip, dest, root, "zip", "pw1");
                 Assert.Equal("[{\"item_no\":\"商品\"}]", FileOP.ReadTxt(Path.Combine(dest, "Update_1.txt")));
-                Assert.Throws<ICSharpCode.SharpZipLib.Zip.ZipException>(() => Zip.UnZip(zip, Path.Combine(root, "bad"), root, "zip", "wrong"));
+                // A zip password checks one header byte only: a wrong one mostly throws, and never gives the data back.
+                string bad = Path.Combine(root, "bad", "Update_1.txt");
+                try { Zip.UnZip(zip, Path.GetDirectoryName(bad), root, "zip", "wrong"); } catch (Exception) { }
+                Assert.False(File.Exists(bad) && File.ReadAllText(bad) == "[{\"item_no\":\"商品\"}]");
             }
             finally
             {
