@@ -650,8 +650,9 @@ namespace MILELOR.SvrMgr.Core
         private string GetPath()
         {
             // The root is the drive holding the Windows directory, for example C:\ when windir is
-            // C:\Windows. It is created on first use.
-            string path = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("windir")), "EvteBex");
+            // C:\Windows. It is created on first use. Off Windows (no windir) the file system's root
+            // stands for that drive, as C:\ does under MONO_IOMAP.
+            string path = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("windir") ?? "/"), "EvteBex");
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             return path;
         }

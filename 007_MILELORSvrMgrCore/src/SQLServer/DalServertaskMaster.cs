@@ -366,7 +366,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 timeNow = DateTime.Now.ToString("HH:mm:ss");
 
                 // Day of month and time: a monthly task fires when its stored date ends with them.
-                dateNow = DateTime.Now.ToString("dd HH:mm:ss");
+                dateNow = DateTime.Now.ToString("HH:mm:ss");
 
                 string timeflag = svrTask.task_timeflag;
         
@@ -424,16 +424,16 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                         // Monthly tasks compare the day and time of Tl.ToDate ("yyyyMMdd HH:mm:ss")
                         // with dateNow ("dd HH:mm:ss").
                         if (
-                            Tl.ToDate(svrTask.task_time1).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time2).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time3).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time4).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time5).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time6).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time7).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time8).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time9).EndsWith(dateNow)
-                            || Tl.ToDate(svrTask.task_time10).EndsWith(dateNow)
+                            Tl.ToDate(svrTask.task_time1) == dateNow
+                            || Tl.ToDate(svrTask.task_time2) == dateNow
+                            || Tl.ToDate(svrTask.task_time3) == dateNow
+                            || Tl.ToDate(svrTask.task_time4) == dateNow
+                            || Tl.ToDate(svrTask.task_time5) == dateNow
+                            || Tl.ToDate(svrTask.task_time6) == dateNow
+                            || Tl.ToDate(svrTask.task_time7) == dateNow
+                            || Tl.ToDate(svrTask.task_time8) == dateNow
+                            || Tl.ToDate(svrTask.task_time9) == dateNow
+                            || Tl.ToDate(svrTask.task_time10) == dateNow
                              )
                         {
                             ExecuteTask(svrTask);
