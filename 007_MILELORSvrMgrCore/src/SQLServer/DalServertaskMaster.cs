@@ -366,7 +366,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 timeNow = DateTime.Now.ToString("HH:mm:ss");
 
                 // Day of month and time: a monthly task fires when its stored date ends with them.
-                dateNow = DateTime.Now.ToString("HH:mm:ss");
+                dateNow = DateTime.Now.ToString("dd HH:mm:ss");
 
                 string timeflag = svrTask.task_timeflag;
         
@@ -424,16 +424,16 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                         // Monthly tasks compare the day and time of Tl.ToDate ("yyyyMMdd HH:mm:ss")
                         // with dateNow ("dd HH:mm:ss").
                         if (
-                            Tl.ToDate(svrTask.task_time1) == dateNow
-                            || Tl.ToDate(svrTask.task_time2) == dateNow
-                            || Tl.ToDate(svrTask.task_time3) == dateNow
-                            || Tl.ToDate(svrTask.task_time4) == dateNow
-                            || Tl.ToDate(svrTask.task_time5) == dateNow
-                            || Tl.ToDate(svrTask.task_time6) == dateNow
-                            || Tl.ToDate(svrTask.task_time7) == dateNow
-                            || Tl.ToDate(svrTask.task_time8) == dateNow
-                            || Tl.ToDate(svrTask.task_time9) == dateNow
-                            || Tl.ToDate(svrTask.task_time10) == dateNow
+                            Tl.ToDate(svrTask.task_time1).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time2).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time3).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time4).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time5).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time6).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time7).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time8).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time9).EndsWith(dateNow)
+                            || Tl.ToDate(svrTask.task_time10).EndsWith(dateNow)
                              )
                         {
                             ExecuteTask(svrTask);
@@ -1186,7 +1186,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 // Runs for both broadcast and whisper, so the server display always receives the
                 // text.
                 DalShowMsg.SendMsg(string.Format("自动任务服务器通告消息 \r\n {0}", msg), backColor);
-                SendToChat(message.userId, jsons);
+                //SendToChat(message.userId, jsons);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
