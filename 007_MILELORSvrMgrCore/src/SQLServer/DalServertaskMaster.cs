@@ -1186,7 +1186,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 // Runs for both broadcast and whisper, so the server display always receives the
                 // text.
                 DalShowMsg.SendMsg(string.Format("自动任务服务器通告消息 \r\n {0}", msg), backColor);
-                //SendToChat(message.userId, jsons);
+                SendToChat(message.userId, jsons);
             }
             catch (System.Net.Sockets.SocketException ex)
             {
