@@ -23,8 +23,9 @@ namespace MILELOR.SvrMgr.Client
                 lblVer.Text = "版本：" + Utils.GetLocalVersion();
                 CompanyInfo info = Utils.GetCompanyInfo;
                 lblInc.Text = "公司：" + info.Inc;
-                lblAddress.Text = "地址：" + info.Address;
-                lblTel.Text = "电话：" + info.Tel;
+                // Address and Tel carry their own labels (CompanyInfo).
+                lblAddress.Text = info.Address;
+                lblTel.Text = info.Tel;
                 lblWeb.Text = "网址：" + info.Web;
             }
             catch (Exception ex)

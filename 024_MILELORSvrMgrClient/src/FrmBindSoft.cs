@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using DataUtility;
 using MILELOR.SvrMgr.Core;
@@ -19,7 +18,7 @@ namespace MILELOR.SvrMgr.Client
         public string sGuid = string.Empty;
 
         private DalDbMgr dbMgr = new DalDbMgr();
-        private DataRow account;
+        private sys_t_con_info account;
 
         public FrmBindSoft(string guid)
         {
@@ -31,12 +30,11 @@ namespace MILELOR.SvrMgr.Client
         {
             try
             {
-                DataSet ds = dbMgr.GetConInfoList(string.Format(" and guid='{0}'", (sGuid ?? string.Empty).Replace("'", "''")));
-                if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                account = dbMgr.GetSoDbInfoList().Find(i => i.guid == sGuid);
+                if (account != null)
                 {
-                    account = ds.Tables[0].Rows[0];
-                    txtDbName.Text = Tl.ToString(account["dbName"]);
-                    txtSoftId.Text = Tl.ToString(account["softId"]);
+                    txtDbName.Text = account.dbName;
+                    txtSoftId.Text = account.softId;
                 }
                 ConfigGXY configGxy = Utils.ConfigGXYInstance ?? new ConfigGXY();
                 txtAgentNo.Text = DEncrypt.Decrypt(configGxy.agentNo);
@@ -67,13 +65,13 @@ namespace MILELOR.SvrMgr.Client
                 Cursor = Cursors.WaitCursor;
                 ConfigEx config = Utils.ConfigExInstance;
                 InsertTgdbInfo dbobj = new InsertTgdbInfo();
-                dbobj.db_name = Tl.ToString(account["dbName"]);
+                dbobj.db_name = account.dbName;
                 dbobj.db_port = Tl.ToInt(config.ServicePort2);
                 dbobj.db_status = "1";
                 dbobj.dog_no = string.Empty;
                 dbobj.port_2 = Tl.ToInt(config.satRDAPort);
                 dbobj.port_3 = Tl.ToInt(config.UpgradePort);
-                dbobj.cust_memo = Tl.ToString(account["conName"]);
+                dbobj.cust_memo = account.conName;
                 dbobj.server_id = Tl.ToInt(txtServerId.Text.Trim());
                 dbobj.oper_id = "1001";
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using MILELOR.SvrMgr.Core.SQLite;
 using MILELOR.SvrMgr.Core.SQLServer;
@@ -27,29 +26,12 @@ namespace MILELOR.SvrMgr.Client
 
         private void FrmDBInfo_Load(object sender, EventArgs e)
         {
-            DataSet ds = dbMgr.GetList(string.Format(" and guid='{0}'", (sGuid ?? string.Empty).Replace("'", "''")));
-            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            info = dbMgr.GetDbInfoList().Find(i => i.guid == sGuid);
+            if (info == null)
             {
                 btnOK.Enabled = false;
                 return;
             }
-            DataRow row = ds.Tables[0].Rows[0];
-            info = new sys_t_con_info
-            {
-                guid = Tl.ToString(row["guid"]),
-                conName = Tl.ToString(row["conName"]),
-                conType = Tl.ToString(row["conType"]),
-                conPort = Tl.ToInt(row["conPort"]),
-                dbIP = Tl.ToString(row["dbIP"]),
-                activate = Tl.ToString(row["activate"]),
-                createDate = Tl.ToString(row["createDate"]),
-                dbName = Tl.ToString(row["dbName"]),
-                dbUser = Tl.ToString(row["dbUser"]),
-                dbPwd = Tl.ToString(row["dbPwd"]),
-                dbUser1 = Tl.ToString(row["dbUser1"]),
-                dbPwd1 = Tl.ToString(row["dbPwd1"]),
-                meno = Tl.ToString(row["meno"])
-            };
             txtConName.Text = info.conName;
             txtServer.Text = info.dbIP;
             nudPort.Value = info.conPort ?? 1433;

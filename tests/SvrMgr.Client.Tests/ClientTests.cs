@@ -251,7 +251,9 @@ namespace SvrMgr.Client.Tests
             FreshConfigEx();
             using (FrmAutoMgr auto = new FrmAutoMgr())
             {
-                sys_t_servertask_master stored = new sys_t_servertask_master { task_id = 5, task_status = "1", task_timeflag = "日", task_Notify_UserType = 1, task_notify_Users = "u1:u2" };
+                // users typed as the form's hint says; the task service splits them on ':' (DalServertaskMaster.DoTaskUser)
+                string sep = System.Text.RegularExpressions.Regex.Match(Get<Label>(auto, "label31").Text, @"\((.)\)").Groups[1].Value;
+                sys_t_servertask_master stored = new sys_t_servertask_master { task_id = 5, task_status = "1", task_timeflag = "日", task_Notify_UserType = 1, task_notify_Users = "u1" + sep + "u2" };
                 Call(auto, "DataBind", stored);
                 Assert.True(Get<RadioButton>(auto, "rdoUser").Checked);
 
@@ -371,16 +373,28 @@ namespace SvrMgr.Client.Tests
                 new FrmAbout(), new FrmSmsMgr(), new FrmServiceManager(), new FrmConfirmPwd(), new FrmServerBinding(), new FrmQieHuanSvr(), new FrmDBNew { mgrType = MgrType.backupDB, DbName = "db_d" },
                 new FrmDBNew(), new FrmDBCon(), new FrmDBInfo(a.guid), new FrmDBBackupPlan(), new FrmBindSoft(a.guid), new FrmFirewall()
             };
-            foreach (Form dialog in dialogs)
+            // Mono hands an exception thrown in a dialog's Load to Application.ThreadException, not to Show.
+            List<string> errors = new List<string>();
+            ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception.Message);
+            Application.ThreadException += record;
+            try
             {
-                Answer(DialogResult.OK, () =>
+                foreach (Form dialog in dialogs)
                 {
-                    dialog.Show();
-                    Application.DoEvents();
-                    dialog.Close();
-                });
-                dialog.Dispose();
+                    Answer(DialogResult.OK, () =>
+                    {
+                        dialog.Show();
+                        Application.DoEvents();
+                        dialog.Close();
+                    });
+                    dialog.Dispose();
+                }
             }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(errors);
         }
     }
 }
