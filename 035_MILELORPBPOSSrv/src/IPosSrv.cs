@@ -6,7 +6,8 @@ namespace MILELOR.PB.POSSrv
 {
     /// <summary>
     /// The JSON interface of the PB service at http://POSSrvAddr:POSSrvPort/Bwshop. Each call takes
-    /// a wrapped JSON object and answers {"&lt;Op&gt;Result":"..."}.
+    /// a JSON object and answers {"&lt;Op&gt;Result":"..."}. Each body is read as one object (Mono's
+    /// web formatter reads only one wrapped parameter, and a body without it ends the process).
     /// </summary>
     [ServiceContract]
     public interface IPosSrv
@@ -15,21 +16,19 @@ namespace MILELOR.PB.POSSrv
         /// Echo: {"Testtxt":"OK"} answers {"TestResult":"OK"}.
         /// </summary>
         [OperationContract]
-        [WebInvoke(Method = "POST", UriTemplate = "Test", BodyStyle = WebMessageBodyStyle.Wrapped, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        string Test(string Testtxt);
+        [WebInvoke(Method = "POST", UriTemplate = "Test", BodyStyle = WebMessageBodyStyle.WrappedResponse, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
+        string Test(TestParam param);
 
         /// <summary>
         /// Gives a token for the configured SimpleCode; the answer is a BizResult JSON whose data is
         /// the token.
         /// </summary>
         [OperationContract]
-        [WebInvoke(Method = "POST", UriTemplate = "GetRSAToken", BodyStyle = WebMessageBodyStyle.Wrapped, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
-        string GetRSAToken(string SimpleCode);
+        [WebInvoke(Method = "POST", UriTemplate = "GetRSAToken", BodyStyle = WebMessageBodyStyle.WrappedResponse, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
+        string GetRSAToken(TokenParam param);
 
         /// <summary>
         /// Runs ParmJson through the command that Action names; the answer is a BizResult JSON.
-        /// The body is the request object itself (Mono's web formatter reads only one wrapped
-        /// parameter), so its fields arrive as one RequestParam.
         /// </summary>
         [OperationContract]
         [WebInvoke(Method = "POST", UriTemplate = "SrvRequest", BodyStyle = WebMessageBodyStyle.WrappedResponse, RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
@@ -56,5 +55,25 @@ namespace MILELOR.PB.POSSrv
 
         [DataMember]
         public string VerType { get; set; }
+    }
+
+    /// <summary>
+    /// The body of /Test: {Testtxt}.
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public class TestParam
+    {
+        [DataMember]
+        public string Testtxt { get; set; }
+    }
+
+    /// <summary>
+    /// The body of /GetRSAToken: {SimpleCode}.
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public class TokenParam
+    {
+        [DataMember]
+        public string SimpleCode { get; set; }
     }
 }

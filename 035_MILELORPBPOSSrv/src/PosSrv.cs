@@ -22,14 +22,15 @@ namespace MILELOR.PB.POSSrv
 
         private static ConnectionMultiplexer redis;
 
-        public string Test(string Testtxt)
+        public string Test(TestParam param)
         {
-            return Testtxt;
+            return param == null ? null : param.Testtxt;
         }
 
-        public string GetRSAToken(string SimpleCode)
+        public string GetRSAToken(TokenParam param)
         {
             BizResult result = new BizResult();
+            string SimpleCode = param == null ? null : param.SimpleCode;
             try
             {
                 PosSrvConfig config = LoadConfig();

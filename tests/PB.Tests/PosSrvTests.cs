@@ -69,8 +69,10 @@ namespace PB.Tests
         }
 
         [Fact]
-        public void TestEchoesOK()
+        public void TestEchoesOKAndABodyWithoutItsFieldLeavesTheServiceUp()
         {
+            Assert.Equal("{\"TestResult\":null}", Utils.Http("{}", host.Url + "/Test"));
+            Assert.Equal(ErrorType.E1004, JsonHelp.ToObject<BizResult>(host.Call("GetRSAToken", new { })).ErrID);
             Assert.Equal("{\"TestResult\":\"OK\"}", Utils.Http("{\"Testtxt\":\"OK\"}", host.Url + "/Test"));
         }
 

@@ -31,6 +31,13 @@ namespace PosTransfer.Tests
         {
             Assert.True(BizPBService.GetPBServiceURL(servers.BWServiceUrl + "|127.0.0.1"));
             Assert.True(BizPBService.InterfaceTest());
+
+            // An address that is no http(s) URL is a service that is down: nothing is written there.
+            string dir = Path.Combine(Path.GetTempPath(), "ptnourl_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Assert.True(BizPBService.GetPBServiceURL(servers.BWServiceUrl + "|127.0.0.1|" + dir + "|code"));
+            Assert.False(BizPBService.InterfaceTest());
+            Assert.Empty(Directory.GetFileSystemEntries(dir));
         }
 
         [Fact]

@@ -47,6 +47,15 @@ namespace SvrMgr.Core.Tests
                 int port = 0;
                 Assert.True(client.GetConnectDBParm(ref server, ref database, ref conName, ref login, ref pass, ref port));
                 Assert.Equal(new object[] { "127.0.0.1", "shop1", "u1", "p1", Host.ClosedPort }, new object[] { server, database, login, pass, port });
+
+                string ad = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updata", "Play", "ad");
+                System.IO.Directory.CreateDirectory(ad);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(ad, "one.jpg"), "jpg");
+                string playTxt;
+                Assert.True(client.SavePlayini("file=ad/one.jpg"));
+                Assert.True(client.GetPlayIni(out playTxt));
+                Assert.Equal("file=ad/one.jpg", playTxt.Trim());
+                Assert.Equal("ad/one.jpg", client.GetPlayFiles().Trim());
                 factory.Close();
             }
             finally

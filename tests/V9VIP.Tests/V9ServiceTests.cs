@@ -11,6 +11,8 @@ namespace V9VIP.Tests
     {
         const string Asmx = "BWV9Service.asmx";
         const string AuthError = "金卡Web服务器授权码错误!";
+        const string Row = "<Row><branchNo>{0}</branchNo><sUser>1001</sUser><sheet_no>{1}</sheet_no><vip_no>V01</vip_no>" +
+                           "<sheetAmt>{2}</sheetAmt><vipIntegral>3</vipIntegral><saledate>2026-01-02 10:00:00</saledate></Row>";
         readonly SiteFixture site;
 
         public V9ServiceTests(SiteFixture site)
@@ -59,9 +61,7 @@ namespace V9VIP.Tests
         [Fact]
         public void VipLocalUpData_calls_the_batch_procedure_once_per_row_in_one_transaction()
         {
-            string row = "<Row><branchNo>0001</branchNo><sUser>1001</sUser><sheet_no>{0}</sheet_no><vip_no>V01</vip_no>" +
-                         "<sheetAmt>{1}</sheetAmt><vipIntegral>3</vipIntegral><saledate>2026-01-02 10:00:00</saledate></Row>";
-            string xml = "<VipInfo><Rows>" + string.Format(row, "XSBAT01", "12.5") + string.Format(row, "XSBAT02", "7") + "</Rows></VipInfo>";
+            string xml = "<VipInfo><Rows>" + string.Format(Row, "0001", "XSBAT01", "12.5") + string.Format(Row, "0001", "XSBAT02", "7") + "</Rows></VipInfo>";
 
             XElement r = site.Call(Asmx, "VipLocalUpData", "sKey", RightKey(), "strData", xml);
 
@@ -118,6 +118,15 @@ namespace V9VIP.Tests
             string delphi = site.PostForm("VIPHttpCommand.ashx", "action=getvipinfofordelphi&sKey=" + Uri.EscapeDataString(RightKey()) + "&vipNo=V02");
             Assert.Contains("\"vipType\":", delphi);
             Assert.Contains("\"spareCash\":", delphi);
+
+            // An action whose field holds XML reaches the code (request validation does not refuse it).
+            string xml = "<VipInfo><Rows>" + string.Format(Row, "0002", "HTTP01", "1") + string.Format(Row, "0002", "HTTP02", "2") + "</Rows></VipInfo>";
+            Assert.Contains("\"success\":false", site.PostForm("VIPHttpCommand.ashx", "action=VipLocalUpData&sKey=" + Uri.EscapeDataString(RightKey()) + "&strData=" + Uri.EscapeDataString(xml)));
+            string log = site.ErrorLog();
+            int at = log.IndexOf("pr_vippos_SaleSheet_bat；参数@branchNo:0002", StringComparison.Ordinal);
+            Assert.True(at >= 0, log);
+            int first = log.IndexOf("@sheet_no:HTTP01", at, StringComparison.Ordinal);
+            Assert.True(first > at && log.IndexOf("@sheet_no:HTTP02", first, StringComparison.Ordinal) > first, log);
         }
 
         [Fact]

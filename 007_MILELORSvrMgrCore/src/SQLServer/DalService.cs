@@ -12,7 +12,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
     {
         #region WCF接口处理函数
         //系统会话参数
-        public static string playPath = Path.Combine(Tl.GetBaseDirectory, "updata", "Play ");
+        public static string playPath = Path.Combine(Tl.GetBaseDirectory, "updata", "Play");
         public static string playIni = "play.ini";
 
         /// <summary>
