@@ -51,7 +51,7 @@ namespace MILELOR.SvrMgr.DataUtility
                     string str = string.Format("[{0}] {1} \r\n", dateTime, text.Trim());
                     if (textBox.InvokeRequired)
                     {
-                        textBox.Invoke(threadStart1 == null ? threadStart1 = delegate
+                        textBox.BeginInvoke(threadStart1 == null ? threadStart1 = delegate
                         {
                             if (!iState)
                             {
@@ -141,7 +141,7 @@ namespace MILELOR.SvrMgr.DataUtility
             {
                 foreach (Control control in item.Controls)
                 {
-                    if (control is RichTextBox)
+                    if (control is RichTextBox && item == tabControl.SelectedTab)
                     {
 
                         RichTextBox rich = (RichTextBox)control;
