@@ -176,7 +176,7 @@ namespace MILELOR.SvrMgr.DataUtility
                     }
                     else if (str.Length == 8)
                     {
-                        datatime = new DateTime(ToInt(str.Substring(0,4)), ToInt(str.Substring(4, 2)), 1);
+                        datatime = new DateTime(ToInt(str.Substring(0,4)), ToInt(str.Substring(4, 2)), ToInt(str.Substring(6, 2)));
                     }
                     else if (str.Length == 10)
                     {
