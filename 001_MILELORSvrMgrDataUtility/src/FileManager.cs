@@ -40,18 +40,18 @@ namespace MILELOR.SvrMgr.DataUtility
                         item.Name = info.Name;
                         item.FullName = info.FullName;
                         item.CreationDate = info.CreationTime;
-                        item.IsFolder = true;
+                        item.IsFolder = false;
                         item.Size = info.Length;
                         list.Add(item);
                     }
-                    else
+                    else if (string.IsNullOrEmpty(dataName))
                     {
                         FileItem item = new FileItem();
                         FileInfo info = new FileInfo(fileName);
                         item.Name = info.Name;
                         item.FullName = info.FullName;
                         item.CreationDate = info.CreationTime;
-                        item.IsFolder = true;
+                        item.IsFolder = false;
                         item.Size = info.Length;
                         list.Add(item);
                     }
@@ -421,10 +421,11 @@ namespace MILELOR.SvrMgr.DataUtility
                 fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
 
                 BinaryReader br = new BinaryReader(fs);
-                while (br.PeekChar() > -1)
+                while (fs.Position < fs.Length)
                 {
                     byte bytes = br.ReadByte();
                 }
+                fs.Seek(0, SeekOrigin.Begin);
             }
             catch (Exception ex)
             {
@@ -511,8 +512,7 @@ namespace MILELOR.SvrMgr.DataUtility
                     File.Delete(path);
                 }
              
-                string[] sr = contents. Split('\n');
-                File.WriteAllLines(path,sr, Encoding.UTF8); 
+                File.WriteAllText(path, contents.Replace("\r\n", "\n").Replace("\n", Environment.NewLine), Encoding.UTF8);
 
                 return true;
             }
@@ -762,7 +762,7 @@ namespace MILELOR.SvrMgr.DataUtility
                         DeleteFile(item.FullName);
                     }
                 }
-                Directory.Delete(path);
+                Directory.Delete(path, true);
                 return true;
             }
             catch
