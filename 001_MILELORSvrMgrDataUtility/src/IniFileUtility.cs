@@ -76,9 +76,20 @@ namespace MILELOR.SvrMgr.DataUtility
         /// </summary>
         public void ClearAllSection()
         {
-            // A null section passed to WritePrivateProfileString makes Windows flush its cached
-            // copy of the file rather than erase anything, so nothing is removed from disk here.
-            IniWriteValue(null, null, null);
+            // Section names come back null-separated; a null key deletes each whole section. This
+            // repeats until no names remain or the list stops changing, as one read holds 256 bytes.
+            string prev = null;
+            while (true)
+            {
+                string names = Encoding.Default.GetString(IniReadValues(null, null)).TrimEnd('\0');
+                if (names.Length == 0 || names == prev)
+                    break;
+                prev = names;
+                foreach (string section in names.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    IniWriteValue(section, null, null);
+                }
+            }
         }
         /// <summary>
         /// 清除INI文件的项目下的所有键
