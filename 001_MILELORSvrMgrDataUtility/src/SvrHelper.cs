@@ -312,7 +312,7 @@ namespace MILELOR.SvrMgr.DataUtility {
                 if (!ServiceIsExisted(svrName)) {
                     // The result only reflects cmd.exe starting, not the exe's own outcome. An
                     // already-installed service returns true.
-                    result = ExecuteDOS(string.Format(@"{0} -install -silent", exeName));
+                    result = ExecuteDOS(string.Format("\"\"{0}\" -install -silent\"", exeName));
                 } else {
                     result = true;
                 }
@@ -331,7 +331,7 @@ namespace MILELOR.SvrMgr.DataUtility {
                     // delete removes the service by name instead of using the exe's switch.
                     Stop(svrName, ref errMsg);
                     if (isSilent)
-                        result = ExecuteDOS(string.Format(@"{0} -uninstall  -silent", exeName));
+                        result = ExecuteDOS(string.Format("\"\"{0}\" -uninstall  -silent\"", exeName.Trim('"')));
                     else
                         result = ExecuteDOS(string.Format(@"sc delete {0}  ", svrName));
                 } else {
