@@ -14,6 +14,7 @@ using Microsoft.Win32;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Collections.Specialized;
+using System.Collections.Generic;
 using System.Management;
 using System.Threading.Tasks;
 using MILELOR.SvrMgr.Model;
@@ -215,6 +216,7 @@ namespace MILELOR.SvrMgr.DataUtility
         public static bool SaveConfig<T>(T _config, string filePath = "", string fileName = "ConfigEx.xml")
         {
             bool result = false;
+            var originals = new Dictionary<PropertyInfo, object>();
             try
             {
                 if (string.IsNullOrWhiteSpace(filePath))
@@ -243,6 +245,7 @@ namespace MILELOR.SvrMgr.DataUtility
                     }
                     // Null marked values pass through Tl.ToString before encryption, so unlike in
                     // LoadCoinfig they are encrypted rather than skipped.
+                    originals[p] = p.GetValue(_config, null);
                     p.SetValue(_config, DEncrypt.Encrypt(Tl.ToString(p.GetValue(_config, null))), null);
                 }
                 // The old file is deleted first because OpenOrCreate with Write does not truncate.
@@ -265,6 +268,13 @@ namespace MILELOR.SvrMgr.DataUtility
             catch (Exception err)
             {
                 Utils.Log("Utils", "Save", err);
+            }
+            finally
+            {
+                foreach (var item in originals)
+                {
+                    item.Key.SetValue(_config, item.Value, null);
+                }
             }
             return result;
         }
@@ -515,7 +525,7 @@ namespace MILELOR.SvrMgr.DataUtility
         public static void ClearConfigEx()
         {
             // Forces the next ConfigExInstance access to read ConfigEx.xml from disk again, for
-            // example after SaveConfig has left encrypted values in the cached object.
+            // example after ConfigEx.xml has been changed on disk.
             newConfig = null;
         }
         #endregion
@@ -788,7 +798,7 @@ namespace MILELOR.SvrMgr.DataUtility
                 string strVal = Proc.StandardOutput.ReadToEnd();
                 foreach (var port in ports)
                 {
-                    if ((strVal.IndexOf(Environment.MachineName.ToLower() + ":" + port) >= 0) || (strVal.IndexOf("0.0.0.0:" + port) >= 0))
+                    if ((strVal.IndexOf(Environment.MachineName.ToLower() + ":" + port + " ") >= 0) || (strVal.IndexOf("0.0.0.0:" + port + " ") >= 0))
                     {
                         errMsg = string.Format("端口【{0}】已经被其他程序占用,请更改【{0}】端口!", port);
                         result = false;
