@@ -174,7 +174,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 sql = string.Format("backup database {0} to disk ='{1}'", SqlName(dbName), SqlText(filePath));
                 result = DBUtility.DbHelperSQL.ExecuteSql(sql, strCon, ref errMsg);
                 sql = string.Format("dbcc shrinkdatabase ({0})", SqlName(dbName), filePath);
-                result = DBUtility.DbHelperSQL.ExecuteSql(sql, strCon, ref errMsg);
+                result = DBUtility.DbHelperSQL.ExecuteSql(sql, strCon, ref errMsg) && result;
             }
             catch (Exception e)
             {
@@ -196,6 +196,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
             {
                 string onlydbflie;
                 string strCon;
+                bool failed = false;
                 foreach (var item in conInfoList)
                 {
                     onlydbflie = Path.Combine(filePath1, item.dbName+"_"+nowTime+".bak");
@@ -209,10 +210,12 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                     sql = string.Format("backup database {0} to disk ='{1}'", SqlName(item.dbName), SqlText(onlydbflie));
                     result = DBUtility.DbHelperSQL.ExecuteSql(sql, strCon, ref errMsg);
                     Utils.Log("BizCommand", "BackupDb", "数据库2：" + result);
+                    if (!result) failed = true;
                     sql = string.Format("dbcc shrinkdatabase ({0})", SqlName(item.dbName), onlydbflie);
                     result = DBUtility.DbHelperSQL.ExecuteSql(sql, strCon, ref errMsg);
                     Utils.Log("BizCommand", "BackupDb", "数据库3：" + result);
                 }
+                if (failed) result = false;
             }
             catch (Exception e)
             {
@@ -352,7 +355,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 sql = string.Format("backup database {0} to disk ='{1}'", SqlName(Utils.ConfigExInstance.Database), SqlText(filePath));
                 result = DBUtility.DbHelperSQL.ExecuteSql(sql, ref errMsg);
                 sql = string.Format("dbcc shrinkdatabase ({0})", SqlName(Utils.ConfigExInstance.Database), filePath);
-                result = DBUtility.DbHelperSQL.ExecuteSql(sql, ref errMsg);
+                result = DBUtility.DbHelperSQL.ExecuteSql(sql, ref errMsg) && result;
             }
             catch (Exception e)
             {
