@@ -361,7 +361,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
                 // strings, so a task fires only if a tick lands inside the matching second. When
                 // ExecuteTask waits on the shared lock or runs long, that second can be skipped,
                 // and the run is missed until the next day, week or month.
-                System.Threading.Thread.Sleep(1000); //   暂停执行此线程
+                System.Threading.Thread.Sleep(1000 - DateTime.Now.Millisecond); //   暂停执行此线程
 
                 timeNow = DateTime.Now.ToString("HH:mm:ss");
 
@@ -959,7 +959,7 @@ namespace MILELOR.SvrMgr.Core.SQLServer
             string isVenderStr;
             try
             {
-                sqlhq = "select var_value from sys_t_system where var_id='Is_Distributed'";
+                sqlhq = "select sys_var_value from sys_t_system where sys_var_id='Is_Distributed'";
                 isVenderStr = Tl.ToString(DbHelperSQL.GetSingle(sqlhq));
             }
             catch(Exception ex)
