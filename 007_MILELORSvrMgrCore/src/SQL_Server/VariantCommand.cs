@@ -214,7 +214,7 @@ namespace MILELOR.SvrMgr.Core.SQL_Server
 
                             if (!string.IsNullOrEmpty(Tl.ToString(dt.Rows[i][j])))
                             {
-                                rowTemp.AppendFormat(" {0}=\"{1}\"", dt.Columns[j].ColumnName, dt.Rows[i][j].ToString());
+                                rowTemp.AppendFormat(" {0}=\"{1}\"", dt.Columns[j].ColumnName, System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()));
                             }
 
                         }
@@ -269,7 +269,7 @@ namespace MILELOR.SvrMgr.Core.SQL_Server
                             {
                                 if (!string.IsNullOrEmpty(Tl.ToString(dt.Rows[i][j])))
                                 {
-                                    rowTemp.AppendFormat(" {0}=\"{1}\"", dt.Columns[j].ColumnName, dt.Rows[i][j].ToString());
+                                    rowTemp.AppendFormat(" {0}=\"{1}\"", dt.Columns[j].ColumnName, System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()));
                                 }
                             }
                         }
