@@ -132,10 +132,13 @@ namespace MILELOR.SvrMgr.Core.SQLite
                 // read only once before it, and edits take effect only on the next call.
                 while (bRunning)
                 {
+                    try
+                    {
                     DateTime timeNow = DateTime.Now;
-                    // The one-second sleep comes after timeNow is taken, so each pass compares one
-                    // second of wall time; a pass that runs long can skip the matching second.
-                    Thread.Sleep(1000);
+                    // The sleep lasts until the next whole second after timeNow is taken, so each
+                    // pass compares the following second of wall time; a pass that runs long can
+                    // skip the matching second.
+                    Thread.Sleep(1000 - DateTime.Now.Millisecond);
 
                     DateTime dtDate = Tl.ToDateTime2(planObj.day);
                     DateTime dtTime = Tl.ToDateTime2(planObj.time);
@@ -153,11 +156,11 @@ namespace MILELOR.SvrMgr.Core.SQLite
                                 continue;
                             Utils.Log("DalBackupPlan", "BackupDb", "每周自动备份：" + planObj.plan_type);
                             break;
-                        // Type "3" compares the stored day number against the Day of that same
-                        // value parsed as a date.
+                        // Type "3" compares the stored day number against today's day of the
+                        // month.
                         case "3":
                             //每月
-                            if (Tl.ToInt(planObj.day) != dtDate.Day)
+                            if (Tl.ToInt(planObj.day) != timeNow.Day)
                                 continue;
                             Utils.Log("DalBackupPlan", "BackupDb", "每月自动备份：" + planObj.plan_type);
                             break;
@@ -213,12 +216,18 @@ namespace MILELOR.SvrMgr.Core.SQLite
                             DalShowMsg.SendMsg("备份数据库出现错误,错误信息为:" + bizResult.sMsg, BackColors.Red);
                         }
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        Utils.Log("DalBackupPlan", "BackupDb", ex);
+                    }
                 }
             }
             catch (Exception ex)
             {
                 // bizResult is set as the first step in the try, so it is already there when an
                 // exception reaches this handler.
+                Utils.Log("DalBackupPlan", "BackupDb", ex);
                 bizResult.bResult = false;
                 bizResult.sMsg = ex.Message;
             }
@@ -264,7 +273,7 @@ namespace MILELOR.SvrMgr.Core.SQLite
 
         private BizResult DoBackupDb(string bakPrefix, string bakFilepath)
         {
-            BizResult bizResult = null;
+            BizResult bizResult = new BizResult();
             DalDbMgr dalDbMgr = null;
             sys_t_con_info dbInfo = null;
             string sError = string.Empty;
