@@ -289,7 +289,8 @@ namespace MILELOR.SvrMgr.Core.SQLite
             strSql.Append("userType=@userType,");
 
             strSql.Append("userLastDate=@userLastDate,");
-            strSql.Append("userMeno=@userMeno");
+            strSql.Append("userMeno=@userMeno,");
+            strSql.Append("userState=@userState");
 
             strSql.Append(" where userId=@userId ");
 
