@@ -57,8 +57,8 @@ namespace MILELOR.SvrMgr.Core.SQLite
                 parameters[7].Value = model.dbName;
                 parameters[8].Value = model.dbUser;
                 // A "#" is put in front of the password so the stored value is never empty.
-                // GetList strips leading "#" with ltrim, so "#abc" reads back as "abc". A password
-                // that itself starts with "#" would also lose those characters on read.
+                // GetList removes one leading "#" on read, so "#abc" reads back as "abc" and
+                // "##abc" reads back as "#abc".
                 parameters[9].Value = "#" + model.dbPwd;//保证密码非空
                 // Index 10 here is the @softver parameter, and 13/14 are @dbUser1/@dbPwd1. Keep
                 // the index in step with the array when adding fields.
@@ -128,7 +128,7 @@ namespace MILELOR.SvrMgr.Core.SQLite
             parameters[5].Value = model.createDate;
             parameters[6].Value = model.dbName;
             parameters[7].Value = model.dbUser;
-            // This uses the same "#" prefix as Add, so the read-side ltrim stays in step.
+            // This uses the same "#" prefix as Add, so the read side stays in step.
             parameters[8].Value = "#" + model.dbPwd;//保证密码非空
             parameters[9].Value = model.guid;
             parameters[10].Value = model.dbUser1;
@@ -271,8 +271,8 @@ namespace MILELOR.SvrMgr.Core.SQLite
         public DataSet GetList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            // ltrim removes the "#" written by Add and Update. dbPwd1 is returned as stored.
-            strSql.Append("select guid,softver,conName,conType,conPort,dbIP,activate,createDate,dbName,dbUser,ltrim(dbpwd,'#')as dbPwd,dbUser1,dbpwd1,meno,path  ");
+            // The case expression removes the one "#" written by Add and Update. dbPwd1 is returned as stored.
+            strSql.Append("select guid,softver,conName,conType,conPort,dbIP,activate,createDate,dbName,dbUser,case when substr(dbpwd,1,1)='#' then substr(dbpwd,2) else dbpwd end as dbPwd,dbUser1,dbpwd1,meno,path  ");
             strSql.Append(" FROM sys_t_con_info where 1=1 ");
             // strWhere is added as raw SQL and must begin with " and ...". A null strWhere throws
             // on Trim().
@@ -288,7 +288,7 @@ namespace MILELOR.SvrMgr.Core.SQLite
         public DataSet GetConInfoList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select guid,softver,softId,conName,conType,conPort,dbIP,activate,createDate,dbName,dbUser,ltrim(dbpwd,'#')as dbPwd,dbUser1,dbpwd1,meno,path ");
+            strSql.Append("select guid,softver,softId,conName,conType,conPort,dbIP,activate,createDate,dbName,dbUser,case when substr(dbpwd,1,1)='#' then substr(dbpwd,2) else dbpwd end as dbPwd,dbUser1,dbpwd1,meno,path ");
             strSql.Append(" FROM sys_t_con_info where 1=1 ");
             if (strWhere.Trim() != "")
             {
