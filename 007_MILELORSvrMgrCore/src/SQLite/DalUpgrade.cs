@@ -96,7 +96,7 @@ namespace MILELOR.SvrMgr.Core.SQLite
                         biz.bResult = true;
                         // Re-reads the version from the server so the message shows what was
                         // actually stored.
-                        biz.sMsg = "数据库升级完成,数据库【" + dbName + "】版本:" + DalCommand.GetDBVer("");
+                        biz.sMsg = "数据库升级完成,数据库【" + dbName + "】版本:" + DalCommand.GetDBVer(strConnetion);
                         DalShowMsg.SendMsg(biz.sMsg, BackColors.Blue);
                     }
 
@@ -151,7 +151,8 @@ namespace MILELOR.SvrMgr.Core.SQLite
                 {
                     // Compatibility level 100 is set before any script runs; a failure aborts the
                     // upgrade before anything is changed.
-                    if (!DbHelperSQL.ExecuteSql(string.Format(" exec master..sp_dbcmptlevel '{0}','100'", SqlEscape(Utils.ConfigExInstance.Database))))
+                    string cmptResult = string.Empty;
+                    if (!DbHelperSQL.ExecuteSql(string.Format(" exec master..sp_dbcmptlevel '{0}','100'", SqlEscape(conn.Database)), strConnetion, ref cmptResult))
                     {
                         trans.Rollback();
                         return bRes = false;
