@@ -53,6 +53,7 @@ namespace MILELOR.SvrMgr.Core
         DalDbMgr dalDbMgr = new DalDbMgr();
         public bool isAddConfigCfg = false;
         public bool isCopySatrda = false;
+        private string copyErrMsg = string.Empty;
         /// <summary>
         /// 启动RDA服务
         /// </summary>
@@ -65,6 +66,7 @@ namespace MILELOR.SvrMgr.Core
             errMsg = "";
             isConfigCfg = false;
             CopyToPublicPath();
+            errMsg = copyErrMsg;
             Utils.Log("SatRDAServer", "StartSatRDASrv", "配置数据库信息");
             SetDbConfig();
             Utils.Log("SatRDAServer", "StartSatRDASrv", "配置服务端口");
@@ -117,6 +119,7 @@ namespace MILELOR.SvrMgr.Core
         public void CopyToPublicPath()
         {
             string destPath = Path.Combine(GetPath(), FolderName);
+            copyErrMsg = string.Empty;
             try
             {
 
@@ -163,6 +166,7 @@ namespace MILELOR.SvrMgr.Core
             }
             catch (Exception s)
             {
+                copyErrMsg = s.Message;
                 Utils.Log("SatRDAServer", "CopyToPublicPath", s);
             }
 
