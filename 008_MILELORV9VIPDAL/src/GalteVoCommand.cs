@@ -191,6 +191,7 @@ namespace MILELOR.V9VIP.DAL
                 paras[5].Value = Tl.FormartDouble(vip_refund);
                 paras[6].Value = Tl.FormartDouble(sale_integral);
                 paras[7].Value = other1;
+                strSql = new StringBuilder();
                 strSql.Append("insert into pos_t_vip_saleflow(");
                 strSql.Append("flow_id,sell_way,flow_type,flow_settle,flow_response,terminal_no,shop_id,other1,branch_no,oper_id,sheet_no,vip_no,sale_price,sale_integral,vip_refund,oper_date");
                 strSql.Append(")");
