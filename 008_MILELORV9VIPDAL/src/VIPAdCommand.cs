@@ -323,7 +323,7 @@ namespace MILELOR.V9VIP.DAL
             if (param.iPage <= 1)
             {
                 strSql.AppendFormat(" select top {0} a.item_id,b.sale_price as org_price ,b.item_name,b.unit_no  ", param.pageSize);
-                strSql.AppendFormat("  FROM  ad_t_item_info a,bi_t_item_info b WHERE a.item_id=b.item_no  AND a.jh='{0}'", jh);
+                strSql.AppendFormat("  FROM  ad_t_item_info a,bi_t_item_info b WHERE a.item_id=b.item_no  AND a.jh='{0}' order by a.item_id ", jh);
             }
             else
             {
@@ -501,7 +501,12 @@ namespace MILELOR.V9VIP.DAL
                         foreach (string img in LstBarCode)
                         {
                             destPath = Path.Combine(Path.Combine(Utils.AppPath, "File"), Path.GetFileName(img));
-                            if (FileEx.FileMove(img, destPath))
+                            if (!File.Exists(destPath) && File.Exists(img))
+                            {
+                                Directory.CreateDirectory(Path.GetDirectoryName(destPath));
+                                File.Copy(img, destPath);
+                            }
+                            if (File.Exists(destPath))
                             {
                                 resultModel.itemImage.Add(Path.Combine("File", Path.GetFileName(destPath)));
                             }
