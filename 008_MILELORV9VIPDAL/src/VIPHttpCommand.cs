@@ -1816,7 +1816,7 @@ namespace MILELOR.V9VIP.DAL
             string iResult = VIPCommand.GetImageInfo(sKey,imageId, modelId, ref strErrMsg);
 
             context.Response.Write(
-                DataUtility.JSON.ToString(new { success = string.IsNullOrEmpty(iResult), iResult = iResult, errInfo = strErrMsg })
+                DataUtility.JSON.ToString(new { success = !string.IsNullOrEmpty(iResult), iResult = iResult, errInfo = strErrMsg })
             );
         }
 
@@ -1845,8 +1845,8 @@ namespace MILELOR.V9VIP.DAL
             context.Response.Write(
                 DataUtility.JSON.ToString(new
                 {
-                    success = (buffer == null) ? true : false,
-                    buffer = Encoding.UTF8.GetString(buffer),
+                    success = (buffer == null) ? false : true,
+                    buffer = (buffer == null) ? string.Empty : Encoding.UTF8.GetString(buffer),
                     strFilePath = strFilePath,
                     strFileName = strFileName,
                     errInfo = strErrMsg
