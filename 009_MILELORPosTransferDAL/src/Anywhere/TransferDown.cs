@@ -189,17 +189,20 @@ namespace MILELOR.PosTransfer.DAL.Anywhere
                     sbUpFlagSql.Append("   update bi_t_item_info set display_flag = b.display_flag, sale_flag=b.sale_flag   ");
                     sbUpFlagSql.Append(" from bi_t_item_info a, bi_t_branch_item b    ");
                     sbUpFlagSql.AppendFormat(" where a.item_no = b.item_no and b.branch_no ='{0}'  ", SqlText(branchNo));
-                    sbResult = AnywhereDbHelper.ExecuteSql(strConKey, sbUpFlagSql.ToString(), ref errMsg);
+                    sbResult = sbResult && AnywhereDbHelper.ExecuteSql(strConKey, sbUpFlagSql.ToString(), ref errMsg);
                 }
 
                 if (tableDesc.TableName.ToLower() == "pos_t_spec_result")
                 {
+                    sqlText.Clear();
                     strSql = "delete pos_t_spec_result where display_flag='0' ";
                     sqlText.Add(strSql);
                     strSql = " update pos_t_spec_result set start_date = convert(datetime, convert(varchar, start_date, 112))  where start_date <> convert(datetime, convert(varchar, start_date, 112))";
                     sqlText.Add(strSql);
                     strSql = "update pos_t_spec_result set end_date = convert(datetime, convert(varchar, end_date, 112) + ' 23:59:59') where end_date <> convert(datetime, convert(varchar, end_date, 112) + ' 23:59:59')";
                     sqlText.Add(strSql);
+                    if (sbResult)
+                        sbResult = AnywhereDbHelper.ExecuteSqlTranBoolean(strConKey, sqlText);
                 }
                 if (tableDesc.TableName.ToLower() == "bi_t_datadelete")
                 {
@@ -477,7 +480,7 @@ namespace MILELOR.PosTransfer.DAL.Anywhere
                         }
 
                     }
-                    AnywhereDbHelper.ExecuteSqlTran(strConKey, sqlText);
+                    sbResult = AnywhereDbHelper.ExecuteSqlTran(strConKey, sqlText) > 0;
                 }
             }
             catch (Exception ex)
