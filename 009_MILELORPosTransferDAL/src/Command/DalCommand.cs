@@ -79,7 +79,7 @@ namespace MILELOR.PosTransfer.DAL.Command
                 {
                     strColName = column.ColumnName;
                     //是否存在那列字段
-                    if (colNames.ToLower().Contains(strColName.ToLower()))
+                    if (colNames.Split(',').Any(c => c.Trim().ToLower() == strColName.ToLower()))
                     {
                         strSbCols.AppendFormat("{0},", strColName);
                     }
