@@ -154,6 +154,7 @@ namespace MILELOR.PosTransfer.BLL
         /// of them.
         /// </summary>
         static List<string> Urls = new List<string>();
+        static readonly object UrlsLock = new object();
 
          private static void DoShowTestCon(int hander, String strMsg)
         {
@@ -187,13 +188,13 @@ namespace MILELOR.PosTransfer.BLL
                     { }
                     finally
                     {
-                        Urls.Remove(strPath);
+                        lock (UrlsLock) { Urls.Remove(strPath); }
                         Threads.Remove(strPath);
                     }
                 }
                 // Cleared so the new thread rebuilds the VIP address list after its first
                 // successful POS check.
-                Urls.Clear();
+                lock (UrlsLock) { Urls.Clear(); }
                 t = new Thread(delegate()
                 {
                     // This loop runs until the thread is aborted. The only sleep is inside the VIP
@@ -214,7 +215,9 @@ namespace MILELOR.PosTransfer.BLL
                             DoShowTestCon(handle, "POS:NO");
                             DoShowTestCon(handle, "VIP:NO");
                         }
-                        foreach (string u in Urls)
+                        string[] snapshot;
+                        lock (UrlsLock) { snapshot = Urls.ToArray(); }
+                        foreach (string u in snapshot)
                         {
                             DoTestVipCon(handle, u);
                             // NetTime is in seconds. A value of 2.5, for example, gives a 2500 ms
@@ -239,7 +242,7 @@ namespace MILELOR.PosTransfer.BLL
                     { }
                     finally
                     {
-                        Urls.Remove(strPath);
+                        lock (UrlsLock) { Urls.Remove(strPath); }
                         Threads.Remove(strPath);
                     }
                 }
@@ -265,7 +268,7 @@ namespace MILELOR.PosTransfer.BLL
                         url = BWSvrProxy.GetVipAddr(branchNo, jh);
                         // This can add an empty or duplicate address. DoTestVipCon reports empty
                         // ones as "VIP:NO".
-                        Urls.Add(url);
+                        lock (UrlsLock) { Urls.Add(url); }
                     }
                     DataUtil.Log("VipUrl:" + url);
                 }
