@@ -71,7 +71,7 @@ namespace MILELOR.PosTransfer.BLL
 
                     if (!transImport.ImportDB(newFilePath, dtsDetail, dtsPay, dtsOther, sBak, ref b))
                     {
-                        DoShowMsg(string.Format("单据【{0}】导入失败，失败原因:" + b, sheetNo), false);
+                        DoShowMsg(string.Format("单据【{0}】导入失败，失败原因:{1}", sheetNo, b), false);
                     }
 
                     dtsDetail.Clear();
