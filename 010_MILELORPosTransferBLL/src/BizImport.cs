@@ -92,8 +92,8 @@ namespace MILELOR.PosTransfer.BLL
                     }
                     else if (b != "数据已经存在！")
                     {
-                        if (StaticDelegate._ShowWait != null) StaticDelegate._ShowWait(string.Format("文件【{0}】导入失败，失败原因:" + b, item.Name));
-                        StaticDelegate._ShowLog(false, string.Format("文件【{0}】导入失败，失败原因:" + b, item.Name));
+                        if (StaticDelegate._ShowWait != null) StaticDelegate._ShowWait(string.Format("文件【{0}】导入失败，失败原因:{1}", item.Name, b));
+                        StaticDelegate._ShowLog(false, string.Format("文件【{0}】导入失败，失败原因:{1}", item.Name, b));
                     }
 
                     dt.Clear();
