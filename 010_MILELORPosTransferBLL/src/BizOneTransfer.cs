@@ -86,9 +86,10 @@ namespace MILELOR.PosTransfer.BLL
                 }
                 else
                 {
-                    // The first dictionary that has ParmValue wins. If none has it, servervalue
-                    // keeps the raw JSON text and is compared as it is.
+                    // The first dictionary that has ParmValue wins. If none has it, the flag is
+                    // read as "0", the same as a missing head-office flag.
                     List<Dictionary<string, string>> BizResultList = JsonHelp.ToObject<List<Dictionary<string, string>>>(servervalue);
+                    servervalue = "0";
                     foreach (Dictionary<string, string> item in BizResultList)
                     {
                         if (item.ContainsKey("ParmValue"))
