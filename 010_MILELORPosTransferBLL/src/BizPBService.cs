@@ -146,6 +146,7 @@ namespace MILELOR.PosTransfer.BLL
             }
             catch (Exception ex)
             {
+                if (result == null) { result = new BizResult(); }
                 result.bResult = false;
                 result.ErrMsg = ex.Message;
                 Log.WriteLog(typeof(BizPBService), ex.Message);
