@@ -48,13 +48,13 @@ namespace MILELOR.PosTransfer.BLL
                 Monitor.Enter(objImport);
                 foreach (LocalDB ldb in DataUtil.InstanceConfig.LocalCon)
                 {
-                    // filePath is set from the first database only. Later iterations reuse it
-                    // because it is no longer empty.
-                    if (string.IsNullOrWhiteSpace(filePath))
+                    // When filePath is empty, the folder is worked out for each database.
+                    string dbFilePath = filePath;
+                    if (string.IsNullOrWhiteSpace(dbFilePath))
                     {
-                        filePath = Path.Combine(Path.GetDirectoryName(ldb.LocalPathStr), "PosBackUp", dateTime);
+                        dbFilePath = Path.Combine(Path.GetDirectoryName(ldb.LocalPathStr), "PosBackUp", dateTime);
                     }
-                    List<MILELOR.PosTransfer.Model.FileItem> list = FileManager.GetFileItem(filePath, "txt");
+                    List<MILELOR.PosTransfer.Model.FileItem> list = FileManager.GetFileItem(dbFilePath, "txt");
                     foreach (var Master in list)
                     {
                         Wxh = string.Empty;
@@ -77,7 +77,7 @@ namespace MILELOR.PosTransfer.BLL
                             {
                                 if (!transImport.ImportDB(ldb.LocalPathStr, Arr, DetailArr, PayArr, ref errMsg))
                                 {
-                                    DoShowMsg(string.Format("文件【{0}】导入失败，失败原因:" + errMsg, Master.Name), false);
+                                    DoShowMsg(string.Format("文件【{0}】导入失败，失败原因:{1}", Master.Name, errMsg), false);
                                 }
                                 Arr.Clear();
                                 DetailArr.Clear();
