@@ -345,6 +345,7 @@ namespace MILELOR.PosTransfer.BLL
                         }
                         else
                         {
+                            bResult = false;
                             DoShowMsg(string.Format("[{0}]表数据下载失败，失败原因:{1}", tdesc.TableName, bizResult.ErrMsg), false);
                         }
                     }//end for to next table 
@@ -357,17 +358,20 @@ namespace MILELOR.PosTransfer.BLL
             }
             catch (System.Net.WebException)
             {
+                bResult = false;
                 DoShowMsg(string.Concat(transStr, "服务器地址", Url, "连接不到服务器!"), false);
             }
             catch (Exception ex)
             {
+                bResult = false;
+                strMsg = ex.Message;
                 DataUtil.Log("BizTransferDown", "DoDownloadData", ex);
             }
             finally 
             {
-                // bResult is set false only by the early returns and by a failed import; a failed
-                // page download, a WebException or any other caught exception still leaves it
-                // true, so the file then records success.
+                // bResult is set false by the early returns, a failed import, a failed page
+                // download and a caught WebException or other exception; only then does the
+                // file record failure.
                 if (bResult)
                 {
                     ini.SavePosConValue(new System.Collections.Generic.List<IniInfo>() 
