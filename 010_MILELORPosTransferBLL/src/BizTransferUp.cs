@@ -208,6 +208,8 @@ namespace MILELOR.PosTransfer.BLL
             {
             } catch (Exception ex)
             {
+                ret = false;
+                errmsg = ex.Message;
                 DoShowMsg(ex.Message, false);
                 DataUtil.Log("BizTransferUp", "UpData", ex);
             }
