@@ -540,7 +540,7 @@ namespace MILELOR.PosTransfer.BLL
                 dt = AnywhereDbHelper.QueryTable(Config.DBPath, sSql);
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    model.ListSpecFlow = JsonHelp.DataTableChangeList<pos_t_spec_flow>(dt);
+                    model.ListZgsaleMaster = JsonHelp.DataTableChangeList<pos_zgsale_master>(dt);
                 }
             }
 
