@@ -207,7 +207,8 @@ namespace MILELOR.PosTransfer.Client
         /// <param name="e"></param>
         private void btnStart_Click(object sender, EventArgs e)
         {
-            StartTransData(StartType.Auto, this.Handle);
+            IntPtr handle = this.Handle;
+            DataUtil.ThreadStart(() => { StartTransData(StartType.Auto, handle); });
         }
 
         /// <summary>
@@ -421,8 +422,11 @@ namespace MILELOR.PosTransfer.Client
                     MILELOR.PosTransfer.BLL.BWSvrProxy.GetBranchInfo(ref this.branchNo, ref this.branchName, ref this.databaseVer, ref this.errMsg);
                     if (!string.IsNullOrWhiteSpace(this.branchNo))
                     {
-                        this.lbDbName.Text = string.Format("后台服务器帐套:{0}", DataUtil.InstanceConfig.Database);
-                        this.lbInfo.Text = string.Format("[{0}]{1}", branchNo, branchName);
+                        this.Invoke(new ThreadStart(() =>
+                        {
+                            this.lbDbName.Text = string.Format("后台服务器帐套:{0}", DataUtil.InstanceConfig.Database);
+                            this.lbInfo.Text = string.Format("[{0}]{1}", branchNo, branchName);
+                        }));
                         if (DataUtil.InstanceConfig.ConType == SvrConType.WinSvr)
                         {
                             dbType = " 连接方式:【POS服务器方式】";
@@ -432,7 +436,7 @@ namespace MILELOR.PosTransfer.Client
                             dbType = " 连接方式:【直接连接数据库方式】";
                         }
                         isTrue = false;
-                        this.lblDbConType.Text = dbType;
+                        this.Invoke(new ThreadStart(() => { this.lblDbConType.Text = dbType; }));
                         AppUtils.Append(true, string.Format("后台服务器连接成功\n {0} \n  帐套信息:【({1}){2}】", dbType, branchNo, branchName), rtbInfo);
                         transType = StartType.Auto;
                         StartTransData(transType, hander);
@@ -754,7 +758,7 @@ namespace MILELOR.PosTransfer.Client
         {
             foreach (Thread t in threads)
             {
-                if (t.Name == threadName)
+                if (t.Name == threadName && t.IsAlive)
                     return true;
             }
             return false;
@@ -913,7 +917,7 @@ namespace MILELOR.PosTransfer.Client
                                 DelSaleBak(config);
                         }
                     }
-                    Thread.Sleep(1000);
+                    Thread.Sleep(1000 - DateTime.Now.Millisecond);
                 }
             }
             catch (Exception exp)
