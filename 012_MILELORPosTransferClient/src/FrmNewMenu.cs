@@ -27,7 +27,7 @@ namespace MILELOR.PosTransfer.Client
         /// <param name="lParam"></param>
         /// <returns></returns>
         [DllImport("User32.dll", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(int hWnd, int Msg, int wParam, long lParam);
+        private static extern int SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);
 
         //网络状态消息
         private const int WM_PRINTERROR = 9836;
@@ -57,7 +57,7 @@ namespace MILELOR.PosTransfer.Client
         private string filePath = string.Empty;
 
         //数据传输配置参数
-        private TransferConfig config = null;
+        private TransferConfig config = new TransferConfig();
 
         private string DBINI = Application.StartupPath + "\\MILELOR.Food.ini";
 
@@ -556,7 +556,7 @@ namespace MILELOR.PosTransfer.Client
                     continue;
                 }
 
-                SendMessage(config.POSHandle, WM_PRINTERROR, state, state);
+                SendMessage((IntPtr)config.POSHandle, WM_PRINTERROR, (IntPtr)state, (IntPtr)state);
 
             }
         }
@@ -587,7 +587,7 @@ namespace MILELOR.PosTransfer.Client
                         {
                             continue;
                         }
-                        SendMessage(config.POSHandle, WM_SENDMESSAGE, Utils.ToIntEx(salesNo), Utils.ToIntEx(salesNo));
+                        SendMessage((IntPtr)config.POSHandle, WM_SENDMESSAGE, (IntPtr)Utils.ToIntEx(salesNo), (IntPtr)Utils.ToIntEx(salesNo));
                     }
                 }
             }
