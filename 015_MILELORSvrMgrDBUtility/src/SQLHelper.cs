@@ -129,7 +129,13 @@ namespace MILELOR.SvrMgr.DBUtility
                     flag = false;
                     errMsg = ex.Message;
                     Utils.Log("SQLHELPER", "ExecuteSql", ex);
-                    tran.Rollback();
+                    try
+                    {
+                        tran.Rollback();
+                    }
+                    catch
+                    {
+                    }
                 }
                 finally
                 {
