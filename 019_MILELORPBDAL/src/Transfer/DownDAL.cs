@@ -284,7 +284,7 @@ namespace MILELOR.PB.DAL.Transfer
 
                         if (newdt != null && newdt.Rows.Count > 0)
                         {
-                            path = string.Format("{0}-{1}.txt", tableName, i);
+                            path = string.Format(Type ? "{0}-{1}.txt" : "Delete{0}-{1}.txt", tableName, i);
                             path = Path.Combine(filepath, path);
                             File.WriteAllText(path, JsonHelp.ToJson(newdt));
                         }
