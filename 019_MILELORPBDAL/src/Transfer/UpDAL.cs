@@ -155,8 +155,7 @@ namespace MILELOR.PB.DAL.Transfer
             {
                 // In debug mode the staging rows are committed in their own transaction first. The
                 // import runs as a second, separate call, so a failing import leaves the "_ls"
-                // rows in place. Only the first call's result decides the return value here; the
-                // import result is ignored and true is returned.
+                // rows in place. Once staging succeeds, the import result is returned.
                 if (new DbHelper(DB).dataExecuteSqlTran(cmdInfo))
                 {
                     cmdInfo.Clear();
@@ -164,8 +163,7 @@ namespace MILELOR.PB.DAL.Transfer
                     InsertTable(IsDebug, cmdInfo, "pos_t_deal_flow");
                     InsertTable(IsDebug, cmdInfo, "pos_t_deal_upmoney");
                     GetUpmoneyDealNo(dealInfo.ListDealFlow, cmdInfo);
-                    new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
-                    return true;
+                    return new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
                 }
                 else
                     return false;
@@ -367,8 +365,7 @@ namespace MILELOR.PB.DAL.Transfer
                 {
                     cmdInfo.Clear();
                     InsertTable(IsDebug, cmdInfo, "pos_t_bwpayflow");
-                    new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
-                    return true;
+                    return new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
                 }
                 else
                     return false;
@@ -436,8 +433,7 @@ namespace MILELOR.PB.DAL.Transfer
             }
             else
             {
-                // As in the other debug paths, the import batch result is discarded. Once staging
-                // succeeds, true is returned even if an import fails.
+                // Once staging succeeds, the import batch result is returned.
                 if (new DbHelper(DB).dataExecuteSqlTran(cmdInfo))
                 {
                     cmdInfo.Clear();
@@ -465,8 +461,7 @@ namespace MILELOR.PB.DAL.Transfer
                         InsertTable(IsDebug, cmdInfo, "pos_t_retflow");
                     if (OrderInfo.ListZgsaleMaster != null && OrderInfo.ListZgsaleMaster.Count > 0)
                         InsertTable(IsDebug, cmdInfo, "pos_zgsale_master");
-                    new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
-                    return true;
+                    return new DbHelper(DB).dataExecuteSqlTran(cmdInfo);
                 }
                 else
                     return false;
