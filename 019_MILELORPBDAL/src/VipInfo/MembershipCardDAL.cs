@@ -219,7 +219,7 @@ namespace MILELOR.PB.DAL.VipInfo
                 // between the update and insert text below.
                 dt = new DbHelper(DB).QueryTableSqlTran(selSql, selParms);
                 stb.Clear();
-                if (dt != null && dt.Rows.Count > 0)
+                if (dt != null && dt.Rows.Count > 0 && Convert.ToInt32(dt.Rows[0][0]) > 0)
                 {
                     stb.Append(@"Update pos_t_vip_motherhood_identity Set 
                                                      baby_sex=@BabySex, baby_birthday_date=@BabyBirthdayDate,brand_1=@Brand1,
@@ -234,11 +234,11 @@ namespace MILELOR.PB.DAL.VipInfo
                 }
                 else
                 {
-                    stb.Append(@"Insert Into pos_t_vip_motherhood_identity (baby_sex,baby_birthday_date,brand_1,brand_2,motherhood_identity_1
-                                                    motherhood_identity_2, motherhood_identity_3, motherhood_identity_4, motherhood_identity_5,baby_name                  
-                                                    baby_rem,baby_property1,baby_property2,baby_property3,baby_property4,baby_property5,baby_property6            
+                    stb.Append(@"Insert Into pos_t_vip_motherhood_identity (card_id,baby_sex,baby_birthday_date,brand_1,brand_2,motherhood_identity_1,
+                                                    motherhood_identity_2, motherhood_identity_3, motherhood_identity_4, motherhood_identity_5,baby_name,
+                                                    baby_rem,baby_property1,baby_property2,baby_property3,baby_property4,baby_property5,baby_property6,
                                                     baby_property7,baby_property8,baby_property9,baby_property10,send_year,modify_operid,modify_branch)
-                                                    Values(@BabySex,@BabyBirthdayDate,@rand1,@rand2,@MotherhoodIdentity1,@MotherhoodIdentity2,
+                                                    Values(@CardId,@BabySex,@BabyBirthdayDate,@Brand1,@Brand2,@MotherhoodIdentity1,@MotherhoodIdentity2,
                                                     @MotherhoodIdentity3,@MotherhoodIdentity4,@MotherhoodIdentity5,@BabyName,@BabyRem,
                                                     @BabyProperty1,@BabyProperty2,@BabyProperty3,@BabyProperty4,@BabyProperty5,@BabyProperty6, 
                                                     @BabyProperty7,@BabyProperty8,@BabyProperty9,@BabyProperty10,@SendYear,@ModifyOperid, @ModifyBranch)");
