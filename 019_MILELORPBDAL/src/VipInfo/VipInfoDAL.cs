@@ -1018,7 +1018,7 @@ namespace MILELOR.PB.DAL.VipInfo
                         else//零钱使用
                         {
 
-                            sb.Append(@"Update pos_t_vip_changeamt Set use_amt = use_amt + @Chgamt,spare_amt = spare_amt - @Chgamt Where vip_no = @VipNo");
+                            sb.Append(@"Update pos_t_vip_changeamt Set use_amt = use_amt + @Chgamt,spare_amt = spare_amt - @Chgamt Where vip_no = @VipNo And spare_amt >= @Chgamt");
                         }
                     }
                     else
