@@ -59,28 +59,29 @@ namespace MILELOR.V9VIP.DataUtility
             try
             {
                 string xmlPath = string.Format(@"{0}\Config.xml", AppPath);
-                if (File.Exists(xmlPath))
-                {
-                    File.Delete(xmlPath);
-                }
-
                 Type classtype = typeof(BwVipServer);
                 PropertyInfo[] pis = classtype.GetProperties();
+                BwVipServer encrypted = new BwVipServer();
                 //加密
                 foreach (PropertyInfo pi in pis)
                 {
                     if (pi != null)
                     {
                         object v = pi.GetValue(_config, null).ToString();
-                        pi.SetValue(_config, DEncrypt.Encrypt(v.ToString()), null);
+                        pi.SetValue(encrypted, DEncrypt.Encrypt(v.ToString()), null);
                     }
+                }
+
+                if (File.Exists(xmlPath))
+                {
+                    File.Delete(xmlPath);
                 }
 
                 XmlSerializer serialize = new XmlSerializer(typeof(BwVipServer));
 
                 Stream stream = new FileStream(xmlPath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
 
-                serialize.Serialize(stream, _config);
+                serialize.Serialize(stream, encrypted);
 
                 stream.Close();
 
@@ -133,6 +134,7 @@ namespace MILELOR.V9VIP.DataUtility
             set
             {
                 Save(value);
+                config_ = value;
             }
         }
 
