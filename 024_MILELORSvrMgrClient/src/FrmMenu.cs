@@ -452,7 +452,13 @@ namespace MILELOR.SvrMgr.Client
             {
                 AppUtils.Append(true, "服务发现版本升级" + errMsg, rtxShowMsg, Tl.GetLongNowDate);
                 port = b.sMsg;
-                args = string.Format(" -http://{0}:{1}/{2}/ -auto ", new Uri(Utils.ConfigExInstance.AutoUri).Host, port, "ZBWERPServer");
+                Uri autoUri;
+                if (!Uri.TryCreate(Utils.ConfigExInstance.AutoUri, UriKind.Absolute, out autoUri))
+                {
+                    AppUtils.Append(false, "自动升级地址未配置或格式不正确，无法升级", rtxShowMsg, Tl.GetLongNowDate);
+                    return;
+                }
+                args = string.Format(" -http://{0}:{1}/{2}/ -auto ", autoUri.Host, port, "ZBWERPServer");
                 Utils.Log(path + args);
 
                 sys_t_branch_upgrade upgradePlan = DalCommand.GetUpgradePlan();
