@@ -149,7 +149,7 @@ namespace MILELOR.SvrMgr.Client
                 // Load maps the stored value back the same way.
                 config.PosCreateType = posGrp1.cbxFielsCreate.Checked ? WebsiteCreateType.创建普通网站 : WebsiteCreateType.创建子站点;
                 config.ChatPort = Tl.ToDecimal(portsGrp1.utbChatPort.Value, 8803);
-                config.VipInAddr = string.Format("http://{0}:{1}", vipGrp1.tbVipOuterAddr.Text, vipGrp1.utbVipOuterPort.Value);
+                config.VipInAddr = string.Format("http://{0}:{1}", vipGrp1.tbVipAddr.Text, vipGrp1.utbVipPort.Value);
                 config.VipExAddr = string.Format("http://{0}:{1}", vipGrp1.tbVipOuterAddr.Text, vipGrp1.utbVipOuterPort.Value);
                 config.VipKey = vipGrp1.tbVipKey.Text;
                 config.VIPCreateType = vipGrp1.cbxVipCreate.Checked ? WebsiteCreateType.创建普通网站 : WebsiteCreateType.创建子站点;
