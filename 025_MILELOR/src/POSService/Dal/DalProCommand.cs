@@ -29,6 +29,7 @@ namespace MILELOR.POSService.Dal
                     bReturn = true;
 
                     DataSet ds = DBUtility.DbHelperSQL.RunProcedure(proParam.proName, GetParams(proParam.paramLst).ToArray(), "table", ref errMsg);
+                    bReturn = ds != null;
 
                     if (ds != null && ds.Tables.Count > 0)
                         outData = DalCommand.GetResult(ds.Tables[0]);
