@@ -102,6 +102,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         {
                             if (tab.Rows.Count <= 0 || tab == null) continue;
                             sCmd = DalCommand.GetColumns(tab, false, tab.TableName);
+                            if (!DbHelperSQL.TabExists(tab.TableName) || string.IsNullOrWhiteSpace(sCmd)) continue;
 
                             if (tab.TableName == "pos_t_saleflow")       //pos_t_saleflow
                             {
@@ -182,7 +183,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                             //删除促销主单s
                             else if (tab.TableName == "pos_t_deal_flow")
                             {
-                                sSql = @"delete #_pos_t_deal_flow from  #_pos_t_deal_flow a,pos_t_deal_flow b  where a.deal_no=b.deal_no and a.app_type=a.app_type and a.pay_way=a.pay_way ";
+                                sSql = @"delete #_pos_t_deal_flow from  #_pos_t_deal_flow a,pos_t_deal_flow b  where a.deal_no=b.deal_no and a.app_type=b.app_type and a.pay_way=b.pay_way ";
                                 dh.ExecuteSql(cn, sqlt, sSql);
                             }
                             //删除促销主单e
