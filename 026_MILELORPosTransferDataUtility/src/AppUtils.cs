@@ -74,7 +74,7 @@ namespace MILELOR.PosTransfer.DataUtility
                     string str = string.Format("[{0}] {1} " + System.Environment.NewLine, dateTime, text.Trim());
 
                     // 使用textBox.Invoke在界面线程中显示
-                    textBox.Invoke(new ThreadStart(() =>
+                    textBox.BeginInvoke(new ThreadStart(() =>
                     {
                         if (!iState)
                         {
@@ -111,14 +111,14 @@ namespace MILELOR.PosTransfer.DataUtility
         public static void SetDataObject(TabControl tabControl)
         {
             string tagName = tabControl.SelectedTab.Name;
-            // Every RichTextBox on every page is visited, so the selection of the last box found
-            // is what stays on the clipboard; tagName is not used.
+            // Only a RichTextBox on the selected tab page has its selection copied to the
+            // clipboard; tagName is not used.
             foreach (Control tabPage in tabControl.Controls)
             {
                 // 获取选项卡下面的文本控件
                 foreach (Control control in tabPage.Controls)
                 {
-                    if (control is RichTextBox)
+                    if (control is RichTextBox && tabPage == tabControl.SelectedTab)
                     {
                         RichTextBox richTextBox = (RichTextBox)control;
                         // Passing true keeps the text on the clipboard after the application
