@@ -76,9 +76,20 @@ namespace MILELOR.PosTransfer.DataUtility
         /// </summary>
         public void ClearAllSection()
         {
-            // Passing null for the section asks the API to flush its cached copy of the file
-            // rather than erase anything.
-            IniWriteValue(null, null, null);
+            // Reads the section names and deletes each section by passing a null key, repeating
+            // until no names remain or the list stops changing.
+            string prev = null;
+            while (true)
+            {
+                string names = Encoding.Default.GetString(IniReadValues(null, null)).TrimEnd('\0');
+                if (names.Length == 0 || names == prev)
+                    break;
+                prev = names;
+                foreach (string name in names.Split(new char[] { '\0' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    IniWriteValue(name, null, null);
+                }
+            }
         }
         /// <summary>
         /// 清除某个Section下的Key
