@@ -762,7 +762,7 @@ namespace MILELOR.PosTransfer.DataUtility
                     // Plain text search of netstat output. It stops at the first port found busy.
                     // errMsg is only set on failure; an exception returns false with errMsg
                     // untouched.
-                    if (res.IndexOf(System.Environment.MachineName.ToLower() + ":" + port) >= 0 || res.IndexOf("0.0.0.0:" + port) >= 0)
+                    if (res.IndexOf(System.Environment.MachineName.ToLower() + ":" + port + " ") >= 0 || res.IndexOf("0.0.0.0:" + port + " ") >= 0)
                     {
                         errMsg = $"端口【{port}】已经被其他程序占用,请更改【{port}】端口!";
                         flag = false;
@@ -835,10 +835,12 @@ namespace MILELOR.PosTransfer.DataUtility
                 // ipAddr must be literal IPv4 text; a host name fails Parse and gives false.
                 // Returns true only when the TCP connect succeeds.
                 IPEndPoint ie = new IPEndPoint(IPAddress.Parse(ipAddr), port);
-                Socket tl = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                tl.ReceiveTimeout = 1;
-                tl.Connect(ie);
-                bl = true;
+                using (Socket tl = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                {
+                    tl.ReceiveTimeout = 1;
+                    tl.Connect(ie);
+                    bl = true;
+                }
             }
             catch
             {
