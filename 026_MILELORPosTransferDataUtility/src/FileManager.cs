@@ -43,7 +43,7 @@ namespace MILELOR.PosTransfer.DataUtility
                     item.Name = info.Name;
                     item.FullName = info.FullName;
                     item.CreationDate = info.CreationTime;
-                    item.IsFolder = false;
+                    item.IsFolder = true;
                     list.Add(item);
                 }
             }
@@ -80,7 +80,7 @@ namespace MILELOR.PosTransfer.DataUtility
                         itemdata.Name = infoData.Name;
                         itemdata.FullName = infoData.FullName;
                         itemdata.CreationDate = infoData.CreationTime;
-                        itemdata.IsFolder = true;
+                        itemdata.IsFolder = false;
                         itemdata.Size = infoData.Length;
                         list.Add(itemdata);
                     }
@@ -91,7 +91,7 @@ namespace MILELOR.PosTransfer.DataUtility
                         item.Name = info.Name;
                         item.FullName = info.FullName;
                         item.CreationDate = info.CreationTime;
-                        item.IsFolder = true;
+                        item.IsFolder = false;
                         item.Size = info.Length;
                         list.Add(item);
                     }
@@ -139,7 +139,7 @@ namespace MILELOR.PosTransfer.DataUtility
                         item.Name = info.Name;
                         item.FullName = info.FullName;
                         item.CreationDate = info.CreationTime;
-                        item.IsFolder = true;
+                        item.IsFolder = false;
                         item.Size = info.Length;
                         list.Add(item);
                     }
@@ -428,10 +428,11 @@ namespace MILELOR.PosTransfer.DataUtility
 
                 fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader br = new BinaryReader(fs);
-                while (br.PeekChar() > -1)
+                while (br.BaseStream.Position < br.BaseStream.Length)
                 {
                     byte b = br.ReadByte();
                 }
+                fs.Position = 0;
             }
             catch (Exception ex)
             {
@@ -795,9 +796,8 @@ namespace MILELOR.PosTransfer.DataUtility
             {
                 if (Directory.Exists(path))
                 {
-                    // Only files directly in the folder are deleted, and Directory.Delete below is
-                    // not recursive, so a folder that still holds subfolders makes this return
-                    // false. A path that does not exist also returns false.
+                    // Files directly in the folder are deleted first; Directory.Delete below also
+                    // removes subfolders. A path that does not exist returns false.
                     List<FileItem> fileItems = FileManager.GetFileItem(path, "");
                     foreach (FileItem fileItem in fileItems)
                     {
@@ -805,7 +805,7 @@ namespace MILELOR.PosTransfer.DataUtility
                     }
                 }
 
-                Directory.Delete(path);
+                Directory.Delete(path, true);
 
                 return true;
             }
