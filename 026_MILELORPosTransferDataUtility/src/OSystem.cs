@@ -55,15 +55,18 @@ namespace MILELOR.PosTransfer.DataUtility
                                     break;
                             }
                             break;
-                        // Every 6.x version maps to Wind7. The minor version is not examined on
-                        // this branch.
+                        // Versions 6.0 and 6.1 map to Wind7, and 6.2 and later 6.x versions map to
+                        // Wind8.
                         case 6:
-                            osinfo = OSName.Wind7;
+                            osinfo = (osvi.dwMinorVersion >= 2) ? OSName.Wind8 : OSName.Wind7;
                             break;
                         case 7:
                             osinfo = OSName.Wind8;
                             break;
                         case 8:
+                            osinfo = OSName.Wind10;
+                            break;
+                        case 10:
                             osinfo = OSName.Wind10;
                             break;
                         default:
