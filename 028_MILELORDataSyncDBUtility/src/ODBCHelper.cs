@@ -606,8 +606,8 @@ namespace MILELOR.DataSync.DBUtility
                     try
                     {
                         connection.Open();
-                        object obj = cmd.ExecuteScalar();
                         cmd.CommandTimeout = 3600;
+                        object obj = cmd.ExecuteScalar();
                         if (object.Equals(obj, null) || object.Equals(obj, DBNull.Value))
                         {
                             return null;
@@ -645,8 +645,8 @@ namespace MILELOR.DataSync.DBUtility
                     try
                     {
                         connection.Open();
-                        object obj = cmd.ExecuteScalar();
                         cmd.CommandTimeout = 3600;
+                        object obj = cmd.ExecuteScalar();
                         if (object.Equals(obj, null) || object.Equals(obj, DBNull.Value))
                         {
                             return null;
@@ -1039,6 +1039,7 @@ namespace MILELOR.DataSync.DBUtility
                                     trans.Rollback();
                                     return 0;
                                 }
+                                cmd.Parameters.Clear();
                                 continue;
                             }
 
@@ -1596,8 +1597,8 @@ namespace MILELOR.DataSync.DBUtility
                         OdbcCommand command = BuildQueryCommand(connection, storedProcName, parameters);
                         command.CommandType = CommandType.StoredProcedure;
                         command.Transaction = myTrans;
-                        command.ExecuteNonQuery();
                         command.CommandTimeout = 3600;
+                        command.ExecuteNonQuery();
                         // A fresh command is used so the text statements do not inherit the
                         // procedure's parameters or its StoredProcedure command type.
                         command = new OdbcCommand();
@@ -1659,8 +1660,8 @@ namespace MILELOR.DataSync.DBUtility
                         OdbcCommand command = BuildQueryCommand(connection, storedProcName, parameters);
                         command.CommandType = CommandType.StoredProcedure;
                         command.Transaction = myTrans;
-                        command.ExecuteNonQuery();
                         command.CommandTimeout = 3600;
+                        command.ExecuteNonQuery();
                         command = new OdbcCommand();
                         command.CommandType = CommandType.Text;
                         command.CommandTimeout = 3600;
@@ -1879,8 +1880,8 @@ namespace MILELOR.DataSync.DBUtility
                 connection.Open();
                 int result;
                 OdbcCommand command = BuildIntCommand(connection, storedProcName, parameters);
-                rowsAffected = command.ExecuteNonQuery();
                 command.CommandTimeout = 3600;
+                rowsAffected = command.ExecuteNonQuery();
                 // The return value is read as a double, and Convert.ToInt32 rounds it to the
                 // nearest integer, with halves going to the even neighbour. For example, 2.5
                 // becomes 2.
@@ -1892,9 +1893,9 @@ namespace MILELOR.DataSync.DBUtility
         private static OdbcCommand BuildIntCommand(OdbcConnection connection, string storedProcName, IDataParameter[] parameters)
         {
             OdbcCommand command = BuildQueryCommand(connection, storedProcName, parameters);
-            // The ReturnValue parameter is added after the caller's parameters, under the name
+            // The ReturnValue parameter is placed ahead of the caller's parameters, under the name
             // that RunProcedure reads back.
-            command.Parameters.Add(new OdbcParameter("ReturnValue",
+            command.Parameters.Insert(0, new OdbcParameter("ReturnValue",
                OdbcType.Double, 4, ParameterDirection.ReturnValue,
                false, 0, 0, string.Empty, DataRowVersion.Default, null));
             return command;
