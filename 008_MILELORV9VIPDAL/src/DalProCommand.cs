@@ -36,6 +36,7 @@ namespace MILELOR.V9VIP.DAL
                 {
                     rs = true;
                     DataSet ds = DbHelperSQL.RunProcedure(pp.proName, GetParams(pp.paramLst).ToArray(), "table", ref errMsg);
+                    rs = ds != null;
                     if (ds != null && ds.Tables.Count > 0) outData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 }
                 else if (pp.resultType.ToLower() == "string")
