@@ -71,7 +71,13 @@ namespace MILELOR.POSService.DBUtility
                     IsSuccess = false;
                     errMsg = e.Message;
                     Utils.Log("SQLHELPER","ExecuteSql", e.ToString());
-                    trans.Rollback();
+                    try
+                    {
+                        trans.Rollback();
+                    }
+                    catch
+                    {
+                    }
                 }
                 finally
                 {
@@ -115,7 +121,13 @@ namespace MILELOR.POSService.DBUtility
                     IsSuccess = false;
                     errMsg = e.Message;
                     Utils.Log("SQLHELPER", "ExecuteSql", e.ToString());
-                    trans.Rollback();
+                    try
+                    {
+                        trans.Rollback();
+                    }
+                    catch
+                    {
+                    }
                 }
                 finally
                 {
