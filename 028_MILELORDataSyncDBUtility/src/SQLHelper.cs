@@ -83,7 +83,13 @@ namespace MILELOR.DataSync.DBUtility
                     flag = false;
                     errMsg = sqlException.Message;
                     DataUtil.Log("SQLHELPER", "ExecuteSql", sqlException.ToString());
-                    trans.Rollback();
+                    try
+                    {
+                        trans.Rollback();
+                    }
+                    catch
+                    {
+                    }
                 }
                 finally
                 {
