@@ -281,7 +281,7 @@ namespace MILELOR.V9VIP.DAL
                         {
                             if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                             {
-                                sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, ds.Rows[i][j].ToString());
+                                sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, System.Security.SecurityElement.Escape(ds.Rows[i][j].ToString()));
                             }
                         }
 
@@ -337,7 +337,7 @@ namespace MILELOR.V9VIP.DAL
                             {
                                 if (!string.IsNullOrEmpty(Tl.ToString(ds.Rows[i][j], ref msg)))
                                 {
-                                    sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, ds.Rows[i][j].ToString());
+                                    sbMsg.AppendFormat(" {0}=\"{1}\"", ds.Columns[j].ColumnName, System.Security.SecurityElement.Escape(ds.Rows[i][j].ToString()));
                                 }
                             }
                         }
