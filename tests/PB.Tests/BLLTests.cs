@@ -1,4 +1,8 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using MILELOR.PB.BLL.Command;
 using MILELOR.PB.Model;
 using MILELOR.Utility;
@@ -55,6 +59,18 @@ namespace PB.Tests
         {
             BizResult r = Run("_B_Down", new { bizType = bizType, DB = "pos", table_name = "" });
             Assert.Equal(ErrorType.E1003, r.ErrID);
+        }
+
+        [Fact]
+        public void DeletedRowsOfAPagedIncrementalDownloadGoToDeletePages()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("image_id", typeof(int));
+            for (int i = 0; i < 11; i++) dt.Rows.Add(i);
+            string dir = Path.Combine(Path.GetTempPath(), "pb-down-" + Guid.NewGuid().ToString("N"));
+            typeof(MILELOR.PB.DAL.Transfer.DownDAL).GetMethod("DownloadTxtPage", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new MILELOR.PB.DAL.Transfer.DownDAL(), new object[] { dir, dt, "sys_t_image", "image_id", "pos", "0001", false, false });
+            Assert.Equal(new[] { "Deletesys_t_image-1.txt", "Deletesys_t_image-2.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }

@@ -179,5 +179,26 @@ namespace PosTransfer.Tests
             Assert.False(AnywhereDbHelper.ExecuteSql(db, "update pos_t_parm set parm_value='1'", ref err));
             Assert.NotEmpty(err);
         }
+
+        [Fact]
+        public void ImportReportsASaleFileWithABadNumberAndGoesOn()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "dwsale1.txt"), "x{\tF1\r\n");
+            File.WriteAllText(Path.Combine(dir, "dwpay1.txt"), "1\tF1\r\n");
+            List<string> shown = new List<string>();
+            StaticDelegate.ShowLog old = StaticDelegate._ShowLog;
+            StaticDelegate._ShowLog = (ok, text) => shown.Add(text);
+            try
+            {
+                Assert.Equal(0, new BizImport().Import(new TransferConfig { DBPath = "none" }, dir));
+            }
+            finally
+            {
+                StaticDelegate._ShowLog = old;
+            }
+            Assert.Contains(shown, m => m.Contains("数值格式不正确：x{"));
+        }
     }
 }

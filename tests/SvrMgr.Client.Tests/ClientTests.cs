@@ -170,6 +170,7 @@ namespace SvrMgr.Client.Tests
                 Assert.Equal("KEY1", ((TextBox)Get(pos, "tbPosKey")).Text);
                 ((TextBox)Get(pos, "tbPosKey")).Text = "KEY2";
                 ((TextBox)Get(svr, "tbServiceAddr")).Text = "10.0.0.5";
+                ((TextBox)Get(Get(setup, "vipGrp1"), "tbVipAddr")).Text = "192.168.0.7";
 
                 List<string> shown = Answer(DialogResult.No, () => Click(setup, "btnSave_Click"));
                 Assert.Contains("信息保存成功，是否立刻重启服务？", shown);
@@ -177,7 +178,9 @@ namespace SvrMgr.Client.Tests
             }
             string xml = File.ReadAllText(Path.Combine(Dir, "ConfigEx.xml"));
             Assert.DoesNotContain("KEY2", xml);
+            Assert.Equal("KEY2", Utils.ConfigExInstance.PosKey);
             Utils.ClearConfigEx();
+            Assert.StartsWith("http://192.168.0.7:", Utils.ConfigExInstance.VipInAddr);
             Assert.Equal("KEY2", Utils.ConfigExInstance.PosKey);
             Assert.Equal("10.0.0.5", Utils.ConfigExInstance.ServiceAddr);
 

@@ -56,6 +56,9 @@ namespace SvrMgr.Core.Tests
                 Assert.True(client.GetPlayIni(out playTxt));
                 Assert.Equal("file=ad/one.jpg", playTxt.Trim());
                 Assert.Equal("ad/one.jpg", client.GetPlayFiles().Trim());
+                Assert.True(client.SavePlayini("file=ad/one.jpg\r\n"));
+                Assert.True(client.GetPlayIni(out playTxt));
+                Assert.Equal("file=ad/one.jpg" + Environment.NewLine, playTxt);
                 factory.Close();
             }
             finally
@@ -96,6 +99,10 @@ namespace SvrMgr.Core.Tests
             List<sys_t_con_info> all = mgr.GetDbInfoList();
             Assert.Equal(new[] { "0", "1" }, all.ConvertAll(x => x.activate).ToArray());
             Assert.True(mgr.Exists("shopA"));
+            sys_t_con_info c = Db("shopC");
+            c.dbPwd = "#pw";
+            Assert.True(mgr.Add(c) && mgr.Activation(c.guid, "1"));
+            Assert.Equal("#pw", mgr.GetActivateDb().dbPwd);
         }
 
         [Fact]

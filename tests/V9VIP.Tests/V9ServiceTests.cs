@@ -130,6 +130,21 @@ namespace V9VIP.Tests
         }
 
         [Fact]
+        public void Image_actions_report_failure_when_the_lookup_finds_nothing()
+        {
+            string key = "&sKey=" + Uri.EscapeDataString(RightKey());
+            Assert.StartsWith("{\"success\":false,\"iResult\":", site.PostForm("VIPHttpCommand.ashx", "action=getimageinfo&imageId=1&modelId=I" + key));
+            Assert.StartsWith("{\"success\":false,\"buffer\":\"\"", site.PostForm("VIPHttpCommand.ashx", "action=getimage&imageId=1&modelId=I&flowId=1" + key));
+        }
+
+        [Fact]
+        public void ExecProc_reports_a_failed_datatable_procedure()
+        {
+            XElement r = site.Call(Asmx, "ExecProc", "sKey", RightKey(), "sJson", "{\"proName\":\"pr_none\",\"resultType\":\"datatable\",\"paramLst\":[]}");
+            Assert.Equal("false", SiteFixture.Value(r, "ExecProcResult"));
+        }
+
+        [Fact]
         public void VIPAdCommand_handler_dispatches_on_the_action_field()
         {
             Assert.Equal("请求参数错误!", site.PostForm("VIPAdCommand.ashx", "action=Nothing"));
