@@ -1,6 +1,6 @@
 /*
  * Stand-in for the INI ("private profile") calls of Windows' kernel32, for Mono on Linux.
- * The code declares them with [DllImport("kernel32")] (001 IniFileUtility.cs, 026 DataUtil.2.cs,
+ * The code declares them with [DllImport("kernel32")] (001 IniFileUtility.cs, 026 INIFile.cs,
  * 030 IniFile.cs); a Mono dllmap sends "kernel32" to this library, libkernel32ini.so, so that the
  * programs' INI files are read and written for real. Built with the machine's cc by
  * 030_MILELORUtility/MILELOR.Utility.csproj. Strings arrive as UTF-8 (Mono's default marshalling);
