@@ -23,17 +23,17 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         
         /// <summary>
         /// This runs once the async call has finished, posted through the SendOrPostCallback
-        /// registered above. If no handler is attached to cz, the result and any error are dropped
+        /// registered above. If no handler is attached to getDataCompletedHandler, the result and any error are dropped
         /// and nothing reports them.
         /// </summary>
         private void OnGetDataOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.getDataCompletedHandler != null)) {
                 // InvokeAsync always passes InvokeCompletedEventArgs here, so the cast holds for
                 // every completion this proxy starts.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled are passed through as they are. A handler must
                 // check Error and Cancelled before it reads any result.
-                this.cz(this, new GetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDataCompletedHandler(this, new GetDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -77,10 +77,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnGetVipDataOperationCompleted(object arg) {
-            // If no handler is attached to da, the completed reply is dropped without notice.
-            if ((this.da != null)) {
+            // If no handler is attached to getVipDataCompletedHandler, the completed reply is dropped without notice.
+            if ((this.getVipDataCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new GetVipDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVipDataCompletedHandler(this, new GetVipDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -120,10 +120,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipOtherToVipInfoOperationCompleted(object arg) {
-            // If no handler is attached to db, the reply is dropped.
-            if ((this.db != null)) {
+            // If no handler is attached to vipOtherToVipInfoCompletedHandler, the reply is dropped.
+            if ((this.vipOtherToVipInfoCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new VipOtherToVipInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipOtherToVipInfoCompletedHandler(this, new VipOtherToVipInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -169,10 +169,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipOtherSearchDataOperationCompleted(object arg) {
-            // If no handler is attached to dc, the search result is dropped.
-            if ((this.dc != null)) {
+            // If no handler is attached to vipOtherSearchDataCompletedHandler, the search result is dropped.
+            if ((this.vipOtherSearchDataCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new VipOtherSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipOtherSearchDataCompletedHandler(this, new VipOtherSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -234,10 +234,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnGetVipInfoForDelphiOperationCompleted(object arg) {
-            // If no handler is attached to dd, the reply is dropped.
-            if ((this.dd != null)) {
+            // If no handler is attached to getVipInfoForDelphiCompletedHandler, the reply is dropped.
+            if ((this.getVipInfoForDelphiCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new GetVipInfoForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVipInfoForDelphiCompletedHandler(this, new GetVipInfoForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -294,10 +294,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipSaleSheetForDelphiOperationCompleted(object arg) {
-            // If no handler is attached to de, the outcome of the sale record is dropped.
-            if ((this.de != null)) {
+            // If no handler is attached to vipSaleSheetForDelphiCompletedHandler, the outcome of the sale record is dropped.
+            if ((this.vipSaleSheetForDelphiCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new VipSaleSheetForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipSaleSheetForDelphiCompletedHandler(this, new VipSaleSheetForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -354,10 +354,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipCancelSheetForDelphiOperationCompleted(object arg) {
-            // If no handler is attached to df, the outcome of the cancel record is dropped.
-            if ((this.df != null)) {
+            // If no handler is attached to vipCancelSheetForDelphiCompletedHandler, the outcome of the cancel record is dropped.
+            if ((this.vipCancelSheetForDelphiCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new VipCancelSheetForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipCancelSheetForDelphiCompletedHandler(this, new VipCancelSheetForDelphiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -410,10 +410,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnAddVipInfoOperationCompleted(object arg) {
-            // If no handler is attached to dg, the result of the enrolment call is dropped.
-            if ((this.dg != null)) {
+            // If no handler is attached to addVipInfoCompletedHandler, the result of the enrolment call is dropped.
+            if ((this.addVipInfoCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dg(this, new AddVipInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addVipInfoCompletedHandler(this, new AddVipInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -451,10 +451,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnGetStampFromNoOperationCompleted(object arg) {
-            // If no handler is attached to dh, the lookup result is dropped.
-            if ((this.dh != null)) {
+            // If no handler is attached to getStampFromNoCompletedHandler, the lookup result is dropped.
+            if ((this.getStampFromNoCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dh(this, new GetStampFromNoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStampFromNoCompletedHandler(this, new GetStampFromNoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -492,10 +492,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnGetStampFromWhereOperationCompleted(object arg) {
-            // If no handler is attached to di, the lookup result is dropped.
-            if ((this.di != null)) {
+            // If no handler is attached to getStampFromWhereCompletedHandler, the lookup result is dropped.
+            if ((this.getStampFromWhereCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.di(this, new GetStampFromWhereCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStampFromWhereCompletedHandler(this, new GetStampFromWhereCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -538,10 +538,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnUpdateStampPubOperationCompleted(object arg) {
-            // If no handler is attached to dj, the result of the update is dropped.
-            if ((this.dj != null)) {
+            // If no handler is attached to updateStampPubCompletedHandler, the result of the update is dropped.
+            if ((this.updateStampPubCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dj(this, new UpdateStampPubCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateStampPubCompletedHandler(this, new UpdateStampPubCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -583,10 +583,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnUpdateStampSaleOperationCompleted(object arg) {
-            // If no handler is attached to dk, the result of the update is dropped.
-            if ((this.dk != null)) {
+            // If no handler is attached to updateStampSaleCompletedHandler, the result of the update is dropped.
+            if ((this.updateStampSaleCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dk(this, new UpdateStampSaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateStampSaleCompletedHandler(this, new UpdateStampSaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -627,10 +627,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnUpdateStampCancelOperationCompleted(object arg) {
-            // If no handler is attached to dl, the result of the cancellation is dropped.
-            if ((this.dl != null)) {
+            // If no handler is attached to updateStampCancelCompletedHandler, the result of the cancellation is dropped.
+            if ((this.updateStampCancelCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dl(this, new UpdateStampCancelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateStampCancelCompletedHandler(this, new UpdateStampCancelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

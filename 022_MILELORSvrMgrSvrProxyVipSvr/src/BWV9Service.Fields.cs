@@ -4,152 +4,152 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
     public partial class BWV9Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         // Backing fields of the events declared with explicit accessors.
-        private VipIntegralToRetuAmtCompletedEventHandler bl;
-        private VipIntegralToStampCompletedEventHandler bm;
-        private VipIntegralGoToCompletedEventHandler bn;
-        private VipNoPaySaleCompletedEventHandler bo;
-        private VipDeleteSaleSheetCompletedEventHandler bp;
-        private VipSaleRetSheetCompletedEventHandler bq;
-        private VipSearchDataCompletedEventHandler br;
-        private VipModifyInfoCompletedEventHandler bs;
-        private VipChangePassCompletedEventHandler bt;
-        private VipGetConstAmtCompletedEventHandler bu;
-        private VipGetSpareCashCompletedEventHandler bv;
-        private VipGetVipIntegralCompletedEventHandler bw;
-        private VipTelToVipInfoCompletedEventHandler bx;
-        private VipGetSheetIntegralCompletedEventHandler bz;
-        private VipGetFromToIntegralCompletedEventHandler ca;
-        private VipPublishVipCompletedEventHandler cb;
-        private VipGetVipRetuAmtCompletedEventHandler cc;
-        private VipUpLevelTipCompletedEventHandler cd;
-        private VipUseReturnAmtCompletedEventHandler ce;
-        private VipFullAmtCompletedEventHandler cf;
-        private VipFullAmtMemoCompletedEventHandler cg;
-        private VipOrderPayCompletedEventHandler ch;
-        private HelloWorldCompletedEventHandler ci;
-        private TestSoapCompletedEventHandler cj;
-        private VipPaySheetCompletedEventHandler ck;
-        private VipSaleSheetCompletedEventHandler cl;
-        private VipCancelSheetCompletedEventHandler cm;
-        private GetPOSPauseItem_CMCompletedEventHandler dq;
-        private GetPOSPauseItemSheetCompletedEventHandler dr;
-        private GetPOSPauseItemSheet_CMCompletedEventHandler ds;
-        private GetPOSPauseItemQtyCompletedEventHandler dt;
-        private GetPOSPauseItemQty_CMCompletedEventHandler du;
-        private GetVipPauseDetailCompletedEventHandler dv;
-        private GetVipPauseTotalItemCompletedEventHandler dw;
-        private GetVipPauseTotalVipItemCompletedEventHandler dx;
-        private GetPOSPauseItemMaxSheetCompletedEventHandler dy;
-        private GetPOSPauseItemIOftemAmtCompletedEventHandler dz;
-        private GetPOSPauseItemAmtCompletedEventHandler ea;
-        private GetSheetNoCompletedEventHandler eb;
-        private GetVipInfoForCustCompletedEventHandler ec;
-        private GetVipCustInfoCompletedEventHandler ed;
-        private GetVipChildRateCompletedEventHandler ee;
-        private GetvipGroupRateCompletedEventHandler ef;
-        private GetVipServerRoundCompletedEventHandler eg;
-        private AddVipChangeamtCompletedEventHandler eh;
-        private GetVipChangeamtCompletedEventHandler ei;
-        private AddPosStampFlowCompletedEventHandler ej;
-        private SetWshopTOrderConfirmCompletedEventHandler ek;
-        private SetWshopTOrderSenderCompletedEventHandler el;
-        private SetWshopTPaymentCompletedEventHandler em;
-        private SetWshopVipIntegralCompletedEventHandler en;
-        private rpTSupcustFyCompletedEventHandler eo;
-        private SetwshopTOrderCompletedEventHandler ep;
+        private VipIntegralToRetuAmtCompletedEventHandler vipIntegralToRetuAmtCompletedHandler;
+        private VipIntegralToStampCompletedEventHandler vipIntegralToStampCompletedHandler;
+        private VipIntegralGoToCompletedEventHandler vipIntegralGoToCompletedHandler;
+        private VipNoPaySaleCompletedEventHandler vipNoPaySaleCompletedHandler;
+        private VipDeleteSaleSheetCompletedEventHandler vipDeleteSaleSheetCompletedHandler;
+        private VipSaleRetSheetCompletedEventHandler vipSaleRetSheetCompletedHandler;
+        private VipSearchDataCompletedEventHandler vipSearchDataCompletedHandler;
+        private VipModifyInfoCompletedEventHandler vipModifyInfoCompletedHandler;
+        private VipChangePassCompletedEventHandler vipChangePassCompletedHandler;
+        private VipGetConstAmtCompletedEventHandler vipGetConstAmtCompletedHandler;
+        private VipGetSpareCashCompletedEventHandler vipGetSpareCashCompletedHandler;
+        private VipGetVipIntegralCompletedEventHandler vipGetVipIntegralCompletedHandler;
+        private VipTelToVipInfoCompletedEventHandler vipTelToVipInfoCompletedHandler;
+        private VipGetSheetIntegralCompletedEventHandler vipGetSheetIntegralCompletedHandler;
+        private VipGetFromToIntegralCompletedEventHandler vipGetFromToIntegralCompletedHandler;
+        private VipPublishVipCompletedEventHandler vipPublishVipCompletedHandler;
+        private VipGetVipRetuAmtCompletedEventHandler vipGetVipRetuAmtCompletedHandler;
+        private VipUpLevelTipCompletedEventHandler vipUpLevelTipCompletedHandler;
+        private VipUseReturnAmtCompletedEventHandler vipUseReturnAmtCompletedHandler;
+        private VipFullAmtCompletedEventHandler vipFullAmtCompletedHandler;
+        private VipFullAmtMemoCompletedEventHandler vipFullAmtMemoCompletedHandler;
+        private VipOrderPayCompletedEventHandler vipOrderPayCompletedHandler;
+        private HelloWorldCompletedEventHandler helloWorldCompletedHandler;
+        private TestSoapCompletedEventHandler testSoapCompletedHandler;
+        private VipPaySheetCompletedEventHandler vipPaySheetCompletedHandler;
+        private VipSaleSheetCompletedEventHandler vipSaleSheetCompletedHandler;
+        private VipCancelSheetCompletedEventHandler vipCancelSheetCompletedHandler;
+        private GetPOSPauseItem_CMCompletedEventHandler getPOSPauseItem_CMCompletedHandler;
+        private GetPOSPauseItemSheetCompletedEventHandler getPOSPauseItemSheetCompletedHandler;
+        private GetPOSPauseItemSheet_CMCompletedEventHandler getPOSPauseItemSheet_CMCompletedHandler;
+        private GetPOSPauseItemQtyCompletedEventHandler getPOSPauseItemQtyCompletedHandler;
+        private GetPOSPauseItemQty_CMCompletedEventHandler getPOSPauseItemQty_CMCompletedHandler;
+        private GetVipPauseDetailCompletedEventHandler getVipPauseDetailCompletedHandler;
+        private GetVipPauseTotalItemCompletedEventHandler getVipPauseTotalItemCompletedHandler;
+        private GetVipPauseTotalVipItemCompletedEventHandler getVipPauseTotalVipItemCompletedHandler;
+        private GetPOSPauseItemMaxSheetCompletedEventHandler getPOSPauseItemMaxSheetCompletedHandler;
+        private GetPOSPauseItemIOftemAmtCompletedEventHandler getPOSPauseItemIOftemAmtCompletedHandler;
+        private GetPOSPauseItemAmtCompletedEventHandler getPOSPauseItemAmtCompletedHandler;
+        private GetSheetNoCompletedEventHandler getSheetNoCompletedHandler;
+        private GetVipInfoForCustCompletedEventHandler getVipInfoForCustCompletedHandler;
+        private GetVipCustInfoCompletedEventHandler getVipCustInfoCompletedHandler;
+        private GetVipChildRateCompletedEventHandler getVipChildRateCompletedHandler;
+        private GetvipGroupRateCompletedEventHandler getvipGroupRateCompletedHandler;
+        private GetVipServerRoundCompletedEventHandler getVipServerRoundCompletedHandler;
+        private AddVipChangeamtCompletedEventHandler addVipChangeamtCompletedHandler;
+        private GetVipChangeamtCompletedEventHandler getVipChangeamtCompletedHandler;
+        private AddPosStampFlowCompletedEventHandler addPosStampFlowCompletedHandler;
+        private SetWshopTOrderConfirmCompletedEventHandler setWshopTOrderConfirmCompletedHandler;
+        private SetWshopTOrderSenderCompletedEventHandler setWshopTOrderSenderCompletedHandler;
+        private SetWshopTPaymentCompletedEventHandler setWshopTPaymentCompletedHandler;
+        private SetWshopVipIntegralCompletedEventHandler setWshopVipIntegralCompletedHandler;
+        private rpTSupcustFyCompletedEventHandler rpTSupcustFyCompletedHandler;
+        private SetwshopTOrderCompletedEventHandler setwshopTOrderCompletedHandler;
 
         // Names under which the completions of field-like events are raised.
-        private VipGetNoPayAmtCompletedEventHandler bi {
+        private VipGetNoPayAmtCompletedEventHandler vipGetNoPayAmtCompletedHandler {
             get {
                 return this.VipGetNoPayAmtCompleted;
             }
         }
 
-        private VipVipTypeRetuDataCompletedEventHandler bj {
+        private VipVipTypeRetuDataCompletedEventHandler vipVipTypeRetuDataCompletedHandler {
             get {
                 return this.VipVipTypeRetuDataCompleted;
             }
         }
 
-        private VipIntegralAddDecCompletedEventHandler bk {
+        private VipIntegralAddDecCompletedEventHandler vipIntegralAddDecCompletedHandler {
             get {
                 return this.VipIntegralAddDecCompleted;
             }
         }
 
-        private GetDataCompletedEventHandler cz {
+        private GetDataCompletedEventHandler getDataCompletedHandler {
             get {
                 return this.GetDataCompleted;
             }
         }
 
-        private GetVipDataCompletedEventHandler da {
+        private GetVipDataCompletedEventHandler getVipDataCompletedHandler {
             get {
                 return this.GetVipDataCompleted;
             }
         }
 
-        private VipOtherToVipInfoCompletedEventHandler db {
+        private VipOtherToVipInfoCompletedEventHandler vipOtherToVipInfoCompletedHandler {
             get {
                 return this.VipOtherToVipInfoCompleted;
             }
         }
 
-        private VipOtherSearchDataCompletedEventHandler dc {
+        private VipOtherSearchDataCompletedEventHandler vipOtherSearchDataCompletedHandler {
             get {
                 return this.VipOtherSearchDataCompleted;
             }
         }
 
-        private GetVipInfoForDelphiCompletedEventHandler dd {
+        private GetVipInfoForDelphiCompletedEventHandler getVipInfoForDelphiCompletedHandler {
             get {
                 return this.GetVipInfoForDelphiCompleted;
             }
         }
 
-        private VipSaleSheetForDelphiCompletedEventHandler de {
+        private VipSaleSheetForDelphiCompletedEventHandler vipSaleSheetForDelphiCompletedHandler {
             get {
                 return this.VipSaleSheetForDelphiCompleted;
             }
         }
 
-        private VipCancelSheetForDelphiCompletedEventHandler df {
+        private VipCancelSheetForDelphiCompletedEventHandler vipCancelSheetForDelphiCompletedHandler {
             get {
                 return this.VipCancelSheetForDelphiCompleted;
             }
         }
 
-        private AddVipInfoCompletedEventHandler dg {
+        private AddVipInfoCompletedEventHandler addVipInfoCompletedHandler {
             get {
                 return this.AddVipInfoCompleted;
             }
         }
 
-        private GetStampFromNoCompletedEventHandler dh {
+        private GetStampFromNoCompletedEventHandler getStampFromNoCompletedHandler {
             get {
                 return this.GetStampFromNoCompleted;
             }
         }
 
-        private GetStampFromWhereCompletedEventHandler di {
+        private GetStampFromWhereCompletedEventHandler getStampFromWhereCompletedHandler {
             get {
                 return this.GetStampFromWhereCompleted;
             }
         }
 
-        private UpdateStampPubCompletedEventHandler dj {
+        private UpdateStampPubCompletedEventHandler updateStampPubCompletedHandler {
             get {
                 return this.UpdateStampPubCompleted;
             }
         }
 
-        private UpdateStampSaleCompletedEventHandler dk {
+        private UpdateStampSaleCompletedEventHandler updateStampSaleCompletedHandler {
             get {
                 return this.UpdateStampSaleCompleted;
             }
         }
 
-        private UpdateStampCancelCompletedEventHandler dl {
+        private UpdateStampCancelCompletedEventHandler updateStampCancelCompletedHandler {
             get {
                 return this.UpdateStampCancelCompleted;
             }

@@ -49,7 +49,7 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
         {
             // If nothing is subscribed when the call completes, the results and any error are
             // silently dropped.
-            if (this.bw != null)
+            if (this.vipGetVipIntegralCompletedHandler != null)
             {
                 // The base class always passes an InvokeCompletedEventArgs here. Its Results array
                 // has the same layout as in the blocking call: return value first, then the ref
@@ -57,7 +57,7 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
                 // Error and Cancelled are passed through unchanged. A handler should check Error
                 // before reading the results, because they are not filled in when the call failed.
-                this.bw(this, new VipGetVipIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipGetVipIntegralCompletedHandler(this, new VipGetVipIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -90,10 +90,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipTelToVipInfoOperationCompleted(object arg)
         {
-            if (this.bx != null)
+            if (this.vipTelToVipInfoCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.bx(this, new VipTelToVipInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipTelToVipInfoCompletedHandler(this, new VipTelToVipInfoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -124,10 +124,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetSheetIntegralOperationCompleted(object arg)
         {
-            if (this.bz != null)
+            if (this.vipGetSheetIntegralCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.bz(this, new VipGetSheetIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipGetSheetIntegralCompletedHandler(this, new VipGetSheetIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -158,10 +158,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetFromToIntegralOperationCompleted(object arg)
         {
-            if (this.ca != null)
+            if (this.vipGetFromToIntegralCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ca(this, new VipGetFromToIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipGetFromToIntegralCompletedHandler(this, new VipGetFromToIntegralCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -193,10 +193,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipPublishVipOperationCompleted(object arg)
         {
-            if (this.cb != null)
+            if (this.vipPublishVipCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cb(this, new VipPublishVipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipPublishVipCompletedHandler(this, new VipPublishVipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -226,10 +226,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipGetVipRetuAmtOperationCompleted(object arg)
         {
-            if (this.cc != null)
+            if (this.vipGetVipRetuAmtCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cc(this, new VipGetVipRetuAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipGetVipRetuAmtCompletedHandler(this, new VipGetVipRetuAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -261,10 +261,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipUpLevelTipOperationCompleted(object arg)
         {
-            if (this.cd != null)
+            if (this.vipUpLevelTipCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cd(this, new VipUpLevelTipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipUpLevelTipCompletedHandler(this, new VipUpLevelTipCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -294,10 +294,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipUseReturnAmtOperationCompleted(object arg)
         {
-            if (this.ce != null)
+            if (this.vipUseReturnAmtCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ce(this, new VipUseReturnAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipUseReturnAmtCompletedHandler(this, new VipUseReturnAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -328,10 +328,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipFullAmtOperationCompleted(object arg)
         {
-            if (this.cf != null)
+            if (this.vipFullAmtCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cf(this, new VipFullAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipFullAmtCompletedHandler(this, new VipFullAmtCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -362,10 +362,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipFullAmtMemoOperationCompleted(object arg)
         {
-            if (this.cg != null)
+            if (this.vipFullAmtMemoCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cg(this, new VipFullAmtMemoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipFullAmtMemoCompletedHandler(this, new VipFullAmtMemoCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -395,10 +395,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipOrderPayOperationCompleted(object arg)
         {
-            if (this.ch != null)
+            if (this.vipOrderPayCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ch(this, new VipOrderPayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipOrderPayCompletedHandler(this, new VipOrderPayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -427,10 +427,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnHelloWorldOperationCompleted(object arg)
         {
-            if (this.ci != null)
+            if (this.helloWorldCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ci(this, new HelloWorldCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.helloWorldCompletedHandler(this, new HelloWorldCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -460,10 +460,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnTestSoapOperationCompleted(object arg)
         {
-            if (this.cj != null)
+            if (this.testSoapCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.cj(this, new TestSoapCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.testSoapCompletedHandler(this, new TestSoapCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -493,10 +493,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr
 
         private void OnVipPaySheetOperationCompleted(object arg)
         {
-            if (this.ck != null)
+            if (this.vipPaySheetCompletedHandler != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ck(this, new VipPaySheetCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.vipPaySheetCompletedHandler(this, new VipPaySheetCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
     }

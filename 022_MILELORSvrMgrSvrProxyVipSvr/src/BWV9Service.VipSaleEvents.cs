@@ -16,14 +16,14 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             add {
                 // The same handler added twice is stored twice and will be called twice for one
                 // completion.
-                this.bl = (VipIntegralToRetuAmtCompletedEventHandler)System.Delegate.Combine(this.bl, value);
+                this.vipIntegralToRetuAmtCompletedHandler = (VipIntegralToRetuAmtCompletedEventHandler)System.Delegate.Combine(this.vipIntegralToRetuAmtCompletedHandler, value);
             }
             // Delegate.Remove takes out only the last matching occurrence. A handler added twice
             // needs two removals before it stops firing.
             remove {
                 // If this removes the only handler, the result is null, so any raise of this event
                 // must check for null first.
-                this.bl = (VipIntegralToRetuAmtCompletedEventHandler)System.Delegate.Remove(this.bl, value);
+                this.vipIntegralToRetuAmtCompletedHandler = (VipIntegralToRetuAmtCompletedEventHandler)System.Delegate.Remove(this.vipIntegralToRetuAmtCompletedHandler, value);
             }
         }
 
@@ -32,12 +32,12 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // Combining builds a new invocation list rather than changing the old one. A caller
             // that copied the list earlier still sees the handlers it had.
             add {
-                this.bm = (VipIntegralToStampCompletedEventHandler)System.Delegate.Combine(this.bm, value);
+                this.vipIntegralToStampCompletedHandler = (VipIntegralToStampCompletedEventHandler)System.Delegate.Combine(this.vipIntegralToStampCompletedHandler, value);
             }
             // Removing a handler that was never added is not an error; the list comes back
             // unchanged.
             remove {
-                this.bm = (VipIntegralToStampCompletedEventHandler)System.Delegate.Remove(this.bm, value);
+                this.vipIntegralToStampCompletedHandler = (VipIntegralToStampCompletedEventHandler)System.Delegate.Remove(this.vipIntegralToStampCompletedHandler, value);
             }
         }
 
@@ -46,12 +46,12 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // The order of additions is the order of calls. A handler added earlier runs before
             // one added later.
             add {
-                this.bn = (VipIntegralGoToCompletedEventHandler)System.Delegate.Combine(this.bn, value);
+                this.vipIntegralGoToCompletedHandler = (VipIntegralGoToCompletedEventHandler)System.Delegate.Combine(this.vipIntegralGoToCompletedHandler, value);
             }
             // Remove matches on both the target object and the method. A new lambda with the same
             // body does not match an earlier one and is not removed.
             remove {
-                this.bn = (VipIntegralGoToCompletedEventHandler)System.Delegate.Remove(this.bn, value);
+                this.vipIntegralGoToCompletedHandler = (VipIntegralGoToCompletedEventHandler)System.Delegate.Remove(this.vipIntegralGoToCompletedHandler, value);
             }
         }
         
@@ -60,12 +60,12 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // Each event in this class has its own separate list. Adding here does not subscribe
             // to any other completion event.
             add {
-                this.bo = (VipNoPaySaleCompletedEventHandler)System.Delegate.Combine(this.bo, value);
+                this.vipNoPaySaleCompletedHandler = (VipNoPaySaleCompletedEventHandler)System.Delegate.Combine(this.vipNoPaySaleCompletedHandler, value);
             }
             // Unsubscribe when the listener goes away. The list keeps a reference to the handler's
             // target, which keeps that object alive as long as this proxy is alive.
             remove {
-                this.bo = (VipNoPaySaleCompletedEventHandler)System.Delegate.Remove(this.bo, value);
+                this.vipNoPaySaleCompletedHandler = (VipNoPaySaleCompletedEventHandler)System.Delegate.Remove(this.vipNoPaySaleCompletedHandler, value);
             }
         }
         
@@ -74,11 +74,11 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // The cast cannot fail here, because Combine receives two delegates of this same
             // handler type.
             add {
-                this.bp = (VipDeleteSaleSheetCompletedEventHandler)System.Delegate.Combine(this.bp, value);
+                this.vipDeleteSaleSheetCompletedHandler = (VipDeleteSaleSheetCompletedEventHandler)System.Delegate.Combine(this.vipDeleteSaleSheetCompletedHandler, value);
             }
             // After the last Remove the list becomes null rather than an empty list.
             remove {
-                this.bp = (VipDeleteSaleSheetCompletedEventHandler)System.Delegate.Remove(this.bp, value);
+                this.vipDeleteSaleSheetCompletedHandler = (VipDeleteSaleSheetCompletedEventHandler)System.Delegate.Remove(this.vipDeleteSaleSheetCompletedHandler, value);
             }
         }
         
@@ -87,10 +87,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // There is no locking around this read-combine-write, so adds and removes are expected
             // from one thread at a time.
             add {
-                this.bq = (VipSaleRetSheetCompletedEventHandler)System.Delegate.Combine(this.bq, value);
+                this.vipSaleRetSheetCompletedHandler = (VipSaleRetSheetCompletedEventHandler)System.Delegate.Combine(this.vipSaleRetSheetCompletedHandler, value);
             }
             remove {
-                this.bq = (VipSaleRetSheetCompletedEventHandler)System.Delegate.Remove(this.bq, value);
+                this.vipSaleRetSheetCompletedHandler = (VipSaleRetSheetCompletedEventHandler)System.Delegate.Remove(this.vipSaleRetSheetCompletedHandler, value);
             }
         }
         
@@ -99,20 +99,20 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // Both accessors go through the same list for this event, so add and remove always act
             // on one shared set.
             add {
-                this.br = (VipSearchDataCompletedEventHandler)System.Delegate.Combine(this.br, value);
+                this.vipSearchDataCompletedHandler = (VipSearchDataCompletedEventHandler)System.Delegate.Combine(this.vipSearchDataCompletedHandler, value);
             }
             remove {
-                this.br = (VipSearchDataCompletedEventHandler)System.Delegate.Remove(this.br, value);
+                this.vipSearchDataCompletedHandler = (VipSearchDataCompletedEventHandler)System.Delegate.Remove(this.vipSearchDataCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipModifyInfoCompletedEventHandler VipModifyInfoCompleted {
             add {
-                this.bs = (VipModifyInfoCompletedEventHandler)System.Delegate.Combine(this.bs, value);
+                this.vipModifyInfoCompletedHandler = (VipModifyInfoCompletedEventHandler)System.Delegate.Combine(this.vipModifyInfoCompletedHandler, value);
             }
             remove {
-                this.bs = (VipModifyInfoCompletedEventHandler)System.Delegate.Remove(this.bs, value);
+                this.vipModifyInfoCompletedHandler = (VipModifyInfoCompletedEventHandler)System.Delegate.Remove(this.vipModifyInfoCompletedHandler, value);
             }
         }
         
@@ -121,10 +121,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // A handler added here is called for every completed call of this operation on this
             // proxy instance, whichever caller started it.
             add {
-                this.bt = (VipChangePassCompletedEventHandler)System.Delegate.Combine(this.bt, value);
+                this.vipChangePassCompletedHandler = (VipChangePassCompletedEventHandler)System.Delegate.Combine(this.vipChangePassCompletedHandler, value);
             }
             remove {
-                this.bt = (VipChangePassCompletedEventHandler)System.Delegate.Remove(this.bt, value);
+                this.vipChangePassCompletedHandler = (VipChangePassCompletedEventHandler)System.Delegate.Remove(this.vipChangePassCompletedHandler, value);
             }
         }
         
@@ -132,40 +132,40 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         public event VipGetConstAmtCompletedEventHandler VipGetConstAmtCompleted {
             // A null handler passed here leaves the stored list as it was.
             add {
-                this.bu = (VipGetConstAmtCompletedEventHandler)System.Delegate.Combine(this.bu, value);
+                this.vipGetConstAmtCompletedHandler = (VipGetConstAmtCompletedEventHandler)System.Delegate.Combine(this.vipGetConstAmtCompletedHandler, value);
             }
             remove {
-                this.bu = (VipGetConstAmtCompletedEventHandler)System.Delegate.Remove(this.bu, value);
+                this.vipGetConstAmtCompletedHandler = (VipGetConstAmtCompletedEventHandler)System.Delegate.Remove(this.vipGetConstAmtCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipGetSpareCashCompletedEventHandler VipGetSpareCashCompleted {
             add {
-                this.bv = (VipGetSpareCashCompletedEventHandler)System.Delegate.Combine(this.bv, value);
+                this.vipGetSpareCashCompletedHandler = (VipGetSpareCashCompletedEventHandler)System.Delegate.Combine(this.vipGetSpareCashCompletedHandler, value);
             }
             remove {
-                this.bv = (VipGetSpareCashCompletedEventHandler)System.Delegate.Remove(this.bv, value);
+                this.vipGetSpareCashCompletedHandler = (VipGetSpareCashCompletedEventHandler)System.Delegate.Remove(this.vipGetSpareCashCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipGetVipIntegralCompletedEventHandler VipGetVipIntegralCompleted {
             add {
-                this.bw = (VipGetVipIntegralCompletedEventHandler)System.Delegate.Combine(this.bw, value);
+                this.vipGetVipIntegralCompletedHandler = (VipGetVipIntegralCompletedEventHandler)System.Delegate.Combine(this.vipGetVipIntegralCompletedHandler, value);
             }
             remove {
-                this.bw = (VipGetVipIntegralCompletedEventHandler)System.Delegate.Remove(this.bw, value);
+                this.vipGetVipIntegralCompletedHandler = (VipGetVipIntegralCompletedEventHandler)System.Delegate.Remove(this.vipGetVipIntegralCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipTelToVipInfoCompletedEventHandler VipTelToVipInfoCompleted {
             add {
-                this.bx = (VipTelToVipInfoCompletedEventHandler)System.Delegate.Combine(this.bx, value);
+                this.vipTelToVipInfoCompletedHandler = (VipTelToVipInfoCompletedEventHandler)System.Delegate.Combine(this.vipTelToVipInfoCompletedHandler, value);
             }
             remove {
-                this.bx = (VipTelToVipInfoCompletedEventHandler)System.Delegate.Remove(this.bx, value);
+                this.vipTelToVipInfoCompletedHandler = (VipTelToVipInfoCompletedEventHandler)System.Delegate.Remove(this.vipTelToVipInfoCompletedHandler, value);
             }
         }
         
@@ -174,90 +174,90 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // Like the others, this event keeps its own list; sharing a list with another event
             // would send one operation's completion to the other's handlers.
             add {
-                this.bz = (VipGetSheetIntegralCompletedEventHandler)System.Delegate.Combine(this.bz, value);
+                this.vipGetSheetIntegralCompletedHandler = (VipGetSheetIntegralCompletedEventHandler)System.Delegate.Combine(this.vipGetSheetIntegralCompletedHandler, value);
             }
             remove {
-                this.bz = (VipGetSheetIntegralCompletedEventHandler)System.Delegate.Remove(this.bz, value);
+                this.vipGetSheetIntegralCompletedHandler = (VipGetSheetIntegralCompletedEventHandler)System.Delegate.Remove(this.vipGetSheetIntegralCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipGetFromToIntegralCompletedEventHandler VipGetFromToIntegralCompleted {
             add {
-                this.ca = (VipGetFromToIntegralCompletedEventHandler)System.Delegate.Combine(this.ca, value);
+                this.vipGetFromToIntegralCompletedHandler = (VipGetFromToIntegralCompletedEventHandler)System.Delegate.Combine(this.vipGetFromToIntegralCompletedHandler, value);
             }
             remove {
-                this.ca = (VipGetFromToIntegralCompletedEventHandler)System.Delegate.Remove(this.ca, value);
+                this.vipGetFromToIntegralCompletedHandler = (VipGetFromToIntegralCompletedEventHandler)System.Delegate.Remove(this.vipGetFromToIntegralCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipPublishVipCompletedEventHandler VipPublishVipCompleted {
             add {
-                this.cb = (VipPublishVipCompletedEventHandler)System.Delegate.Combine(this.cb, value);
+                this.vipPublishVipCompletedHandler = (VipPublishVipCompletedEventHandler)System.Delegate.Combine(this.vipPublishVipCompletedHandler, value);
             }
             remove {
-                this.cb = (VipPublishVipCompletedEventHandler)System.Delegate.Remove(this.cb, value);
+                this.vipPublishVipCompletedHandler = (VipPublishVipCompletedEventHandler)System.Delegate.Remove(this.vipPublishVipCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipGetVipRetuAmtCompletedEventHandler VipGetVipRetuAmtCompleted {
             add {
-                this.cc = (VipGetVipRetuAmtCompletedEventHandler)System.Delegate.Combine(this.cc, value);
+                this.vipGetVipRetuAmtCompletedHandler = (VipGetVipRetuAmtCompletedEventHandler)System.Delegate.Combine(this.vipGetVipRetuAmtCompletedHandler, value);
             }
             remove {
-                this.cc = (VipGetVipRetuAmtCompletedEventHandler)System.Delegate.Remove(this.cc, value);
+                this.vipGetVipRetuAmtCompletedHandler = (VipGetVipRetuAmtCompletedEventHandler)System.Delegate.Remove(this.vipGetVipRetuAmtCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipUpLevelTipCompletedEventHandler VipUpLevelTipCompleted {
             add {
-                this.cd = (VipUpLevelTipCompletedEventHandler)System.Delegate.Combine(this.cd, value);
+                this.vipUpLevelTipCompletedHandler = (VipUpLevelTipCompletedEventHandler)System.Delegate.Combine(this.vipUpLevelTipCompletedHandler, value);
             }
             remove {
-                this.cd = (VipUpLevelTipCompletedEventHandler)System.Delegate.Remove(this.cd, value);
+                this.vipUpLevelTipCompletedHandler = (VipUpLevelTipCompletedEventHandler)System.Delegate.Remove(this.vipUpLevelTipCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipUseReturnAmtCompletedEventHandler VipUseReturnAmtCompleted {
             add {
-                this.ce = (VipUseReturnAmtCompletedEventHandler)System.Delegate.Combine(this.ce, value);
+                this.vipUseReturnAmtCompletedHandler = (VipUseReturnAmtCompletedEventHandler)System.Delegate.Combine(this.vipUseReturnAmtCompletedHandler, value);
             }
             remove {
-                this.ce = (VipUseReturnAmtCompletedEventHandler)System.Delegate.Remove(this.ce, value);
+                this.vipUseReturnAmtCompletedHandler = (VipUseReturnAmtCompletedEventHandler)System.Delegate.Remove(this.vipUseReturnAmtCompletedHandler, value);
             }
         }
 
         /// <remarks/>
         public event VipFullAmtCompletedEventHandler VipFullAmtCompleted {
             add {
-                this.cf = (VipFullAmtCompletedEventHandler)System.Delegate.Combine(this.cf, value);
+                this.vipFullAmtCompletedHandler = (VipFullAmtCompletedEventHandler)System.Delegate.Combine(this.vipFullAmtCompletedHandler, value);
             }
             remove {
-                this.cf = (VipFullAmtCompletedEventHandler)System.Delegate.Remove(this.cf, value);
+                this.vipFullAmtCompletedHandler = (VipFullAmtCompletedEventHandler)System.Delegate.Remove(this.vipFullAmtCompletedHandler, value);
             }
         }
 
         /// <remarks/>
         public event VipFullAmtMemoCompletedEventHandler VipFullAmtMemoCompleted {
             add {
-                this.cg = (VipFullAmtMemoCompletedEventHandler)System.Delegate.Combine(this.cg, value);
+                this.vipFullAmtMemoCompletedHandler = (VipFullAmtMemoCompletedEventHandler)System.Delegate.Combine(this.vipFullAmtMemoCompletedHandler, value);
             }
             remove {
-                this.cg = (VipFullAmtMemoCompletedEventHandler)System.Delegate.Remove(this.cg, value);
+                this.vipFullAmtMemoCompletedHandler = (VipFullAmtMemoCompletedEventHandler)System.Delegate.Remove(this.vipFullAmtMemoCompletedHandler, value);
             }
         }
 
         /// <remarks/>
         public event VipOrderPayCompletedEventHandler VipOrderPayCompleted {
             add {
-                this.ch = (VipOrderPayCompletedEventHandler)System.Delegate.Combine(this.ch, value);
+                this.vipOrderPayCompletedHandler = (VipOrderPayCompletedEventHandler)System.Delegate.Combine(this.vipOrderPayCompletedHandler, value);
             }
             remove {
-                this.ch = (VipOrderPayCompletedEventHandler)System.Delegate.Remove(this.ch, value);
+                this.vipOrderPayCompletedHandler = (VipOrderPayCompletedEventHandler)System.Delegate.Remove(this.vipOrderPayCompletedHandler, value);
             }
         }
         
@@ -266,20 +266,20 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // This test event follows the same add and remove rules as the member operations
             // above.
             add {
-                this.ci = (HelloWorldCompletedEventHandler)System.Delegate.Combine(this.ci, value);
+                this.helloWorldCompletedHandler = (HelloWorldCompletedEventHandler)System.Delegate.Combine(this.helloWorldCompletedHandler, value);
             }
             remove {
-                this.ci = (HelloWorldCompletedEventHandler)System.Delegate.Remove(this.ci, value);
+                this.helloWorldCompletedHandler = (HelloWorldCompletedEventHandler)System.Delegate.Remove(this.helloWorldCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event TestSoapCompletedEventHandler TestSoapCompleted {
             add {
-                this.cj = (TestSoapCompletedEventHandler)System.Delegate.Combine(this.cj, value);
+                this.testSoapCompletedHandler = (TestSoapCompletedEventHandler)System.Delegate.Combine(this.testSoapCompletedHandler, value);
             }
             remove {
-                this.cj = (TestSoapCompletedEventHandler)System.Delegate.Remove(this.cj, value);
+                this.testSoapCompletedHandler = (TestSoapCompletedEventHandler)System.Delegate.Remove(this.testSoapCompletedHandler, value);
             }
         }
         
@@ -288,20 +288,20 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // A payment handler added twice runs twice for one completion, which can repeat any
             // side effect it has.
             add {
-                this.ck = (VipPaySheetCompletedEventHandler)System.Delegate.Combine(this.ck, value);
+                this.vipPaySheetCompletedHandler = (VipPaySheetCompletedEventHandler)System.Delegate.Combine(this.vipPaySheetCompletedHandler, value);
             }
             remove {
-                this.ck = (VipPaySheetCompletedEventHandler)System.Delegate.Remove(this.ck, value);
+                this.vipPaySheetCompletedHandler = (VipPaySheetCompletedEventHandler)System.Delegate.Remove(this.vipPaySheetCompletedHandler, value);
             }
         }
         
         /// <remarks/>
         public event VipSaleSheetCompletedEventHandler VipSaleSheetCompleted {
             add {
-                this.cl = (VipSaleSheetCompletedEventHandler)System.Delegate.Combine(this.cl, value);
+                this.vipSaleSheetCompletedHandler = (VipSaleSheetCompletedEventHandler)System.Delegate.Combine(this.vipSaleSheetCompletedHandler, value);
             }
             remove {
-                this.cl = (VipSaleSheetCompletedEventHandler)System.Delegate.Remove(this.cl, value);
+                this.vipSaleSheetCompletedHandler = (VipSaleSheetCompletedEventHandler)System.Delegate.Remove(this.vipSaleSheetCompletedHandler, value);
             }
         }
         
@@ -310,10 +310,10 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
             // Remove drops the last matching handler first, so with duplicates the earlier copies
             // still run.
             add {
-                this.cm = (VipCancelSheetCompletedEventHandler)System.Delegate.Combine(this.cm, value);
+                this.vipCancelSheetCompletedHandler = (VipCancelSheetCompletedEventHandler)System.Delegate.Combine(this.vipCancelSheetCompletedHandler, value);
             }
             remove {
-                this.cm = (VipCancelSheetCompletedEventHandler)System.Delegate.Remove(this.cm, value);
+                this.vipCancelSheetCompletedHandler = (VipCancelSheetCompletedEventHandler)System.Delegate.Remove(this.vipCancelSheetCompletedHandler, value);
             }
         }
     }

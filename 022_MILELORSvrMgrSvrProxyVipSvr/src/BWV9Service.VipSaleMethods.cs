@@ -7,17 +7,17 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
     public partial class BWV9Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// When bi is null, the completed result is dropped without being read, so any error from
+        /// When vipGetNoPayAmtCompletedHandler is null, the completed result is dropped without being read, so any error from
         /// the call is never surfaced.
         /// </summary>
         private void OnVipGetNoPayAmtOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.vipGetNoPayAmtCompletedHandler != null)) {
                 // The cast is valid because InvokeAsync always passes an InvokeCompletedEventArgs
                 // to the callback it was given.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. On error or
                 // cancel, Results must not be read, because its values are not filled in.
-                this.bi(this, new VipGetNoPayAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipGetNoPayAmtCompletedHandler(this, new VipGetNoPayAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -69,9 +69,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipVipTypeRetuDataOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.vipVipTypeRetuDataCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new VipVipTypeRetuDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipVipTypeRetuDataCompletedHandler(this, new VipVipTypeRetuDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -122,9 +122,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipIntegralAddDecOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.vipIntegralAddDecCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new VipIntegralAddDecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipIntegralAddDecCompletedHandler(this, new VipIntegralAddDecCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -169,9 +169,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipIntegralToRetuAmtOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.vipIntegralToRetuAmtCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new VipIntegralToRetuAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipIntegralToRetuAmtCompletedHandler(this, new VipIntegralToRetuAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,9 +226,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipIntegralToStampOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.vipIntegralToStampCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new VipIntegralToStampCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipIntegralToStampCompletedHandler(this, new VipIntegralToStampCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipIntegralGoToOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.vipIntegralGoToCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new VipIntegralGoToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipIntegralGoToCompletedHandler(this, new VipIntegralGoToCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -320,9 +320,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipNoPaySaleOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.vipNoPaySaleCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new VipNoPaySaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipNoPaySaleCompletedHandler(this, new VipNoPaySaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,9 +367,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipDeleteSaleSheetOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.vipDeleteSaleSheetCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new VipDeleteSaleSheetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipDeleteSaleSheetCompletedHandler(this, new VipDeleteSaleSheetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipSaleRetSheetOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.vipSaleRetSheetCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new VipSaleRetSheetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipSaleRetSheetCompletedHandler(this, new VipSaleRetSheetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -466,9 +466,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipSearchDataOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.vipSearchDataCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new VipSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipSearchDataCompletedHandler(this, new VipSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -505,9 +505,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipModifyInfoOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.vipModifyInfoCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new VipModifyInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipModifyInfoCompletedHandler(this, new VipModifyInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -546,9 +546,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipChangePassOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.vipChangePassCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new VipChangePassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipChangePassCompletedHandler(this, new VipChangePassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
            
@@ -586,9 +586,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipGetConstAmtOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.vipGetConstAmtCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new VipGetConstAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipGetConstAmtCompletedHandler(this, new VipGetConstAmtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -627,9 +627,9 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         private void OnVipGetSpareCashOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.vipGetSpareCashCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new VipGetSpareCashCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vipGetSpareCashCompletedHandler(this, new VipGetSpareCashCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }   
