@@ -39,7 +39,6 @@ namespace MILELOR.SvrMgr.DataUtility
             {
                 try
                 {
-                    ThreadStart threadStart1 = null;
                     if (string.IsNullOrEmpty(text))
                     {
                         return;
@@ -51,7 +50,7 @@ namespace MILELOR.SvrMgr.DataUtility
                     string str = string.Format("[{0}] {1} \r\n", dateTime, text.Trim());
                     if (textBox.InvokeRequired)
                     {
-                        textBox.BeginInvoke(threadStart1 == null ? threadStart1 = delegate
+                        textBox.BeginInvoke(new ThreadStart(delegate
                         {
                             if (!iState)
                             {
@@ -71,7 +70,7 @@ namespace MILELOR.SvrMgr.DataUtility
                                 textBox.SelectionLength = 0;
                                 textBox.Focus();
                             }
-                        } : threadStart1);
+                        }));
 
                     }
                     else
@@ -240,13 +239,12 @@ namespace MILELOR.SvrMgr.DataUtility
         }
         private static void InvokeAdd(TabControl tabControl, string name, string id)
         {
-            ThreadStart threadStart = null;
             try
             {
-                tabControl.Invoke(threadStart == null ? threadStart = delegate
+                tabControl.Invoke(new ThreadStart(delegate
                 {
                     tabControl.TabPages.Add(id, name);
-                } : threadStart);
+                }));
             }
             catch
             {
