@@ -22,7 +22,7 @@ namespace MILELOR.PosTransfer.BLL
         public BizResult GetCloudMaxUpdateSign()
         {           
             DownModel downP = new DownModel();
-            downP.bizType = ((EnumBizType)EnumBizType.Select).ToStringEx();
+            downP.bizType = EnumBizType.Select.ToStringEx();
             return BizPBService.WebRequest(EnumAction._B_Down, downP);                
         }
 
@@ -197,7 +197,7 @@ namespace MILELOR.PosTransfer.BLL
             DownModel downP = new DownModel();
             downP.table_name = table_name;
             downP.col_list = col_list;
-            downP.bizType = ((EnumBizType)EnumBizType.GetColListAllSql).ToStringEx();           
+            downP.bizType = EnumBizType.GetColListAllSql.ToStringEx();           
             return BizPBService.WebRequest(EnumAction._B_Down, downP);         
         }
 
@@ -208,7 +208,7 @@ namespace MILELOR.PosTransfer.BLL
         /// <returns></returns>
         public BizResult GetChangeData(DownModel downModel)
         {        
-            downModel.bizType = ((EnumBizType)EnumBizType.GetChangeData).ToStringEx();
+            downModel.bizType = EnumBizType.GetChangeData.ToStringEx();
             return BizPBService.WebRequest(EnumAction._B_Down, downModel);        
         }
 
@@ -219,7 +219,7 @@ namespace MILELOR.PosTransfer.BLL
         /// <returns></returns>
         public BizResult GetTableName(DownModel downModel)
         {
-            downModel.bizType = ((EnumBizType)EnumBizType.GetTableName).ToStringEx();
+            downModel.bizType = EnumBizType.GetTableName.ToStringEx();
             return BizPBService.WebRequest(EnumAction._B_Down, downModel);   
         }
 
