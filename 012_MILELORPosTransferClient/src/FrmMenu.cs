@@ -472,10 +472,10 @@ namespace MILELOR.PosTransfer.Client
         /// </summary>
         private void SvrInfo()
         {
-            if (!SvrManager.ServiceIsExisted("BWPosTransfer"))
+            if (!SvrManager.ServiceIsExisted(DataUtil.SvrName))
             {
                 AppUtils.Append(true, "正在安装POS数据同步服务......", rtbInfo);
-                if (SvrManager.InstallSvr("BWPosTransfer", svrExe, ref errMsg))
+                if (SvrManager.InstallSvr(DataUtil.SvrName, svrExe, ref errMsg))
                 {
                     AppUtils.Append(true, "POS数据同步服务安装成功！", rtbInfo);
                 }
@@ -485,7 +485,7 @@ namespace MILELOR.PosTransfer.Client
                     return;
                 }
             }
-            if (!SvrManager.Runing("BWPosTransfer", ref errMsg))
+            if (!SvrManager.Runing(DataUtil.SvrName, ref errMsg))
             {
                 AppUtils.Append(false, "POS数据同步服务启动失败,失败信息为:" + errMsg, rtbInfo);
             }
@@ -503,7 +503,7 @@ namespace MILELOR.PosTransfer.Client
                 bool isRun = false;
                 while (true)
                 {
-                    SvrManager.ServiceState("BWPosTransfer", ref isRun);
+                    SvrManager.ServiceState(DataUtil.SvrName, ref isRun);
                     if (isRun) this.SetCtrState(TransState.Starting);
                     else this.SetCtrState(TransState.Stoped);
                     AppUtils.Append(BizCommand.GetMsg(), rtbInfo);
