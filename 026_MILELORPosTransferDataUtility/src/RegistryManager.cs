@@ -28,8 +28,8 @@ namespace MILELOR.PosTransfer.DataUtility
                     {
                         if (regTp.IndexOf("BwPosTrans") >= 0)
                         {
-                            Microsoft.Win32.RegistryKey tped = regePath.OpenSubKey(regTp);
-                            String lat = Tl.ToString(tped.GetValue("DatabaseFile"));
+                            Microsoft.Win32.RegistryKey dsnKey = regePath.OpenSubKey(regTp);
+                            String lat = Tl.ToString(dsnKey.GetValue("DatabaseFile"));
                             // Both paths are lowercased, trimmed and stripped of backslashes
                             // before comparing. "C:\\Pos\\a.db" and "c:\\pos\\A.db" both become
                             // "c:posa.db". The first match sets conStr.
@@ -75,20 +75,20 @@ namespace MILELOR.PosTransfer.DataUtility
 
             // Registry failures here are not caught and reach the caller. The method returns true
             // whenever it returns.
-            Microsoft.Win32.RegistryKey tped = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\" + conKeyName);
-            using (tped)
+            Microsoft.Win32.RegistryKey dsnKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\ODBC\ODBC.INI\" + conKeyName);
+            using (dsnKey)
             {
                 // The ODBC driver and database engine are expected in the same folder as the data
                 // file.
-                tped.SetValue(@"Driver", Path.Combine(Path.GetDirectoryName(pathStr), "dbodbc8.dll"));
-                tped.SetValue(@"UID", "DBA");
-                tped.SetValue(@"PWD", "sql");
-                tped.SetValue(@"DatabaseFile", pathStr);
-                tped.SetValue(@"ServerName", conKeyName);
-                tped.SetValue(@"StartLine", Path.Combine(Path.GetDirectoryName(pathStr), "dbeng8.exe"));
-                tped.SetValue(@"AutoStop", @"YES");
-                tped.SetValue(@"Description", conKeyName);
-                tped.SetValue(@"DatabaseKey", "DATABASE_KEY_PLACEHOLDER");//此项键名在加密狗使用的数据库文件才有
+                dsnKey.SetValue(@"Driver", Path.Combine(Path.GetDirectoryName(pathStr), "dbodbc8.dll"));
+                dsnKey.SetValue(@"UID", "DBA");
+                dsnKey.SetValue(@"PWD", "sql");
+                dsnKey.SetValue(@"DatabaseFile", pathStr);
+                dsnKey.SetValue(@"ServerName", conKeyName);
+                dsnKey.SetValue(@"StartLine", Path.Combine(Path.GetDirectoryName(pathStr), "dbeng8.exe"));
+                dsnKey.SetValue(@"AutoStop", @"YES");
+                dsnKey.SetValue(@"Description", conKeyName);
+                dsnKey.SetValue(@"DatabaseKey", "DATABASE_KEY_PLACEHOLDER");//此项键名在加密狗使用的数据库文件才有
                 
                 conStr = conKeyName;
 

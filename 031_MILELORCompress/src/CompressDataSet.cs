@@ -25,9 +25,8 @@ namespace MILELOR.Compress
                 BinaryFormatter formatter = new BinaryFormatter();
                 MemoryStream memStream = new MemoryStream();
                 formatter.Serialize(memStream, dss);
-                Byte[] q = memStream.ToArray();
-                Byte[] w = Compress(q);
-                return w;
+                Byte[] serialized = memStream.ToArray();
+                return Compress(serialized);
             }
             catch (Exception ex)
             {
@@ -108,9 +107,9 @@ namespace MILELOR.Compress
                 {
                     return null;
                 }
-                Byte[] q = Decompress(ZipByte);
+                Byte[] decompressed = Decompress(ZipByte);
                 BinaryFormatter formatter = new BinaryFormatter();
-                DataSetSurrogate dss = (DataSetSurrogate)formatter.Deserialize(new MemoryStream(q));
+                DataSetSurrogate dss = (DataSetSurrogate)formatter.Deserialize(new MemoryStream(decompressed));
                 ds = dss.ConvertToDataSet();
             }
             catch (Exception ex)
