@@ -41,9 +41,9 @@ namespace MILELOR.V9VIP.DAL
                 }
                 else if (pp.resultType.ToLower() == "string")
                 {
-                    object oj = new object();
-                    rs = DbHelperSQL.ProcedureExecuteScalar(pp.proName, GetParams(pp.paramLst).ToArray(), ref oj, ref errMsg);
-                    outData = Tl.ToString(oj);
+                    object scalar = new object();
+                    rs = DbHelperSQL.ProcedureExecuteScalar(pp.proName, GetParams(pp.paramLst).ToArray(), ref scalar, ref errMsg);
+                    outData = Tl.ToString(scalar);
                 }
                 else
                 {

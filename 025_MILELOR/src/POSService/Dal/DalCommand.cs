@@ -454,7 +454,7 @@ namespace MILELOR.POSService.Dal
 		{
 			bool result = false;
             string sSql = string.Empty;
-            object dataSet = new object();
+            object stock = new object();
 
 			try 
 			{
@@ -470,9 +470,9 @@ namespace MILELOR.POSService.Dal
                 prams[3].Value = sCmNo;
                 prams[4].Value = sBatchNo;
 
-                result = DbHelperSQL.ProcedureExecuteScalar("pr_getrealstock_pb", prams, ref dataSet, ref errMsg);
+                result = DbHelperSQL.ProcedureExecuteScalar("pr_getrealstock_pb", prams, ref stock, ref errMsg);
 
-                dStock = Tl.ToDouble(dataSet);
+                dStock = Tl.ToDouble(stock);
 
                 result = true;
 

@@ -47,7 +47,7 @@ namespace MILELOR.PosTransfer.BLL
                     TransferCommand.GetBranchInfo(ref branchNo, ref branchName, ref databaseVer, ref errMsg);
                 }
             }
-            catch (System.Net.WebException exception1)
+            catch (System.Net.WebException)
             {
                 errMsg = "无法远程到上级POS服务器 \n\r  1、请检查网络是否通畅！ \n\r  2、请检查POS服务器地址是否设置正确！";
             }
@@ -287,7 +287,7 @@ namespace MILELOR.PosTransfer.BLL
                     flag = transDown.GetSvrDownTableDescs(ref tableDescs, jh, tranType, ref errMsg);
                 }
             }
-            catch (System.Net.WebException exception1)
+            catch (System.Net.WebException)
             {
                 flag = false;
                 errMsg = "无法远程到上级POS服务器 \n\r  1、请检查网络是否通畅！ \n\r  2、请检查服务器地址是否设置正确！";
@@ -350,7 +350,7 @@ namespace MILELOR.PosTransfer.BLL
                 client = new MILELOR.Pos.Transfer.SvrProxy.BWPosSvr.BWPOSServiceSoapClient(new BasicHttpBinding { ReceiveTimeout = new TimeSpan(0, 0, 15), OpenTimeout = new TimeSpan(0, 0, 15), SendTimeout = new TimeSpan(0, 0, 15), CloseTimeout = new TimeSpan(0, 0, 15), MaxReceivedMessageSize = 256548536L, ReaderQuotas = new XmlDictionaryReaderQuotas { MaxArrayLength = 0x7fffffff, MaxStringContentLength = 0x7fffffff } }, new EndpointAddress(url));
                 flag = client.ConnetionTest(ref errMsg);
             }
-            catch (System.Net.WebException exception1)
+            catch (System.Net.WebException)
             {
                 flag = false;
                 errMsg = "无法远程到上级POS服务器 \n\r  1、请检查网络是否通畅！ \n\r  2、请检查服务器地址是否设置正确！";
