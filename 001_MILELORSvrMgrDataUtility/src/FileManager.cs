@@ -472,7 +472,7 @@ namespace MILELOR.SvrMgr.DataUtility
         /// <returns></returns>
         public static bool WriteFile(FileStream sourceStream, string filePath)
         {
-            bool reslut = false;
+            bool result = false;
             try
             {
                 using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
@@ -486,15 +486,15 @@ namespace MILELOR.SvrMgr.DataUtility
                     fs.Close();
                     sourceStream.Close();
                 }
-                reslut = true;
+                result = true;
             }
             catch (Exception ex)
             {
                 Utils.Log("FileManager", "WriteFile", ex);
-                reslut = false;
+                result = false;
             }
 
-            return reslut;
+            return result;
         }
 
         /// <summary>

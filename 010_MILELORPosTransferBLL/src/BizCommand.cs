@@ -156,11 +156,11 @@ namespace MILELOR.PosTransfer.BLL
         static List<string> Urls = new List<string>();
         static readonly object UrlsLock = new object();
 
-         private static void DoShowTestCon(int hander, String strMsg)
+         private static void DoShowTestCon(int handle, String strMsg)
         {
             if (SendTestCon != null)
             {
-                SendTestCon(hander, strMsg);
+                SendTestCon(handle, strMsg);
             }
         }
 

@@ -196,15 +196,15 @@ namespace MILELOR.PB.WindowsPOSSrv
             String sql = String.Empty;
            
             // Stored as text: -1 for Red, 1 otherwise.
-            int sate = 0;
+            int stateValue = 0;
             switch (state)
             {
              
                 case BackColors.Red:
-                    sate = -1;
+                    stateValue = -1;
                     break;
                 default:
-                    sate = 1;
+                    stateValue = 1;
                     break;
             }
             try
@@ -218,7 +218,7 @@ namespace MILELOR.PB.WindowsPOSSrv
                 SQLiteParameter[] parameters =
                 {
                     new SQLiteParameter("@guid", Guid.NewGuid().ToString()),
-                    new SQLiteParameter("@state", sate.ToString()),
+                    new SQLiteParameter("@state", stateValue.ToString()),
                     new SQLiteParameter("@msg", sMsg),
                     new SQLiteParameter("@nowDate", Tl.GetLongNowDate.ToString()),
                     new SQLiteParameter("@isShow", "0")

@@ -533,17 +533,17 @@ namespace MILELOR.PosTransfer.DataUtility
         {
             // Matches other processes by name only. A different program with the same executable
             // name also counts.
-            bool runing = false;
+            bool running = false;
             Process currentProcess = Process.GetCurrentProcess();
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
                 if (process.ProcessName == currentProcess.ProcessName && process.Id != currentProcess.Id)
                 {
-                    runing = true;
+                    running = true;
                 }
             }
-            return runing;
+            return running;
         }
 
         /// <summary>

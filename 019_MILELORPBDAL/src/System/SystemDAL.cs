@@ -19,7 +19,7 @@ namespace MILELOR.PB.DAL.System
        /// </summary>
        public string GetSysParm(SystemModel condition)
        {
-           string reuslt = string.Empty;
+           string result = string.Empty;
            StringBuilder strSql = new StringBuilder();
            if (!string.IsNullOrEmpty(condition.BranchJg) && !string.IsNullOrEmpty(condition.ParmId))
            {
@@ -48,9 +48,9 @@ namespace MILELOR.PB.DAL.System
                    }
                }
 
-               reuslt = CommonDAL.DataTableTOString(dt, condition.JsonData);
+               result = CommonDAL.DataTableTOString(dt, condition.JsonData);
            }
-           return reuslt;
+           return result;
        }
 
        #endregion
