@@ -1,5 +1,4 @@
 namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
-    using system = global::System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
