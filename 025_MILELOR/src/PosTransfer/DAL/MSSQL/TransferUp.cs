@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Collections.Generic;
 
 
 using MILELOR.POSService.Model;
@@ -79,7 +80,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                     {
                         #region 没问题
                         //创建临时表  
-
+                        HashSet<string> tempTables = new HashSet<string>();
                         foreach (DataTable tab in importDb.Tables)
                         {
                             sCmd = DalCommand.GetColumns(tab, false,tab.TableName);
@@ -94,6 +95,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                             dh.ExecuteSql(cn, sqlt, string.Format("select * into #_{0} from {0} where 1=2", tab.TableName));
                             //获取数据
                             dh.ImportDB(cn, string.Format("#_{0}", tab.TableName), sqlt, tab);//写入临时数据表
+                            tempTables.Add(tab.TableName);
                         }
 
                         #endregion
@@ -102,7 +104,7 @@ namespace MILELOR.PosTransfer.DAL.MSSQL
                         {
                             if (tab.Rows.Count <= 0 || tab == null) continue;
                             sCmd = DalCommand.GetColumns(tab, false, tab.TableName);
-                            if (!DbHelperSQL.TabExists(tab.TableName) || string.IsNullOrWhiteSpace(sCmd)) continue;
+                            if (!tempTables.Contains(tab.TableName)) continue;
 
                             if (tab.TableName == "pos_t_saleflow")       //pos_t_saleflow
                             {
