@@ -53,7 +53,6 @@ namespace MILELOR.SvrMgr.Core
         DalDbMgr dalDbMgr = new DalDbMgr();
         public bool isAddConfigCfg = false;
         public bool isCopySatrda = false;
-        private string copyErrMsg = string.Empty;
         /// <summary>
         /// 启动RDA服务
         /// </summary>
@@ -65,8 +64,7 @@ namespace MILELOR.SvrMgr.Core
             Utils.Log("SatRDAServer", "StartSatRDASrv", "拷贝至C盘公共目录");
             errMsg = "";
             isConfigCfg = false;
-            CopyToPublicPath();
-            errMsg = copyErrMsg;
+            errMsg = CopyToPublicPath();
             Utils.Log("SatRDAServer", "StartSatRDASrv", "配置数据库信息");
             SetDbConfig();
             Utils.Log("SatRDAServer", "StartSatRDASrv", "配置服务端口");
@@ -116,10 +114,10 @@ namespace MILELOR.SvrMgr.Core
         /// 拷贝到公共目录下
         /// </summary>
         /// <returns></returns>
-        public void CopyToPublicPath()
+        public string CopyToPublicPath()
         {
             string destPath = Path.Combine(GetPath(), FolderName);
-            copyErrMsg = string.Empty;
+            string copyErrMsg = string.Empty;
             try
             {
 
@@ -169,7 +167,7 @@ namespace MILELOR.SvrMgr.Core
                 copyErrMsg = s.Message;
                 Utils.Log("SatRDAServer", "CopyToPublicPath", s);
             }
-
+            return copyErrMsg;
         }
 
         /// <summary>
