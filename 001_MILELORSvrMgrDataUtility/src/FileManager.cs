@@ -419,13 +419,6 @@ namespace MILELOR.SvrMgr.DataUtility
                 }
 
                 fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-
-                BinaryReader br = new BinaryReader(fs);
-                while (fs.Position < fs.Length)
-                {
-                    byte bytes = br.ReadByte();
-                }
-                fs.Seek(0, SeekOrigin.Begin);
             }
             catch (Exception ex)
             {

@@ -427,12 +427,6 @@ namespace MILELOR.PosTransfer.DataUtility
                 }
 
                 fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                BinaryReader br = new BinaryReader(fs);
-                while (br.BaseStream.Position < br.BaseStream.Length)
-                {
-                    byte b = br.ReadByte();
-                }
-                fs.Position = 0;
             }
             catch (Exception ex)
             {
