@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Data;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MILELOR.Compress
@@ -108,7 +109,7 @@ namespace MILELOR.Compress
                     return null;
                 }
                 Byte[] decompressed = Decompress(ZipByte);
-                BinaryFormatter formatter = new BinaryFormatter();
+                BinaryFormatter formatter = new BinaryFormatter { Binder = new SurrogateBinder() };
                 DataSetSurrogate dss = (DataSetSurrogate)formatter.Deserialize(new MemoryStream(decompressed));
                 ds = dss.ConvertToDataSet();
             }
@@ -117,6 +118,25 @@ namespace MILELOR.Compress
                 Utils.Log("CompressDataSet", "GetDecompress", ex);
             }
             return ds;
+        }
+
+        /// <summary>
+        /// 只还原 DataSetSurrogate 所含的类型：它自己、行的 object 数组、单元格的值类型和 DBNull(经 UnitySerializationHolder 写出)，其余类型拒绝
+        /// </summary>
+        private sealed class SurrogateBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(DataSetSurrogate).FullName)
+                    return typeof(DataSetSurrogate);
+                Type type = typeName.TrimEnd('[', ']').IndexOf('[') < 0 ? typeof(object).Assembly.GetType(typeName) : null;
+                Type element = type;
+                while (element != null && element.IsArray)
+                    element = element.GetElementType();
+                if (element != null && (element.IsValueType || element == typeof(object) || element.FullName == "System.UnitySerializationHolder"))
+                    return type;
+                throw new SerializationException("不可还原的类型：" + typeName);
+            }
         }
     }
 }
