@@ -92,7 +92,9 @@ namespace MILELOR.SvrMgr.Core.Chat
         /// <param name="userInfo">The user information.</param>
         private void Receive(UserInfo userInfo)
         {
+            // The connection's own socket and the user it logged in as: every message read from it is that user's.
             Socket userSocket = userInfo.userSocket;
+            string userId = userInfo.userId;
             while (true)
             {
                 System.Threading.Thread.Sleep(200);
@@ -101,8 +103,7 @@ namespace MILELOR.SvrMgr.Core.Chat
                 try
                 {
                     string s;
-                    userSocket = UserInfoMgr.GetUserSocket(userInfo.userId, userInfos);
-                    if (userSocket == null) continue;
+                    if (UserInfoMgr.GetUserSocket(userId, userInfos) != userSocket) continue;
                     userSocket.Receive(recieved);
                     s = Encoding.Default.GetString(recieved).TrimEnd('\0');
                     if (string.IsNullOrWhiteSpace(s))
@@ -116,8 +117,8 @@ namespace MILELOR.SvrMgr.Core.Chat
                             continue;
                         userInfo = new UserInfo();
                         userInfo.Msg = msg;
-                        userInfo.userId = msg.userId;
-                        userInfo.userSocket = UserInfoMgr.GetUserSocket(msg.userId, userInfos);
+                        userInfo.userId = userId;
+                        userInfo.userSocket = userSocket;
                         doReceive(userInfo);
                     }
                 }
