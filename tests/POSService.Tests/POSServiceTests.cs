@@ -160,6 +160,14 @@ namespace POSService.Tests
         }
 
         [Fact]
+        public void GetSQLData_refuses_a_write_in_capitals()
+        {
+            string sTime = "20261217", data = null, err = null;
+            Assert.False(service.GetSQLData(sTime + DEncrypt.GetMD5(sTime + "|" + SiteFixture.PosKey).ToUpper(), "UPDATE pos_t_saleflow SET sale_qnty=0", ref data, ref err));
+            Assert.Equal("含有非法字符!", err);
+        }
+
+        [Fact]
         public void ExecSQLTran_checks_round_and_pass_before_the_sql()
         {
             string err = null;

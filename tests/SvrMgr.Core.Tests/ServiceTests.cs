@@ -59,6 +59,9 @@ namespace SvrMgr.Core.Tests
                 Assert.True(client.SavePlayini("file=ad/one.jpg\r\n"));
                 Assert.True(client.GetPlayIni(out playTxt));
                 Assert.Equal("file=ad/one.jpg" + Environment.NewLine, playTxt);
+                string error;
+                client.GetUniQueryData("UPDATE sys_t_system SET sys_var_value='1'", out error);
+                Assert.Equal("含有非法字符!", error);
                 factory.Close();
             }
             finally

@@ -42,8 +42,8 @@ namespace MILELOR.SvrMgr.Core.SQL_Server
                     return "";
                 }
 
-                temp = sSql.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
-                if (!sSql.Equals(temp))
+                temp = sSql.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
+                if (!sSql.ToLower().Equals(temp))
                 {
                     Error = "含有非法字符!";
                     return "";

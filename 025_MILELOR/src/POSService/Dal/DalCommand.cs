@@ -568,9 +568,9 @@ namespace MILELOR.POSService.Dal
 			try 
 			{
 
-                sTemp = sSQL.Replace("update", " ").Replace("insert", " ").Replace("commit", " ")
+                sTemp = sSQL.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ")
                     .Replace("truncate", " ").Replace("delete", " ");
-                if (!sSQL.Equals(sTemp))
+                if (!sSQL.ToLower().Equals(sTemp))
                 {
                     errMsg = "含有非法字符!";
                     Utils.Log("DalCommand", "GetSQLData", sSQL);
