@@ -44,7 +44,11 @@ namespace MILELOR.V9VIP.DAL
                     Error = "参数为空!";
                     return "";
                 }
-                if (!sSql.Equals(sSql.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ")))
+                if (!VIPCommand.Check(sKey, ref Error))
+                {
+                    return "";
+                }
+                if (!sSql.ToLower().Equals(sSql.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ")))
                 {
                     Error = "含有非法字符!";
                     return "";

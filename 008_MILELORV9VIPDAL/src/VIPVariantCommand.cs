@@ -36,9 +36,13 @@ namespace MILELOR.V9VIP.DAL
                     Error = "参数为空!";
                     return "";
                 }
+                if (!VIPCommand.Check(sKey, ref Error))
+                {
+                    return "";
+                }
                 //防突入攻击
-                sqlcom = sSql.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
-                if (!sSql.Equals(sqlcom))
+                sqlcom = sSql.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
+                if (!sSql.ToLower().Equals(sqlcom))
                 {
                     Error = "含有非法字符!";
                     return "";
@@ -97,6 +101,7 @@ namespace MILELOR.V9VIP.DAL
             try
             {
                 if (string.IsNullOrEmpty(sqlData)) { sMsg = "参数为空!"; return 0; } 
+                if (!VIPCommand.Check(sKey, ref sMsg)) return -1;
 
                 sData = GetData(sqlData, out sMsg, sKey);
                 if (!string.IsNullOrEmpty(sSqlRow))
@@ -440,8 +445,8 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(" from view_item_info c, pos_t_pauseitem_detail a, pos_t_vip_info b  ");
                 sb.Append(" where c.item_no=a.item_no and a.vip_no = b.card_id   ");
 
-                sqlcom = strWhere.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
-                if (!strWhere.Equals(sqlcom))
+                sqlcom = strWhere.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
+                if (!strWhere.ToLower().Equals(sqlcom))
                 {
                     errMsg = "含有非法字符!";
                     return false;
@@ -449,7 +454,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(strWhere);
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
-                isok = true;                
+                isok = ds != null;                
 
             }
             catch (Exception ex)
@@ -482,8 +487,8 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(" FROM view_item_info c, pos_t_pauseitem_total a left join ic_t_branch_stock b on a.branch_no=b.branch_no and a.item_no=b.item_no ");
                 sb.Append(" WHERE c.item_no=a.item_no  ORDER BY a.branch_no,c.item_subno ");
 
-                sqlcom = strWhere.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
-                if (!strWhere.Equals(sqlcom))
+                sqlcom = strWhere.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
+                if (!strWhere.ToLower().Equals(sqlcom))
                 {
                     errMsg = "含有非法字符!";
                     return false;
@@ -491,7 +496,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(strWhere);
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
-                isok = true;
+                isok = ds != null;
 
             }
             catch (Exception ex)
@@ -539,8 +544,8 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(" c.item_sale_price,			 c.item_sup_no,			 c.item_vip_price,			 c.item_counter_code,			 c.item_other1,			 c.item_other2, ");
                 sb.Append(" c.item_other3,			b.baby1_birthday,			b.baby2_birthday,			b.vip_mobile,			b.vip_adviser 	order by a.vip_no, c.item_subno ");
 
-                sqlcom = strWhere.Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
-                if (!strWhere.Equals(sqlcom))
+                sqlcom = strWhere.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
+                if (!strWhere.ToLower().Equals(sqlcom))
                 {
                     errMsg = "含有非法字符!";
                     return false;
@@ -548,7 +553,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(strWhere);
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
-                isok = true;
+                isok = ds != null;
 
             }
             catch (Exception ex)
@@ -601,7 +606,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.AppendFormat("select item_no, sum(oper_qty)as oper_qty from pos_t_pauseitem_detail where sheet_no ='{0}' and oper_type = 'S' group by item_no ", SafeSql(sheetNo));
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
-                isok = true;
+                isok = ds != null;
 
             }
             catch (Exception ex)
@@ -700,7 +705,7 @@ namespace MILELOR.V9VIP.DAL
 
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 vipInfos = VIPCommand.ConvertToStr(ds, ref errMsg);
-                result = true;
+                result = ds != null;
 
             }
             catch (Exception ex)
@@ -725,7 +730,7 @@ namespace MILELOR.V9VIP.DAL
                 sqlTrans = string.Format("select * from pos_t_vip_cust where is_stop='1' and convert(char(8),getdate(),112) <=  convert(char(8),valid_date,112) and  vip_no='{0}'", SafeSql(vipId));
                 ds = DbHelperSQL.Query(sqlTrans, ref errMsg); 
                 custInfos = VIPCommand.ConvertToStr(ds, ref errMsg);
-                result = true;
+                result = ds != null;
             }
             catch (Exception ex)
             {

@@ -52,5 +52,15 @@ namespace BWVIPServer.Tests
             Assert.NotEqual("金卡Web服务器授权码错误!", msg);
             Assert.Contains("pr_vippos_CardCongeal；参数@sJhNo:01\r\n@aBranchNo:0001\r\n@aUserID:1001\r\n@aCardNo:C002\r\n@aMemo:memo", site.ErrorLog());
         }
+
+        [Fact]
+        public void Queries_refuse_a_wrong_key_and_a_write_in_capitals()
+        {
+            string err;
+            client.GetData("select 1", "wrong", out err);
+            Assert.Equal("金卡Web服务器授权码错误!", err);
+            client.GetUniQueryData("UPDATE pos_t_vip_info SET vip_name='x'", client.HelloWorld(SiteFixture.PlainKey), out err);
+            Assert.Equal("含有非法字符!", err);
+        }
     }
 }
