@@ -627,23 +627,35 @@ namespace MILELOR.V9VIP.Service
         }
 
         [WebMethod(Description = "获取会员档案")]
-        public bool GetVipInfoForDelphi(string vipNo, ref string vipType, ref string isIntegral, ref string isSaving, ref string isDiscount, ref string phone, ref string spareAmt, ref string spareCash, ref string integral, ref string errMsg)
+        public bool GetVipInfoForDelphi(string sKey, string vipNo, ref string vipType, ref string isIntegral, ref string isSaving, ref string isDiscount, ref string phone, ref string spareAmt, ref string spareCash, ref string integral, ref string errMsg)
         {
+            if (!VIPCommand.Check(sKey, ref errMsg))
+            {
+                return false;
+            }
             return GalteVoCommand.GetVipInfoForDelphi(vipNo, ref vipType, ref isIntegral, ref isSaving, ref isDiscount, ref phone, ref spareAmt, ref spareCash, ref integral, ref errMsg);
         }
 
         [WebMethod(Description = "销售")]
-        public bool VipSaleSheetForDelphi(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1,
+        public bool VipSaleSheetForDelphi(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1,
                 string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, ref string errMsg)
         {
+            if (!VIPCommand.Check(sKey, ref errMsg))
+            {
+                return false;
+            }
             return GalteVoCommand.VipSaleSheetForDelphi(flow_type, flow_settle, flow_response, terminal_no, shop_id, other1,
                  branch_no, oper_id, sheet_no, vip_no, sale_price, sale_integral, oper_date, ref errMsg);
         }
 
         [WebMethod(Description = "退货")]
-        public bool VipCancelSheetForDelphi(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1,
+        public bool VipCancelSheetForDelphi(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1,
         string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, ref string errMsg)
         {
+            if (!VIPCommand.Check(sKey, ref errMsg))
+            {
+                return false;
+            }
             return GalteVoCommand.VipCancelSheetForDelphi(flow_type, flow_settle, flow_response, terminal_no, shop_id, other1,
                  branch_no, oper_id, sheet_no, vip_no, sale_integral, vip_refund, oper_date, ref errMsg);
         }

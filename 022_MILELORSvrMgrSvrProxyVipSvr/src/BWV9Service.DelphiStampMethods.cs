@@ -178,10 +178,11 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetVipInfoForDelphi", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool GetVipInfoForDelphi(string vipNo, ref string vipType, ref string isIntegral, ref string isSaving, ref string isDiscount, ref string phone, ref string spareAmt, ref string spareCash, ref string integral, ref string errMsg) {
-            // Nine of the ten arguments are ref values. Each one is sent as it stands and
+        public bool GetVipInfoForDelphi(string sKey, string vipNo, ref string vipType, ref string isIntegral, ref string isSaving, ref string isDiscount, ref string phone, ref string spareAmt, ref string spareCash, ref string integral, ref string errMsg) {
+            // Nine of the eleven arguments are ref values. Each one is sent as it stands and
             // overwritten from the reply, so the caller's inputs are replaced.
             object[] results = this.Invoke("GetVipInfoForDelphi", new object[] {
+                        sKey,
                         vipNo,
                         vipType,
                         isIntegral,
@@ -211,16 +212,17 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         /// <remarks/>
-        public void GetVipInfoForDelphiAsync(string vipNo, string vipType, string isIntegral, string isSaving, string isDiscount, string phone, string spareAmt, string spareCash, string integral, string errMsg) {
-            this.GetVipInfoForDelphiAsync(vipNo, vipType, isIntegral, isSaving, isDiscount, phone, spareAmt, spareCash, integral, errMsg, null);
+        public void GetVipInfoForDelphiAsync(string sKey, string vipNo, string vipType, string isIntegral, string isSaving, string isDiscount, string phone, string spareAmt, string spareCash, string integral, string errMsg) {
+            this.GetVipInfoForDelphiAsync(sKey, vipNo, vipType, isIntegral, isSaving, isDiscount, phone, spareAmt, spareCash, integral, errMsg, null);
         }
         
         /// <remarks/>
-        public void GetVipInfoForDelphiAsync(string vipNo, string vipType, string isIntegral, string isSaving, string isDiscount, string phone, string spareAmt, string spareCash, string integral, string errMsg, object userState) {
+        public void GetVipInfoForDelphiAsync(string sKey, string vipNo, string vipType, string isIntegral, string isSaving, string isDiscount, string phone, string spareAmt, string spareCash, string integral, string errMsg, object userState) {
             if ((this.GetVipInfoForDelphiOperationCompleted == null)) {
                 this.GetVipInfoForDelphiOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetVipInfoForDelphiOperationCompleted);
             }
             this.InvokeAsync("GetVipInfoForDelphi", new object[] {
+                        sKey,
                         vipNo,
                         vipType,
                         isIntegral,
@@ -243,10 +245,11 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/VipSaleSheetForDelphi", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool VipSaleSheetForDelphi(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, ref string errMsg) {
+        public bool VipSaleSheetForDelphi(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, ref string errMsg) {
             // Every field, including the amounts and the date, is sent as a string, so the service
             // decides how they are parsed. Only errMsg is a ref value.
             object[] results = this.Invoke("VipSaleSheetForDelphi", new object[] {
+                        sKey,
                         flow_type,
                         flow_settle,
                         flow_response,
@@ -267,16 +270,17 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         /// <remarks/>
-        public void VipSaleSheetForDelphiAsync(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, string errMsg) {
-            this.VipSaleSheetForDelphiAsync(flow_type, flow_settle, flow_response, terminal_no, shop_id, other1, branch_no, oper_id, sheet_no, vip_no, sale_price, sale_integral, oper_date, errMsg, null);
+        public void VipSaleSheetForDelphiAsync(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, string errMsg) {
+            this.VipSaleSheetForDelphiAsync(sKey, flow_type, flow_settle, flow_response, terminal_no, shop_id, other1, branch_no, oper_id, sheet_no, vip_no, sale_price, sale_integral, oper_date, errMsg, null);
         }
         
         /// <remarks/>
-        public void VipSaleSheetForDelphiAsync(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, string errMsg, object userState) {
+        public void VipSaleSheetForDelphiAsync(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_price, string sale_integral, string oper_date, string errMsg, object userState) {
             if ((this.VipSaleSheetForDelphiOperationCompleted == null)) {
                 this.VipSaleSheetForDelphiOperationCompleted = new System.Threading.SendOrPostCallback(this.OnVipSaleSheetForDelphiOperationCompleted);
             }
             this.InvokeAsync("VipSaleSheetForDelphi", new object[] {
+                        sKey,
                         flow_type,
                         flow_settle,
                         flow_response,
@@ -303,10 +307,11 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/VipCancelSheetForDelphi", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool VipCancelSheetForDelphi(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, ref string errMsg) {
+        public bool VipCancelSheetForDelphi(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, ref string errMsg) {
             // The order of the parameters matters: sale_integral comes before vip_refund here. In
             // the sale call, sale_price takes that position instead.
             object[] results = this.Invoke("VipCancelSheetForDelphi", new object[] {
+                        sKey,
                         flow_type,
                         flow_settle,
                         flow_response,
@@ -327,16 +332,17 @@ namespace MILELOR.SvrMgr.SvrProxy.VipSvr {
         }
         
         /// <remarks/>
-        public void VipCancelSheetForDelphiAsync(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, string errMsg) {
-            this.VipCancelSheetForDelphiAsync(flow_type, flow_settle, flow_response, terminal_no, shop_id, other1, branch_no, oper_id, sheet_no, vip_no, sale_integral, vip_refund, oper_date, errMsg, null);
+        public void VipCancelSheetForDelphiAsync(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, string errMsg) {
+            this.VipCancelSheetForDelphiAsync(sKey, flow_type, flow_settle, flow_response, terminal_no, shop_id, other1, branch_no, oper_id, sheet_no, vip_no, sale_integral, vip_refund, oper_date, errMsg, null);
         }
         
         /// <remarks/>
-        public void VipCancelSheetForDelphiAsync(string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, string errMsg, object userState) {
+        public void VipCancelSheetForDelphiAsync(string sKey, string flow_type, string flow_settle, string flow_response, string terminal_no, string shop_id, string other1, string branch_no, string oper_id, string sheet_no, string vip_no, string sale_integral, string vip_refund, string oper_date, string errMsg, object userState) {
             if ((this.VipCancelSheetForDelphiOperationCompleted == null)) {
                 this.VipCancelSheetForDelphiOperationCompleted = new System.Threading.SendOrPostCallback(this.OnVipCancelSheetForDelphiOperationCompleted);
             }
             this.InvokeAsync("VipCancelSheetForDelphi", new object[] {
+                        sKey,
                         flow_type,
                         flow_settle,
                         flow_response,

@@ -59,6 +59,21 @@ namespace V9VIP.Tests
         }
 
         [Fact]
+        public void Queries_and_Delphi_sale_check_the_key_and_queries_refuse_a_write_in_capitals()
+        {
+            Assert.Equal(AuthError, SiteFixture.Value(site.Call(Asmx, "GetData", "aSQL", "select 1", "sKey", "wrong"), "Error"));
+            XElement rows = site.Call(Asmx, "GetVipData", "sSqlRow", "select 1", "sqlData", "select 1", "sKey", "wrong");
+            Assert.Equal(new[] { "-1", AuthError }, new[] { SiteFixture.Value(rows, "GetVipDataResult"), SiteFixture.Value(rows, "sMsg") });
+            Assert.Equal("含有非法字符!", SiteFixture.Value(site.Call(Asmx, "GetData", "aSQL", "UPDATE pos_t_vip_info SET vip_name='x'", "sKey", RightKey()), "Error"));
+            Assert.Equal("含有非法字符!", SiteFixture.Value(site.Call(Asmx, "GetVipPauseDetail", "strWhere", " and 1=1; DELETE FROM pos_t_vip_info", "sKey", RightKey()), "errMsg"));
+            // A query that fails at the (absent) database is no success.
+            Assert.Equal("false", SiteFixture.Value(site.Call(Asmx, "GetVipPauseDetail", "strWhere", " and a.vip_no='V01'", "sKey", RightKey()), "GetVipPauseDetailResult"));
+
+            XElement sale = site.Call(Asmx, "VipSaleSheetForDelphi", "vip_no", "V01", "sale_price", "1");
+            Assert.Equal(new[] { "false", "金卡Web服务器授权码为空！" }, new[] { SiteFixture.Value(sale, "VipSaleSheetForDelphiResult"), SiteFixture.Value(sale, "errMsg") });
+        }
+
+        [Fact]
         public void VipLocalUpData_calls_the_batch_procedure_once_per_row_in_one_transaction()
         {
             string xml = "<VipInfo><Rows>" + string.Format(Row, "0001", "XSBAT01", "12.5") + string.Format(Row, "0001", "XSBAT02", "7") + "</Rows></VipInfo>";
