@@ -86,11 +86,11 @@ namespace SvrMgr.Core.Tests
         string userId;
 
         /// <summary>Logs in; Dispose then leaves, as the server expects of a client.</summary>
-        public bool Login(string id)
+        public bool Login(string id, int ms = 5000)
         {
             userId = id;
             Send(new Message { userId = id, userCmd = UserCMD.Login });
-            return Receives("Success");
+            return Receives("Success", ms);
         }
 
         public override string ToString()

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using DataUtility;
 using MILELOR.SvrMgr.Core;
 using MILELOR.SvrMgr.Core.Chat;
 using MILELOR.SvrMgr.Core.SQLite;
@@ -153,6 +154,41 @@ namespace SvrMgr.Core.Tests
                 Assert.True(alice.Receives("userId\\\":\\\"bob"), alice.ToString());
                 alice.Send(new Message { userId = "alice", userCmd = UserCMD.Whisper, userFrom = "alice", userTo = "bob", userMsg = Tl.StrToASCII("你好 bob") });
                 Assert.True(bob.Receives("你好 bob"), bob.ToString());
+            }
+        }
+
+        [Fact]
+        public void Logout_and_shutdown_reach_their_target_only()
+        {
+            using (ChatClient alice = new ChatClient())
+            using (ChatClient bob = new ChatClient())
+            using (ChatClient carol = new ChatClient())
+            {
+                Assert.True(alice.Login("alice") && bob.Login("bob") && carol.Login("carol"));
+                alice.Send(new Message { userId = "alice", userCmd = UserCMD.Logout, userFrom = "alice", userTo = "bob", userMsg = "logout bob" });
+                alice.Send(new Message { userId = "alice", userCmd = UserCMD.Shutdown, userFrom = "alice", userTo = "bob", userMsg = "shutdown bob" });
+                Assert.True(bob.Receives(DEncrypt.Encrypt("logout bob")) && bob.Receives(Tl.StrToASCII("shutdown bob")), bob.ToString());
+                Assert.False(carol.Receives(Tl.StrToASCII("shutdown bob"), 1000), carol.ToString());
+                Assert.DoesNotContain(DEncrypt.Encrypt("logout bob"), carol.ToString());
+            }
+        }
+
+        [Fact]
+        public void A_server_that_cannot_listen_gives_up()
+        {
+            // Host's chat server holds the port already.
+            System.Threading.Thread second = new System.Threading.Thread(() => new ChatServer().StartUp());
+            second.Start();
+            Assert.True(second.Join(10000));
+        }
+
+        [Fact]
+        public void A_client_that_sends_nothing_does_not_keep_others_out()
+        {
+            using (TcpClient silent = new TcpClient("127.0.0.1", Host.ChatPort))
+            using (ChatClient alice = new ChatClient())
+            {
+                Assert.True(alice.Login("alice", 15000), alice.ToString());
             }
         }
     }

@@ -103,7 +103,10 @@ namespace MILELOR.SvrMgr.Core.Chat
                 try
                 {
                     string s;
-                    if (UserInfoMgr.GetUserSocket(userId, userInfos) != userSocket) continue;
+                    lock (objReceive)
+                    {
+                        if (UserInfoMgr.GetUserSocket(userId, userInfos) != userSocket) continue;
+                    }
                     userSocket.Receive(recieved);
                     s = Encoding.Default.GetString(recieved).TrimEnd('\0');
                     if (string.IsNullOrWhiteSpace(s))
@@ -127,17 +130,20 @@ namespace MILELOR.SvrMgr.Core.Chat
                     try
                     {
                         userSocket.Close();
-                        RemoveUser(userInfo.userId);
-                        Message msg = new Message();
-                        msg = new Message();
-                        msg.userCmd = UserCMD.GetAllUser;
-                        msg.userMsg = GetUserList(null);
-                        svrlog = JSON.ToJson<Message>(msg);
-                        for (int i = 0; i < userInfos.Count; i++)
+                        lock (objReceive)
                         {
-                            UserInfo user = userInfos[i];
-                            if (user.userId != userInfo.userId)
-                                user.userSocket.Send(Encoding.UTF8.GetBytes(svrlog));
+                            RemoveUser(userInfo.userId);
+                            Message msg = new Message();
+                            msg = new Message();
+                            msg.userCmd = UserCMD.GetAllUser;
+                            msg.userMsg = GetUserList(null);
+                            svrlog = JSON.ToJson<Message>(msg);
+                            for (int i = 0; i < userInfos.Count; i++)
+                            {
+                                UserInfo user = userInfos[i];
+                                if (user.userId != userInfo.userId)
+                                    user.userSocket.Send(Encoding.UTF8.GetBytes(svrlog));
+                            }
                         }
                         Thread.CurrentThread.Abort();
                     }
@@ -178,16 +184,19 @@ namespace MILELOR.SvrMgr.Core.Chat
         {
             while (true)
             {
-                for (int i = 0; i < userInfos.Count; i++)
+                lock (objReceive)
                 {
-                    UserInfo user = userInfos[i];
-                    try
+                    for (int i = 0; i < userInfos.Count; i++)
                     {
-                        user.userSocket.Send(new byte[] { 1 });
-                    }
-                    catch
-                    {
-                        RemoveUser(user.userId);
+                        UserInfo user = userInfos[i];
+                        try
+                        {
+                            user.userSocket.Send(new byte[] { 1 });
+                        }
+                        catch
+                        {
+                            RemoveUser(user.userId);
+                        }
                     }
                 }
                 Thread.Sleep(2000);
@@ -374,9 +383,9 @@ namespace MILELOR.SvrMgr.Core.Chat
                             List<UserInfo> users = UserInfoMgr.GetUserInfo(userInfo.Msg.userTo, userInfos);
                             if (users != null)
                             {
-                                for (int i = 0; i < userInfos.Count; i++)
+                                for (int i = 0; i < users.Count; i++)
                                 {
-                                    UserInfo user = userInfos[i];
+                                    UserInfo user = users[i];
                                     svrlog = string.Empty;
                                     Msg = new Message();
                                     Msg.userFrom = userInfo.Msg.userFrom;
@@ -411,9 +420,9 @@ namespace MILELOR.SvrMgr.Core.Chat
                             List<UserInfo> users = UserInfoMgr.GetUserInfo(userInfo.Msg.userTo, userInfos);
                             if (users != null)
                             {
-                                for (int i = 0; i < userInfos.Count; i++)
+                                for (int i = 0; i < users.Count; i++)
                                 {
-                                    UserInfo user = userInfos[i];
+                                    UserInfo user = users[i];
                                     svrlog = string.Empty;
                                     Msg = new Message();
                                     Msg.userFrom = userInfo.Msg.userFrom;
@@ -510,13 +519,16 @@ namespace MILELOR.SvrMgr.Core.Chat
         /// <param name="userId">The user id.</param>
         public void RemoveUser(string userId)
         {
-            for (int i = 0; i < userInfos.Count; i++)
+            lock (objReceive)
             {
-                UserInfo u = userInfos[i];
-                if (u.userId.Trim() == userId.Trim())
+                for (int i = 0; i < userInfos.Count; i++)
                 {
-                    userInfos.Remove(u);
-                    break;
+                    UserInfo u = userInfos[i];
+                    if (u.userId.Trim() == userId.Trim())
+                    {
+                        userInfos.Remove(u);
+                        break;
+                    }
                 }
             }
         }
@@ -582,6 +594,7 @@ namespace MILELOR.SvrMgr.Core.Chat
         /// </summary>
         public void StartUp()
         {
+            bool started = false;
             try
             {
                 ConfigEx ex = Utils.ConfigExInstance;
@@ -596,6 +609,7 @@ namespace MILELOR.SvrMgr.Core.Chat
                     IPAddress ipadd = IPAddress.Parse(ex.ServiceAddr);
                     _tcpl = new TcpListener(ipadd, DataUtility.Tl.ToInt(ex.ChatPort));
                     _tcpl.Start();
+                    started = true;
                     DalShowMsg.SendMsg(string.Format("内部消息服务服务器已经启动IP：{0}\t端口号：{1}\n", ipadd, ex.ChatPort), BackColors.Blue);
                     while (true)
                     {
@@ -605,6 +619,12 @@ namespace MILELOR.SvrMgr.Core.Chat
                         string sIP = ((IPEndPoint)userSocket.RemoteEndPoint).Address.ToString();
                         string sPort = ((IPEndPoint)userSocket.RemoteEndPoint).Port.ToString();
                         DalShowMsg.SendMsg(string.Format("IP：{0}\t端口号：{1}\n已经连接服务器", sIP, sPort), BackColors.Blue);
+                        // A client that sends nothing within 5 seconds is dropped, so the next one can connect.
+                        if (!userSocket.Poll(5000000, SelectMode.SelectRead))
+                        {
+                            userSocket.Close();
+                            continue;
+                        }
                         userSocket.Receive(recieved);
                         string s = Encoding.UTF8.GetString(recieved).TrimStart('\0').TrimEnd('\0').Replace("�\0", "");
 
@@ -638,10 +658,14 @@ namespace MILELOR.SvrMgr.Core.Chat
             }
             catch (Exception e)
             {
-                // The listener is released first, so that the restart can listen on the port again.
-                _tcpl.Stop();
-                StartUp();
                 DataUtility.Utils.Log("ChatServer", "StartUp", e);
+                // A listener that could not start (a bad address, a port in use) is not retried. After a
+                // failure in the accept loop it is released, so that a fresh start can listen on the port again.
+                if (started)
+                {
+                    _tcpl.Stop();
+                    Utils.TaskStart(() => StartUp());
+                }
             }
         }
 
