@@ -439,7 +439,7 @@ namespace MILELOR.SvrMgr.Client
                     this.rdoMonth.Checked = true;
                     if (tasSvr.task_time1 == null)
                     {
-                        tbMonthTime1.Checked = false;
+                        chkMonthTime1.Checked = false;
                         pnlMonthTime1.Enabled = false;
                     }
                     else
@@ -455,7 +455,7 @@ namespace MILELOR.SvrMgr.Client
                     }
                     if (tasSvr.task_time2 == null)
                     {
-                        tbMonthTime2.Checked = false;
+                        chkMonthTime2.Checked = false;
                         pnlMonthTime2.Enabled = false;
                     }
                     else
@@ -469,7 +469,7 @@ namespace MILELOR.SvrMgr.Client
                     }
                     if (tasSvr.task_time3 == null)
                     {
-                        tbMonthTime3.Checked = false;
+                        chkMonthTime3.Checked = false;
                         pnlMonthTime3.Enabled = false;
                     }
                     else
@@ -867,14 +867,14 @@ namespace MILELOR.SvrMgr.Client
         }
 
         /// <summary>
-        /// Only checks that the text parses as an integer, so "00" or "45" pass here. MaxLength 2
-        /// on the day boxes limits input to two characters. The calendar range is enforced only
-        /// later, when GetDateTime returns null.
+        /// The text must be a day of the current month, the month GetDateTime builds the stored
+        /// date in, so "00" or "45" fail here. MaxLength 2 on the day boxes limits input to two
+        /// characters.
         /// </summary>
         private bool CheckDay(string day)
         {
             int d = 0;
-            if (int.TryParse(day, out d))
+            if (int.TryParse(day, out d) && GetDateTime(day, DateTime.Now) != null)
             {
                 return true;
             }

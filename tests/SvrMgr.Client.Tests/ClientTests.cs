@@ -275,6 +275,25 @@ namespace SvrMgr.Client.Tests
         }
 
         [Fact]
+        public void AutoMgr_MonthSlotsFollowTheBoundTaskAndADayNotInThisMonthIsRefused()
+        {
+            FreshConfigEx();
+            using (FrmAutoMgr auto = new FrmAutoMgr())
+            {
+                DateTime at = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 5, 14, 30, 0);
+                Call(auto, "DataBind", new sys_t_servertask_master { task_id = 5, task_status = "1", task_timeflag = "月", task_time1 = at });
+                Call(auto, "DataBind", new sys_t_servertask_master { task_id = 6, task_status = "1", task_timeflag = "月", task_time2 = at });
+                Call(auto, "save", new object[] { "6", string.Empty });
+                sys_t_servertask_master saved = Get<sys_t_servertask_master>(auto, "taskSvrOld");
+                Assert.Null(saved.task_time1);
+                Assert.Equal(at, saved.task_time2);
+
+                Get<TextBox>(auto, "tbMonthDay2").Text = "32";
+                Assert.False((bool)Call(auto, "validate"));
+            }
+        }
+
+        [Fact]
         public void DBCon_RefusesUnreachableServerAndAddsAccount()
         {
             ResetAccounts();
