@@ -7,6 +7,7 @@ using System.Data;
 using MILELOR.V9VIP.DataUtility;
 using MILELOR.V9VIP.DAL.Model;
 using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
 
 namespace MILELOR.V9VIP.DAL
 {
@@ -132,6 +133,8 @@ namespace MILELOR.V9VIP.DAL
         /// <param name="sKey"></param>
         /// <param name="sParam"></param>
         /// <returns></returns>
+        // One caller at a time: page 1 drops and rebuilds the one table that every page reads.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static string GetBranchStockMoreInfo(string sKey, string sParam)
         {
             Param objParam = null;
@@ -181,9 +184,8 @@ namespace MILELOR.V9VIP.DAL
                         {
                             StringBuilder sb = new StringBuilder();
                             // The table is dropped and recreated under a fixed name for all
-                            // callers, so two page-1 requests at once can collide. Rows without a
-                            // matching class, brand or supplier view row are left out by the inner
-                            // joins.
+                            // callers, one call at a time. Rows without a matching class, brand or
+                            // supplier view row are left out by the inner joins.
                             sb.Append(@"
                                             if exists (select * from sysobjects where id = OBJECT_ID('[BranchStockMoreTable]') and OBJECTPROPERTY(id, 'IsUserTable') = 1) 
                                             BEGIN

@@ -485,7 +485,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(" c.item_base_price,			 c.item_sale_price,			 c.item_sup_no,			 c.item_vip_price,			 c.item_counter_code, ");
                 sb.Append(" c.item_other1,			 c.item_other2,			 c.item_other3 ");
                 sb.Append(" FROM view_item_info c, pos_t_pauseitem_total a left join ic_t_branch_stock b on a.branch_no=b.branch_no and a.item_no=b.item_no ");
-                sb.Append(" WHERE c.item_no=a.item_no  ORDER BY a.branch_no,c.item_subno ");
+                sb.Append(" WHERE c.item_no=a.item_no ");
 
                 sqlcom = strWhere.ToLower().Replace("update", " ").Replace("insert", " ").Replace("commit", " ").Replace("truncate", " ").Replace("delete", " ");
                 if (!strWhere.ToLower().Equals(sqlcom))
@@ -494,6 +494,7 @@ namespace MILELOR.V9VIP.DAL
                     return false;
                 }
                 sb.Append(strWhere);
+                sb.Append(" ORDER BY a.branch_no,c.item_subno ");
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = ds != null;
@@ -534,6 +535,7 @@ namespace MILELOR.V9VIP.DAL
                 sb.Append(" b.vip_mobile,			b.vip_adviser ");
                 sb.Append(" from view_item_info c, pos_t_pauseitem_detail a, pos_t_vip_info b  ");
                 sb.Append(" where c.item_no=a.item_no and a.vip_no = b.card_id ");
+                sb.Append(strWhere);
                 sb.Append(" group by a.vip_no,			b.card_type,			b.vip_name,			b.vip_sex,			b.vip_add,			b.vip_zip, ");
                 sb.Append(" b.vip_tel,			b.vip_email,			b.vip_tax,			b.vip_cons_amount,			b.card_status,			b.oper_id, ");
                 sb.Append(" b.oper_date,			b.vip_start_date,			b.vip_end_date,			b.other1,			b.other2,			b.vip_integral, ");
@@ -550,7 +552,6 @@ namespace MILELOR.V9VIP.DAL
                     errMsg = "含有非法字符!";
                     return false;
                 }
-                sb.Append(strWhere);
                 ds = DbHelperSQL.Query(sb.ToString(), ref errMsg);
                 strData = VIPCommand.ConvertToStr(ds, ref errMsg);
                 isok = ds != null;
