@@ -13,8 +13,8 @@ namespace MILELOR.PosTransfer.DAL.Command
     {
         /// <summary>
         /// This cache is shared by every caller for the life of the process, keyed by lower-cased
-        /// table name. The first column list computed for a table is reused for all later calls,
-        /// whatever colNames those calls pass. It is not synchronised.
+        /// table name and the columns asked for, so a call with other columns gets its own list.
+        /// It is not synchronised.
         /// </summary>
         static Dictionary<string, string> columns;
         /// <summary>
@@ -70,7 +70,8 @@ namespace MILELOR.PosTransfer.DAL.Command
             {
                 columns = new Dictionary<string, string>();
             }
-            if (!columns.ContainsKey(tableName.ToLower()))
+            string key = tableName.ToLower() + ":" + colNames.ToLower();
+            if (!columns.ContainsKey(key))
             {
                 strSql = string.Format("select * from {0} where 1=2", tableName.ToLower());
                 //Get Table 结构
@@ -87,11 +88,11 @@ namespace MILELOR.PosTransfer.DAL.Command
                 // If no column matches, Remove at index -1 throws ArgumentOutOfRangeException, and
                 // nothing is cached for the table.
                 strCols = strSbCols.Remove(strSbCols.Length - 1, 1).ToString();
-                columns.Add(tableName.ToLower(), strCols);
+                columns.Add(key, strCols);
             }
 
 
-            result = columns[tableName.ToLower()];
+            result = columns[key];
 
             return result;
         }
@@ -115,7 +116,8 @@ namespace MILELOR.PosTransfer.DAL.Command
             {
                 columns = new Dictionary<string, string>();
             }
-            if (!columns.ContainsKey(tableName.ToLower()))
+            string key = tableName.ToLower() + ":" + autoIncrement + ":" + string.Join(",", colNames.Columns.Cast<DataColumn>().Select(c => c.ColumnName.ToLower()));
+            if (!columns.ContainsKey(key))
             {
                 strSql = string.Format("select * from {0} where 1=2", tableName.ToLower());
                 //Get Table 结构
@@ -139,14 +141,12 @@ namespace MILELOR.PosTransfer.DAL.Command
                         strSbCols.AppendFormat("{0},", strColName);
                     }
                 }
-                // This overload writes to the same cache as the string overload, so whichever
-                // overload runs first for a table fixes its column list.
                 strCols = strSbCols.Remove(strSbCols.Length - 1, 1).ToString();
-                columns.Add(tableName.ToLower(), strCols);
+                columns.Add(key, strCols);
             }
 
 
-            result = columns[tableName.ToLower()];
+            result = columns[key];
 
             return result;
         }
