@@ -873,8 +873,8 @@ namespace MILELOR.SvrMgr.Client
         /// </summary>
         private bool CheckDay(string day)
         {
-            int d = 0;
-            if (int.TryParse(day, out d) && GetDateTime(day, DateTime.Now) != null)
+            // GetDateTime parses the day itself and gives null for text that is not a day of this month.
+            if (GetDateTime(day, DateTime.Now) != null)
             {
                 return true;
             }
